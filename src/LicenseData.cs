@@ -1,6 +1,4 @@
 using System;
-using System.Configuration;
-using System.Windows.Forms;
 
 using Stec.Common.Log;
 using DrawingManagementCommon;

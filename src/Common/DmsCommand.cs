@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -18,7 +17,6 @@ using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Option;
 using DrawingManagementCommon.Print;
-using DrawingManagementCommon.Record;
 using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Window;
 

@@ -1,10 +1,5 @@
-using DrawingManagement.Manager;
-using DrawingManagement.Option;
-
 using System.Runtime.Serialization;
-using System.Runtime.Serialization.Json;
 using System.Collections.Generic;
-using System.Net.Http;
 
 namespace DrawingManagement.Data
 {

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Diagnostics;
-using DrawingManagement.Error;
 using DrawingManagement.Data;
 using DrawingManagement.Common;
 using Newtonsoft.Json.Linq;
@@ -15,17 +14,10 @@ using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Common;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Service.Drw;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.Drw;
 using DrawingManagementCommon.Node;
-using DrawingManagement.Response.Approval;
-using DrawingManagement.Common.Db;
-using DrawingManagement.Request.Data;
 using DrawingManagementCommon.Option;
-using DrawingManagement.Request;
 using System.Drawing;
-using System.Threading;
 using Velmeren.Common.Log;
 
 namespace DrawingManagement.Form

@@ -21,10 +21,6 @@ using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Lock;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using Stec.FormControl;
-using Stec.NFramework.Exceptions;
-using DrawingManagementCommon.Const.Err;
-using Stec.NFramework;
 using static DrawingManagementCommon.Const.DmsCommonConstValue;
 
 

@@ -1,10 +1,8 @@
-using DrawingManagement.Utilities;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
 using Stec.Common.Log;
 using System;
 using System.IO;
-using System.Windows.Forms;
 using DrawingManagementCommon;
 using DrawingManagementCommon.Files;
 

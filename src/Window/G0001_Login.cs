@@ -10,13 +10,11 @@ using DrawingManagementCommon.Error;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Option;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.Db.Db2;
 using DrawingManagementCommon.Validation;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Const;
 using Newtonsoft.Json;
 using Stec.Common.Log;
-using Stec.FormControl.UpdateNotify;
 
 namespace DrawingManagement.Window
 {

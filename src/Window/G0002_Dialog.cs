@@ -14,7 +14,6 @@ namespace DrawingManagement.Window
     using Stec.Common.Exception;
     using System;
     using System.Collections.Generic;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Threading.Tasks;
     using System.Windows.Forms;

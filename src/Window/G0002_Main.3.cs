@@ -7,19 +7,15 @@ using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Node;
 using DrawingManagementCommon.Trans;
-using log4net;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DrawingManagementCommon.Files;
-using DrawingManagementCommon.Util;
 using DrawingManagementCommon.Message;
-using DrawingManagementCommon.Lib;
 using DrawingManagementCommon.Option;
 
 namespace DrawingManagement.Window

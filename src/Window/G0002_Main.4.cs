@@ -4,51 +4,27 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Net.Http;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using DrawingManagement.Common;
 using DrawingManagement.Data;
 using DrawingManagement.Form;
-using DrawingManagement.Owner;
 using DrawingManagement.Properties;
 using DrawingManagement.Window;
 
 using DrawingManagementCommon;
-using DrawingManagementCommon.Auth;
-using DrawingManagementCommon.ChkData;
 using DrawingManagementCommon.Config;
-using DrawingManagementCommon.ColumnFilter;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.DataGroupDepth;
-using DrawingManagementCommon.FDC.Data;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Function;
-using DrawingManagementCommon.Function.ReqByteArray;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Log;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Node;
-using DrawingManagementCommon.Prop;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.Validator;
 using DrawingManagementCommon.Zokusei;
-using DrawingManagementCommon.ZokuseiJoken;
 
 using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using FarPoint.Win.Spread.Fields;
-using FarPoint.Win.Spread.SortFilter;
-
-using GrapeCity.Spreadsheet;
-
-using log4net;
-
-using Microsoft.SqlServer.Server;
-
-using Newtonsoft.Json;
 
 using Stec.Common.Log;
 

@@ -2,13 +2,10 @@ namespace DrawingManagement.Window
 {
     using DrawingManagement.Common;
     using DrawingManagement.Form;
-    using DrawingManagement.UserControls;
     using DrawingManagementCommon;
     using DrawingManagementCommon.Common;
     using DrawingManagementCommon.Const;
-    using DrawingManagementCommon.Control;
     using DrawingManagementCommon.Data;
-    using DrawingManagementCommon.DownloadWader;
     using DrawingManagementCommon.Files;
     using DrawingManagementCommon.FormControl;
     using DrawingManagementCommon.Lang;
@@ -18,13 +15,11 @@ namespace DrawingManagement.Window
     using DrawingManagementCommon.Window;
     using FarPoint.Win.Spread;
     using FarPoint.Win.Spread.CellType;
-    using Newtonsoft.Json.Linq;
     using Stec.Common.Exception;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Diagnostics;
-    using System.Drawing;
     using System.IO;
     using System.Linq;
     using System.Threading.Tasks;

@@ -4,24 +4,15 @@ using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Files;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Log;
-using DrawingManagementCommon.Model;
 using DrawingManagementCommon.Node;
 using DrawingManagementCommon.Option;
 using DrawingManagementCommon.Trans;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using System.Threading.Tasks;
-using System.Web.UI;
 using System.Windows.Forms;
-using Win = System.Windows.Forms;
 
 
 namespace DrawingManagement.Window

@@ -18,10 +18,6 @@ using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Node;
-using Newtonsoft.Json;
-using DrawingManagement.Enum;
-using Stec.Common.Manager;
-using Stec.Common.Util;
 
 
 namespace DrawingManagement.Window

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
@@ -14,14 +13,9 @@ using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Option;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.Security;
-using DrawingManagementCommon.DmsException;
 using DrawingManagementCommon.FormControl;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using DrawingManagement.Common;
 using System.Threading.Tasks;
-using DrawingManagement.Common.Ocx;
 using DrawingManagementCommon.Node;
 
 namespace DrawingManagement.Window

@@ -1,5 +1,4 @@
 using DrawingManagementCommon.Lang;
-using Stec.FormControl;
 using FarPoint.Win.Spread.CellType;
 namespace DrawingManagement.Window {
     partial class G0003_Dialog {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Windows.Forms;
 using DrawingManagement.Form;
 using DrawingManagementCommon.Const;
 using FarPoint.Win.Spread;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DrawingManagementCommon;
@@ -10,7 +9,6 @@ using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Node;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.Component;
 using DrawingManagementCommon.Lang;
 
 namespace DrawingManagement.Window {

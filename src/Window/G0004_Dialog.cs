@@ -3,7 +3,6 @@ namespace DrawingManagement.Window
     using DrawingManagementCommon;
     using DrawingManagementCommon.Error;
     using DrawingManagementCommon.Option;
-    using Stec.FormControl;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

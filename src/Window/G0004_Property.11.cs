@@ -1,4 +1,3 @@
-using DrawingManagement.FormCommon;
 using DrawingManagementCommon;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
@@ -6,13 +5,7 @@ using DrawingManagementCommon.Error;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Validation;
-using DrawingManagementDB;
-using Newtonsoft.Json;
-using VelmerenCommonLibrary.Encryptor;
-using VelmerenCommonLibrary.Logger;
-using VelmerenCommonLibrary.Utility;
 using System;
-using System.IO;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -20,7 +13,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using FarPoint.Win.Spread.CellType;
-using VelmerenCommonLibrary.Interprocess;
 
 namespace DrawingManagement.Window
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
-using log4net;
-using Newtonsoft.Json.Linq;
 using DrawingManagement.Common;
 using DrawingManagementCommon;
 using DrawingManagementCommon.Data;

@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -11,7 +9,6 @@ using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Option;
-using Newtonsoft.Json.Linq;
 using Velmeren.Common.Log;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;

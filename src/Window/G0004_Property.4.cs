@@ -1,5 +1,4 @@
 using DrawingManagementCommon;
-using DrawingManagementCommon.BizRules;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Error;
@@ -13,7 +12,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DrawingManagement.Window

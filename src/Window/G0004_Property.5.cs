@@ -6,8 +6,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Runtime.Remoting.Messaging;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -17,16 +15,13 @@ using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Option;
-using DrawingManagementCommon.FormUtility;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Utility;
 using DrawingManagementCommon.Validation;
 
-using Stec.Common.FileUtility;
 using Stec.Common.Log;
 using Stec.Common.Utility;
-using Stec.Common.Message;
 
 
 namespace DrawingManagement.Window

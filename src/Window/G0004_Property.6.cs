@@ -1,8 +1,6 @@
 using DrawingManagement.Common;
 using FarPoint.Win.Spread;
 using DrawingManagementCommon;
-using DrawingManagementCommon.Attribute;
-using DrawingManagementCommon.Cad;
 using DrawingManagementCommon.Common;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
@@ -10,8 +8,6 @@ using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Lock;
 using DrawingManagementCommon.Trans;
-using DrawingManagement.EditHistory;
-using Newtonsoft.Json;
 using Stec.Common.Log;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ namespace DrawingManagement.Window
     using DrawingManagementCommon.Utility;
     using DrawingManagementCommon.Lang;
     using Stec.Common.Utility;
-    using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Drawing;
@@ -16,7 +15,6 @@ namespace DrawingManagement.Window
     using DrawingManagementCommon.Files;
     using DrawingManagementCommon.Option;
     using DrawingManagementCommon.Data;
-    using DrawingManagementCommon.Record;
     using DrawingManagementCommon.FormControl;
     using DrawingManagementCommon.Message;
 

@@ -5,21 +5,16 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using System.Data;
 using System.IO;
-using System.Net.NetworkInformation;
 
-using Newtonsoft.Json.Linq;
 using DrawingManagementCommon;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.DBConnect;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Files;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.AppStatus;
 using DrawingManagementCommon.Trans;
 using DrawingManagement.Properties;
 using DrawingManagementCommon.Error;
-using AcroPDFLib;
 
 namespace DrawingManagement.Window
 {

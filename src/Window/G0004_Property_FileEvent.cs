@@ -1,7 +1,5 @@
-using DrawingManagementCommon.BizRules;
 using DrawingManagementCommon.Config;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Data.Entity;
 using DrawingManagementCommon.Error;
 using DrawingManagementCommon.Exceptions;
 using DrawingManagementCommon.FormControl;
@@ -11,17 +9,11 @@ using DrawingManagementCommon.Option;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System;
-using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using AcroPDFLib;
 using DrawingManagementCommon.Data;
 using FormConst = DrawingManagementCommon.Const.FormConst;
-using System.ComponentModel.Design;
-using DrawingManagementCommon.Data.Service;
-using DrawingManagementCommon.Web;
 using System.Threading.Tasks;
-using System.Security.Cryptography;
 
 
 namespace DrawingManagement.Window

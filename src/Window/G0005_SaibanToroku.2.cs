@@ -18,7 +18,6 @@ using DrawingManagementCommon.Validation;
 using DrawingManagementCommon.Window;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
-using Newtonsoft.Json.Linq;
 using Stec.Common.Exception;
 
 namespace DrawingManagement.Window

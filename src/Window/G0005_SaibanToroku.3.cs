@@ -1,22 +1,13 @@
 using DrawingManagementCommon;
-using DrawingManagementCommon.Control;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Dialog;
 using DrawingManagementCommon.Files;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Log;
-using DrawingManagementCommon.Mapper;
-using DrawingManagementCommon.Mapper.Expanded;
 using DrawingManagementCommon.Option;
-using DrawingManagementCommon.Pdf;
 using DrawingManagementCommon.Saiban;
 using DrawingManagementCommon.Utility;
-using DrawingManagementCommon.Workflow;
-using DrawingManagementCommon.Workflow.Request;
 using DrawingManagementCommon.Zokusei;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using log4net;
 using Velmeren.Common.Exception;
 using System;
 using System.Collections.Generic;
@@ -24,8 +15,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
-using static DrawingManagementCommon.Const.DmsTargetZokuseiType;
 
 namespace DrawingManagement.Window
 {

@@ -4,38 +4,24 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
-using System.Net.Http;
 using System.Windows.Forms;
-using DrawingManagement.Control;
 using DrawingManagement.Data;
-using DrawingManagement.Util;
 using DrawingManagementCommon;
-using DrawingManagementCommon.Base.Dao;
-using DrawingManagementCommon.Base.DTO;
-using DrawingManagementCommon.Center.Dao;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.DmsForm;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.IO;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Option;
 using DrawingManagementCommon.Saiban;
-using DrawingManagementCommon.Security;
-using DrawingManagementCommon.Skin;
-using DrawingManagementCommon.Util;
 using DrawingManagementCommon.Validation;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using Stec.Common.Exception;
-using Stec.Common.File;
 using Stec.Common.Log;
-using Stec.Common.Util;
-using Stec.FormControl;
 using DrawingManagementCommon.Error;
 
 using DrawingManagementCommon.Files;
-using DrawingManagementCommon.Polling;
 
 #endregion
 

@@ -1,42 +1,21 @@
-using DrawingManagementCommon.AddOriginalDataField;
-using DrawingManagementCommon.CSVMap;
-using DrawingManagementCommon.CSVMap.Const;
-using DrawingManagementCommon.CSVMap.Detail;
-using DrawingManagementCommon.CSVMap.Header;
-using DrawingManagementCommon.DataSetExtensions;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Info.Filter;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using DrawingManagement.Properties;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Trans;
 using System.Threading.Tasks;
-using DrawingManagementCommon.Excel;
 using DrawingManagementCommon.Zokusei;
-using System.Web.Security;
 using DrawingManagementCommon.Files;
-using System.Data.SqlClient;
-using DrawingManagementCommon.Draw;
 using FarPoint.Win.Spread;
 using DrawingManagementCommon;
-using static DrawingManagement.Window.Q0003_RecordReference;
-using DrawingManagementCommon.SpreadView;
-using System.Media;
-using DrawingManagementCommon.DB;
-using DrawingManagementCommon.PCControlPG;
-using Object = System.Object;
 using Path = System.IO.Path;
-using DrawingManagementCommon.DateUtil;
-using System.Security.Cryptography;
 
 namespace DrawingManagement.Window
 {

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Stec.Web.Json;
@@ -14,30 +13,16 @@ using FarPoint.Win.Spread.CellType;
 
 using AxAcroPDFLib;
 
-using NAZCA5EDM.Resources;
-
 using DrawingManagementCommon;
-using DrawingManagementCommon.Auth;
 using DrawingManagementCommon.Common;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Context;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.Dialog;
 using DrawingManagementCommon.Files;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Holiday;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Parameters;
 using DrawingManagementCommon.Validation;
 using DrawingManagementCommon.Zokusei;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Threading.Tasks;
 using FarPoint.Win;
-using NAZCA5EDM.Notify.Mail;
-using System.Runtime.CompilerServices;
-using System.Drawing.Printing;
-using Microsoft.SqlServer.Server;
 
 
 namespace DrawingManagement.Window

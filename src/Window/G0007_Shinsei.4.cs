@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Deployment.Application;
-using System.Windows.Forms;
 using DrawingManagementCommon;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
@@ -10,7 +8,6 @@ using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Window;
 using DrawingManagementCommon.Files;
-using DrawingManagementCommon.CommonException;
 using Error = DrawingManagementCommon.Error;
 
 namespace DrawingManagement.Window

@@ -1,10 +1,7 @@
 using FarPoint.Win.Spread;
-using NAZCA5EDM.Mz.Data;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Validation;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 
 namespace DrawingManagement.Window
 {

@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon;

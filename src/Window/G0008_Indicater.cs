@@ -1,9 +1,7 @@
 using System;
-using System.Linq;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon;

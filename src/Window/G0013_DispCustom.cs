@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Web;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Trans;
 using FarPoint.Win.Spread;
@@ -18,13 +17,10 @@ using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Error;
 using DrawingManagementCommon.Lock;
-using DrawingManagementCommon.Multi;
 using FarPoint.Win.Spread.CellType;
 using DrawingManagement.Form;
-using Stec.Common.Validation;
 using DrawingManagementCommon.Node;
 using FarPoint.Win.Spread.Model;
-using DrawingManagementCommon.Browse;
 
 namespace DrawingManagement.Window
 {

@@ -1,14 +1,12 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.UICommon;
 using DrawingManagementCommon.Data;
 using FarPoint.Win.Spread.CellType;
 using Newtonsoft.Json;

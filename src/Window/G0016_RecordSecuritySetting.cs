@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -20,8 +19,6 @@ using System.Drawing;
 using DrawingManagementCommon.Lang;
 using DataTable = System.Data.DataTable;
 using Keys = System.Windows.Forms.Keys;
-using Application = System.Windows.Forms.Application;
-using System.Runtime.CompilerServices;
 
 namespace DrawingManagement.Window
 {

@@ -1,23 +1,13 @@
-using DrawingManagement.Window.MasterMain;
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DrawingManagementCommon.FormControl;
 using System.Linq;
-using DrawingManagement.Window.HaitaLib;
-using Newtonsoft.Json.Linq;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.Util;
-using DrawingManagementCommon.Logic;
-using DrawingManagement.Window.Popup;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
-using static DrawingManagement.Window.HaitaLib.G0000_HaitaStatus;
-using Newtonsoft.Json;
-using System.Web;
 
 namespace DrawingManagement.Window
 {

@@ -1,22 +1,14 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DrawingManagementCommon;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Logic;
 using DrawingManagementCommon.Lang;
 using Stec.Common.Exception;
-using Stec.FormControl.Add.FarpointSpread;
-using Stec.FormControl.Add.Spread;
-using DrawingManagementCommon.Parts.FinarPoint.SpreadAdvanced;
 using Stec.Common.Log;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.Common.Exception;
-using Newtonsoft.Json.Linq;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.CCAddress;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 

@@ -1,31 +1,15 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DrawingManagementCommon;
-using DrawingManagementCommon.Cls;
-using DrawingManagementCommon.Cls.Define;
-using DrawingManagementCommon.Dao.Dto;
-using DrawingManagementCommon.Dao.Pk;
-using DrawingManagementCommon.Dto;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Service;
-using DrawingManagementCommon.Utils;
 using DrawingManagementCommon.Window;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using Stec.Common;
-using Stec.Common.Dao;
-using Stec.Common.Dao.Dto;
-using Stec.Common.Dto;
 using static DrawingManagement.Window.G0020_MailNoticeSetting;
-using Newtonsoft.Json;
 using DrawingManagement.Properties;
-using System.Linq.Expressions;
-using System.Drawing.Design;
 
 namespace DrawingManagement.Window
 {

@@ -1,19 +1,11 @@
-using DrawingManagement.Log;
-using NazcaBase;
-using Nazca2.Common;
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.NameCode;
 using DrawingManagementCommon.Error;
 using DrawingManagementCommon.Validation;
-using Company = DrawingManagementCommon.NameCode.Company;
-using DrawingManagementCommon.Util;
-using DrawingManagementCommon.Log;
 
 namespace DrawingManagement.Window
 {

@@ -1,12 +1,5 @@
 using DrawingManagementCommon;
-using DrawingManagementCommon.AddChar;
-using DrawingManagementCommon.CashStatic.DmsChache;
-using DrawingManagementCommon.CheckInfo;
-using DrawingManagementCommon.CheckInfo.Param;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.DmsDiag;
-using DrawingManagementCommon.Env;
-using DrawingManagementCommon.Env.Dto;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Lock;

@@ -7,7 +7,6 @@ using Stec.Common.Exception;
 using System;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace DrawingManagement.Window
 {

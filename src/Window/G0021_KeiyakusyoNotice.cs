@@ -6,7 +6,6 @@ using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Utility;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using Newtonsoft.Json;
 using Velmeren.Common.Exception;
 using Velmeren.Common.Utility;
 using System;

@@ -2,10 +2,8 @@ using DrawingManagementCommon.Data;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lock;
 using FarPoint.Win.Spread;
-using System;
 using System.Data;
 using System.Windows.Forms;
-using static DrawingManagementCommon.Const;
 namespace DrawingManagement.Window
 {
     public partial class M0002_ShoninRouteMaster : DrawingManagementCommon.FormControl.DmsBaseForm

@@ -3,18 +3,13 @@ using System.Data;
 using System.Windows.Forms;
 using DrawingManagementCommon;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.SpreadSheet;
-using DrawingManagementCommon.Temp;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Error;
-using DrawingManagementCommon.Log;
 using FarPoint.Win.Spread;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.Img;
-using DrawingManagementCommon.SearchHelp;
 
 namespace DrawingManagement.Window
 {

@@ -1,20 +1,11 @@
 namespace DrawingManagement.Window
 {
-    using System.ComponentModel;
-    using System.Windows.Forms;
     using DrawingManagement.Common;
     using DrawingManagementCommon.Const;
     using DrawingManagementCommon.Lang;
     using DrawingManagementCommon.FormControl;
     using FarPoint.Win.Spread;
     using FarPoint.Win.Spread.CellType;
-    using System;
-    using DrawingManagementCommon.Queries;
-    using EmrMg;
-    using DrawingManagementCommon.Connect;
-    using DrawingManagementCommon.Model;
-    using DrawingManagementCommon.Util;
-    using DrawingManagementCommon.Const.Spread;
     public partial class M0002_ShoninRouteMaster
     {
         /// <summary>

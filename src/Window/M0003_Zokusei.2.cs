@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DrawingManagement.Const;
-using DrawingManagement.AppConfig;
 using DrawingManagementCommon.Window;
 using Velmeren.Common.Log;
 using DrawingManagementCommon.FormControl;

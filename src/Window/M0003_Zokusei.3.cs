@@ -1,26 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlTypes;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DrawingManagementCommon.BizApp.Model;
-using DrawingManagementCommon.Cmn;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Trans;
-using Newtonsoft.Json;
-using Stec.Common.Cmn;
-using Stec.Common.Const;
-using Stec.Common.ControlConst;
-using Stec.Common.Trans;
-using DrawingManagement.Const;
-using DrawingManagement.Logic;
-using DrawingManagement.SecondaryUse.Common.Cmn;
-using Stec.FormControl;
-
-using DrawingManagement.MasterCommon.Common;
 
 namespace DrawingManagement.Window
 {

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -6,15 +5,10 @@ using System.Windows.Forms;
 using DrawingManagementCommon;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.Data.Sql;
-using DrawingManagementCommon.Extension;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Trans;
 using Velmeren.Common.Utility;
-using DrawingManagementCommon.Text;
-using DrawingManagementCommon.Util;
-using static DrawingManagementCommon.Const.V_ZOKUSEI_KMK_SELECT;
 
 
 namespace DrawingManagement.Window

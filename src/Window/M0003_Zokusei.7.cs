@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using log4net;
-
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Error;
-using DrawingManagementCommon.Error.Exception;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Trans;
 using Stec.Common.Exception;
-using Newtonsoft.Json;
 
 namespace DrawingManagement.Window
 {

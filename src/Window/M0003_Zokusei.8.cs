@@ -1,48 +1,11 @@
-using DrawingManagement.Comp;
 using DrawingManagement.Data;
-using DrawingManagement.Test;
-using DrawingManagement.UIDef;
-using DrawingManagement.Util;
-using DrawingManagement.Util.Attribute;
-using DrawingManagement.Util.UI;
 using DrawingManagementCommon.Data;
-using DrawingManagementCommon.Data.Base;
-using DrawingManagementCommon.Def;
 using DrawingManagementCommon.Error;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Module;
 using DrawingManagementCommon.Trans;
 using FarPoint.Win.Spread;
-using FarPoint.Win.Spread.MainMenu;
 using FarPoint.Win.Spread.Model;
-using log4net;
-using Newtonsoft.Json.Linq;
 using System;
-using System.Data;
-using System.Windows.Forms;
-using static DrawingManagement.MenuFunction.SHOSABALIST.SHOSABALIST_CONST;
-using static DrawingManagement.MenuIft.CRDCREATEMENU.SUB.CRDCREATESELECT.CRDCREATESELECT_CONST;
-using static DrawingManagement.MenuIft.CRDCREATEMENU.SUB.CRDCREATESELECT.CRDCREATESELECT_Util;
-using static DrawingManagement.MenuIft.CRDCREATEMENU.SUB.CRDCREATESINGLE.CRDCREATESINGLE_CONST;
-using static DrawingManagement.Test.DispError;
-using static DrawingManagement.UIDef.MessageBoxDef;
-using static DrawingManagement.Util.DrawingManagementUtil;
-using static DrawingManagementCommon.Comp.Sentinel;
-using static FarPoint.Win.Spread.Model.CellNoteIndicator;
-using static FarPoint.Win.Spread.TextCellSubDropDowns.TextDropDownPartType;
-using static log4net.Appender.RollingFileAppender;
-using static System.Net.Mime.MediaTypeNames;
-using Button = System.Windows.Forms.Button;
-using CheckBox = System.Windows.Forms.CheckBox;
-using ComboBox = System.Windows.Forms.ComboBox;
-using DataTable = System.Data.DataTable;
-using FontStyle = System.Drawing.FontStyle;
-using Font = System.Drawing.Font;
-using Label = System.Windows.Forms.Label;
-using Rectangle = System.Drawing.Rectangle;
-using TextBox = System.Windows.Forms.TextBox;
-using Type = System.Type;
-using UIDef = DrawingManagement.UIDef.UIDef;
 
 namespace DrawingManagement.Window
 {

@@ -5,27 +5,18 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Data;
 
-using Stec.Security.Sentinel;
-using Stec.Common;
 using Stec.Common.Log;
 using Stec.Common.Utility;
 using Stec.Common.Exception;
-using Stec.Common.Const;
 using DrawingManagement.Common;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Trans;
-using GrapeCity.Spreadsheet;
 using FarPoint.Win.Spread;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Validation;
-using D = DrawingManagementCommon.Const.DmsConstPath;
-using Stec.Common.Utility.IO;
-using DrawingManagementCommon.Dto;
 using DrawingManagementCommon.Utility;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Event;
 using FarPoint.Win.Spread.Model;
-using System.Net.Http;
 
 namespace DrawingManagement.Window
 {

@@ -9,8 +9,6 @@ using Stec.Common.Exception;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace DrawingManagement.Window
 {

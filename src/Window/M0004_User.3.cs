@@ -5,18 +5,12 @@ using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Model;
 using DrawingManagementCommon.Utility;
 using DrawingManagementCommon;
 using FarPoint.Win.Spread;
 
-using System.Collections;
-
 using System.Data;
-using DrawingManagementCommon.Csv;
-using DrawingManagementCommon.Sql;
 using DrawingManagementCommon.Error;
-using DrawingManagementCommon.RenewableFileNo;
 
 
 

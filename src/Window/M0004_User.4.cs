@@ -6,16 +6,11 @@ using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Error;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Function;
 using DrawingManagementCommon.Trans;
 using FarPoint.Win.Spread;
 using FarPoint.Win;
 using FarPoint.Win.Spread.CellType;
-using Newtonsoft.Json;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using FarPoint.Win.Spread.Model;
-using DrawingManagementCommon.Chart;
 
 namespace DrawingManagement.Window
 {

@@ -11,12 +11,6 @@ using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Window;
 using System.Collections.Generic;
 using DrawingManagementCommon.FormControl;
-using Newtonsoft.Json;
-using System.Data.SqlClient;
-using DrawingManagementCommon.Util;
-using Newtonsoft.Json.Linq;
-using Stec.FormControl.Dpi;
-using Stec.FormControl;
 using DrawingManagementCommon.Message;
 
 namespace DrawingManagement.Window

@@ -1,12 +1,8 @@
-using DrawingManagement.Const;
-using DrawingManagement.Controller;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Utility.FormLoader;
 using System;
 using System.Data;
-using System.Windows.Forms;
 using DrawingManagementCommon.Error;
 
 namespace DrawingManagement.Window

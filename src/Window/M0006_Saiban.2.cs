@@ -1,16 +1,11 @@
-using System;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
-using DmsCommon.Log;
 using DrawingManagementCommon;
-using DrawingManagementCommon.Utils;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Lang;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
-using DrawingManagementCommon.Service;
 using DrawingManagementCommon.FormControl;
 
 

@@ -1,14 +1,8 @@
-using DrawingManagement.Dao;
-using DrawingManagement.Error;
-using DrawingManagement.Manager;
-using DrawingManagement.Window.Top;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Dialog;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Utility;
 using DrawingManagementCommon.Validation;
-using Stec.Common.Dto;
 using Stec.Common.Exception;
 using Stec.Common.Utility;
 using System;
@@ -16,7 +10,6 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static DrawingManagementCommon.Utility.LogUtility;
 
 namespace DrawingManagement.Window
 {

@@ -1,13 +1,7 @@
-using System;
 using System.Data;
 using System.Windows.Forms;
-using DrawingManagementCommon.BLL.BaseOps;
-using DrawingManagementCommon.BLL.BaseSysOps;
-using DrawingManagementCommon.BLL.BaseTblOps;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Log;
-using DrawingManagementCommon.Util;
 
 namespace DrawingManagement.Window
 {

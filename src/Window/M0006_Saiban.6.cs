@@ -6,7 +6,6 @@ using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Trans;
-using DrawingManagement.Common.Const;
 using DrawingManagementCommon.Error;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Message;

@@ -2,29 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Linq;
-using System.Web;
-
-using Velmeren.Common;
 
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Lang;
-using DrawingManagementCommon.Util;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Error;
-using DrawingManagementCommon.Const.Kengen;
-using Microsoft.SqlServer.Server;
-using System.Windows.Forms.Design;
-using System.Drawing.Design;
-using DrawingManagementCommon.Application;
-using Microsoft.VisualBasic;
 using DrawingManagementCommon.Lock;
-using Newtonsoft.Json.Linq;
-using System.Net.Http.Headers;
-using Velmeren.Common.Util;
-using System.Security.Cryptography;
 
 namespace DrawingManagement.Window
 {

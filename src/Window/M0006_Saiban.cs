@@ -1,16 +1,12 @@
-using DrawingManagement.CommonFuncs;
 using DrawingManagementCommon;
 using DrawingManagementCommon.Comm;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Fonts;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Trans;
-using DrawingManagementCommon.ValCheck;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using Newtonsoft.Json;
-using Stec.FormControl;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Const;
-using DrawingManagementCommon.Helpers;
 
 namespace DrawingManagement.Window
 {

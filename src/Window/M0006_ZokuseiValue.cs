@@ -6,11 +6,8 @@ using DrawingManagementCommon.Lang;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Windows.Forms;
 using static DrawingManagementCommon.Const.DmsCommonConstValue;
 
 namespace DrawingManagement.Window

@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using System.Windows.Forms;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Lang;
 

@@ -7,7 +7,6 @@ using DrawingManagementCommon;
 using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.FormControl;
-using DrawingManagementCommon.Logic;
 using DrawingManagementCommon.Message;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Const;

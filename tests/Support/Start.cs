@@ -1,0 +1,38 @@
+using System;
+using System.Data;
+using System.IO;
+using DrawingManagementCommon.Const;
+using DrawingManagementCommon.Data;
+using DrawingManagementCommon.Option;
+using DrawingManagementCommon.Trans;
+using Newtonsoft.Json;
+
+namespace DrawingManagement.Tests.Support
+{
+    /// <summary>
+    /// The program's start-up steps before the login (server address, options, labels and messages),
+    /// against the running server stand-in.
+    /// </summary>
+    public static class Start
+    {
+        public static void Init(string language = "JPN")
+        {
+            SystemVariable.ApplicationLanguage = language;
+            SystemVariable.PrivateDataFileFolder = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(SystemVariable.PrivateDataFileFolder);
+            SystemVariable.APIUrl = "http://" + Properties.Settings.Default.WebAPI_Server + "/" + SystemVariable.Context;
+            using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+            {
+                req.WebAPI = WebAPIDefine.DOWNLOAD_OPTIONS;
+                if (!req.DoPostAsync(false, "").Result)
+                {
+                    throw new InvalidOperationException("the server stand-in does not answer at " + SystemVariable.APIUrl);
+                }
+                SystemTables.Labels = JsonConvert.DeserializeObject<DataTable>(req.ResJson["labels"].ToString());
+                SystemTables.Messages = JsonConvert.DeserializeObject<DataTable>(req.ResJson["messages"].ToString());
+                SystemTables.Options = JsonConvert.DeserializeObject<DataTable>(req.ResJson["options"].ToString());
+                OptionSettings.outSettings();
+            }
+        }
+    }
+}

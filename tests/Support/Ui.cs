@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using DrawingManagementCommon;
+using DrawingManagementCommon.FormControl;
+
+namespace DrawingManagement.Tests.Support
+{
+    /// <summary>
+    /// Runs a test body on its own STA thread, as the program's UI thread, and rethrows its failure.
+    /// </summary>
+    public static class Ui
+    {
+        public static void Run(Action body)
+        {
+            ExceptionDispatchInfo failure = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    body();
+                }
+                catch (Exception ex)
+                {
+                    failure = ExceptionDispatchInfo.Capture(ex);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(2)))
+            {
+                throw new TimeoutException("the UI thread did not finish");
+            }
+            failure?.Throw();
+        }
+    }
+
+    /// <summary>
+    /// Records the messages DMSMessageBox shows and answers each message box as soon as it is open.
+    /// </summary>
+    public sealed class MessageWatch : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
+
+        public MessageWatch(DialogResult answer = DialogResult.OK)
+        {
+            Answer = answer;
+            DMSMessageBox.Generic += onGeneric;
+            timer.Tick += (s, e) => closeBoxes();
+            timer.Start();
+        }
+
+        public DialogResult Answer { get; set; }
+        public List<string> Ids { get; } = new List<string>();
+        public List<string> Texts { get; } = new List<string>();
+
+        private void onGeneric(object sender, DmsGenericEventArgs e)
+        {
+            Ids.Add(e.MessageId);
+            Texts.Add(e.Message);
+        }
+
+        private void closeBoxes()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name == "MessageBoxForm" && form.Visible)
+                {
+                    form.DialogResult = Answer;
+                    form.Close();
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+            DMSMessageBox.Generic -= onGeneric;
+        }
+    }
+}
