@@ -117,8 +117,9 @@ namespace DrawingManagementCommon.Data
         /// <summary>
         /// 画面に必要な権限が無いかを判定する
         /// </summary>
+        /// <param name="security">必要な権限 (省略時は参照)</param>
         /// <returns>true: 権限なし (利用不可) / false: 利用可</returns>
-        public bool checkAccessLevel(DmsCommonConstValue.FormId formId, DmsCommonConstValue.SECURITY security)
+        public bool checkAccessLevel(DmsCommonConstValue.FormId formId, DmsCommonConstValue.SECURITY security = DmsCommonConstValue.SECURITY.REFERENCE)
         {
             if (AdminFlg)
             {

@@ -12,6 +12,10 @@ namespace DrawingManagementCommon.FormControl
     /// </summary>
     public class DmsComboBox : ComboBox
     {
+        /// <summary>保持している選択 (setOldDataIndex で記録)</summary>
+        private int oldIndex = -1;
+        private string oldText = "";
+
         /// <summary>先頭に空の選択肢を置くか</summary>
         public bool FirstBlank { get; set; }
 
@@ -53,6 +57,57 @@ namespace DrawingManagementCommon.FormControl
             DisplayMember = display;
             ValueMember = value;
             DataSource = items;
+            setOldDataIndex();
+        }
+
+        /// <summary>
+        /// 選択肢の数
+        /// </summary>
+        /// <param name="excludeBlank">表示文言が空の選択肢 (先頭の空など) を数えない</param>
+        public int getDataCount(bool excludeBlank)
+        {
+            int count = 0;
+            foreach (object item in Items)
+            {
+                if (!excludeBlank || !string.IsNullOrWhiteSpace(GetItemText(item)))
+                {
+                    count++;
+                }
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// 保持している選択 (setOldDataIndex) から選択が変わったか
+        /// </summary>
+        public bool HasChanged()
+        {
+            return SelectedIndex != oldIndex;
+        }
+
+        /// <summary>
+        /// 今の選択を保持する (以後の HasChanged・getText_Old の基準)
+        /// </summary>
+        public void setOldDataIndex()
+        {
+            oldIndex = SelectedIndex;
+            oldText = oldIndex >= 0 && oldIndex < Items.Count ? GetItemText(Items[oldIndex]) : Text ?? "";
+        }
+
+        /// <summary>
+        /// 今の表示文言
+        /// </summary>
+        public object getText_New()
+        {
+            return Text ?? "";
+        }
+
+        /// <summary>
+        /// 保持している選択の表示文言
+        /// </summary>
+        public object getText_Old()
+        {
+            return oldText;
         }
 
         public void SetErrorColor()

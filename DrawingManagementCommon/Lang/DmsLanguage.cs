@@ -23,6 +23,18 @@ namespace DrawingManagementCommon.Lang
         }
 
         /// <summary>
+        /// 文言ID (LabelId またはその名前の値) の文言を返す
+        /// </summary>
+        public static string GetText(object labelId)
+        {
+            if (labelId is LabelId)
+            {
+                return GetText((LabelId)labelId);
+            }
+            return GetText(labelId?.ToString());
+        }
+
+        /// <summary>
         /// 文言IDの文言が文言テーブルにあれば true
         /// </summary>
         public static bool TryGetText(string labelId, out string text)

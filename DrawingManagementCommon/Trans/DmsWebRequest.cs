@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -55,16 +57,155 @@ namespace DrawingManagementCommon.Trans
         public string UserId { get; set; }
         public string Language { get; set; } = SystemVariable.ApplicationLanguage;
 
-        /// <summary>応答のデータ部</summary>
-        public JObject ResJson { get; private set; } = new JObject();
+        /// <summary>応答のデータ部 (文字列にすると JSON の文字列)</summary>
+        public DmsResponseJson ResJson { get; private set; } = new DmsResponseJson();
         /// <summary>応答のメッセージID (空は正常)</summary>
         public string ResMessageId { get; set; } = "";
         /// <summary>応答のメッセージ引数</summary>
         public string[] ResMessageArgs { get; set; } = new string[0];
 
+        /// <summary>応答の結果コード (R001 = サーバーが処理できた)</summary>
+        public eResponseCode ResponseCode { get; private set; } = eResponseCode.R000;
+
+        private DataSet responseData;
+
+        /// <summary>
+        /// 応答のデータ部を DataSet にしたもの (配列の項目 1 つが表 1 つ、表名は項目名、並びは応答の順)
+        /// </summary>
+        public DataSet ResponseData
+        {
+            get
+            {
+                if (responseData == null)
+                {
+                    responseData = toDataSet(ResJson);
+                }
+                return responseData;
+            }
+        }
+
         public void SetParams(string key, object value)
         {
-            param[key] = value == null ? JValue.CreateNull() : JToken.FromObject(value);
+            param[key] = toToken(value);
+        }
+
+        /// <summary>
+        /// 画面部品の値を送る (キー = 部品の Name、値 = Text)
+        /// </summary>
+        public void SetParams(Control control)
+        {
+            param[control.Name] = control.Text ?? "";
+        }
+
+        /// <summary>
+        /// 条件の集まり (検索条件など) を送る。キーと値の組はそれぞれを 1 項目にし、
+        /// 項目を持つオブジェクトはその項目を、一覧は "SearchJokenList" の項目にする。
+        /// </summary>
+        public void SetParams(object conditions)
+        {
+            if (conditions == null)
+            {
+                return;
+            }
+            IDictionary dictionary = conditions as IDictionary;
+            if (dictionary != null)
+            {
+                foreach (DictionaryEntry entry in dictionary)
+                {
+                    SetParams(Convert.ToString(entry.Key), entry.Value);
+                }
+                return;
+            }
+            JToken token = toToken(conditions);
+            JObject members = token as JObject;
+            if (members != null)
+            {
+                foreach (JProperty property in members.Properties())
+                {
+                    param[property.Name] = property.Value.DeepClone();
+                }
+                return;
+            }
+            JArray list = token as JArray;
+            if (list != null && list.Count > 0 && list.All(isKeyValue))
+            {
+                foreach (JToken item in list)
+                {
+                    param[item["Key"].ToString()] = item["Value"].DeepClone();
+                }
+                return;
+            }
+            param[SEARCH_CONDITIONS_KEY] = token;
+        }
+
+        /// <summary>条件の一覧を送る項目名</summary>
+        private const string SEARCH_CONDITIONS_KEY = "SearchJokenList";
+
+        private static bool isKeyValue(JToken item)
+        {
+            JObject pair = item as JObject;
+            return pair != null && pair.Count == 2 && pair["Key"] != null && pair.ContainsKey("Value");
+        }
+
+        /// <summary>
+        /// 送る値を JSON にする (DataRow は列名と値の組、DataTable は行の配列)
+        /// </summary>
+        private static JToken toToken(object value)
+        {
+            if (value == null || value is DBNull)
+            {
+                return JValue.CreateNull();
+            }
+            JToken token = value as JToken;
+            if (token != null)
+            {
+                return token.DeepClone();
+            }
+            DataRowView view = value as DataRowView;
+            DataRow row = view != null ? view.Row : value as DataRow;
+            if (row != null)
+            {
+                JObject item = new JObject();
+                foreach (DataColumn column in row.Table.Columns)
+                {
+                    item[column.ColumnName] = toToken(row[column]);
+                }
+                return item;
+            }
+            DataView table = value as DataView;
+            if (table != null)
+            {
+                return JToken.FromObject(table.ToTable());
+            }
+            return JToken.FromObject(value);
+        }
+
+        /// <summary>
+        /// 応答のデータ部の配列を表にする
+        /// </summary>
+        private static DataSet toDataSet(JObject data)
+        {
+            DataSet set = new DataSet();
+            foreach (JProperty property in data.Properties())
+            {
+                JArray rows = property.Value as JArray;
+                if (rows == null || !rows.All(r => r is JObject))
+                {
+                    continue;
+                }
+                try
+                {
+                    DataTable table = rows.ToObject<DataTable>() ?? new DataTable();
+                    table.TableName = property.Name;
+                    set.Tables.Add(table);
+                }
+                catch (Exception ex)
+                {
+                    // 表にできない配列 (行ごとに型が違う等) は載せない
+                    StecLogger.Info("ResponseData " + property.Name + ": " + ex.Message);
+                }
+            }
+            return set;
         }
 
         public void SetReqParam(string key, object value)
@@ -77,7 +218,7 @@ namespace DrawingManagementCommon.Trans
             SetParams(key.ToString(), value);
         }
 
-        public void AddWebRequest(string key, string value)
+        public void AddWebRequest(string key, object value)
         {
             SetParams(key, value);
         }
@@ -214,6 +355,7 @@ namespace DrawingManagementCommon.Trans
                     if (!res.IsSuccessStatusCode)
                     {
                         StecLogger.Info("response " + (int)res.StatusCode + " " + url());
+                        ResponseCode = eResponseCode.R000;
                         return false;
                     }
                     return readResponse(await res.Content.ReadAsStringAsync().ConfigureAwait(false));
@@ -222,6 +364,7 @@ namespace DrawingManagementCommon.Trans
             catch (Exception ex)
             {
                 StecLogger.Fatal("request " + url(), ex);
+                ResponseCode = eResponseCode.R000;
                 return false;
             }
             finally
@@ -238,8 +381,12 @@ namespace DrawingManagementCommon.Trans
             JObject res = JObject.Parse(text);
             ResMessageId = res["MessageId"]?.ToString() ?? "";
             ResMessageArgs = res["MessageArgs"]?.ToObject<string[]>() ?? new string[0];
-            ResJson = res["Data"] as JObject ?? new JObject();
-            return res["Result"]?.Value<bool>() == true;
+            JObject data = res["Data"] as JObject;
+            ResJson = data == null ? new DmsResponseJson() : new DmsResponseJson(data);
+            responseData = null;
+            bool result = res["Result"]?.Value<bool>() == true;
+            ResponseCode = result ? eResponseCode.R001 : eResponseCode.R002;
+            return result;
         }
 
         private Cursor beginBusy(bool showBusy)

@@ -1,6 +1,7 @@
 using System;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace DrawingManagementCommon.Utility
 {
@@ -44,6 +45,14 @@ namespace DrawingManagementCommon.Utility
         public static T ToEnum<T>(string value) where T : struct
         {
             return (T)Enum.Parse(typeof(T), value, true);
+        }
+
+        /// <summary>
+        /// 文字列が正規表現に一致するか (null は空文字として判定する)
+        /// </summary>
+        public static bool IsMatch(string value, string pattern)
+        {
+            return Regex.IsMatch(value ?? "", pattern);
         }
 
         /// <summary>

@@ -19,6 +19,7 @@ public class Store
     public List<JsonObject> Languages = new();            // languages.json (KUBUN_VALUE, KUBUN_NAME)
     public List<JsonObject> Labels = new();               // labels.json (LABEL_ID, JPN, ENG, …)
     public List<JsonObject> Messages = new();             // messages.json (MESSAGE_ID, JPN, ENG, …)
+    public List<JsonObject> Folders = new();              // folders.json (TREE, FOLDER_ID, PFOLDER_ID, FOLDER_TYPE, …)
 
     // Run-time state.
     public Dictionary<string, string> Tickets = new();    // USER_ID -> login ticket
@@ -36,6 +37,7 @@ public class Store
         s.Languages = Rows(s.ReadFile("languages.json"));
         s.Labels = Rows(s.ReadFile("labels.json"));
         s.Messages = Rows(s.ReadFile("messages.json"));
+        s.Folders = Rows(s.ReadFile("folders.json"));
         log.LogInformation("data {Dir}: {Users} users, {Roles} roles, {Options} options, {Labels} labels, {Messages} messages",
             dir, s.Users.Count, s.Roles.Count, s.Options.Count, s.Labels.Count, s.Messages.Count);
         return s;
