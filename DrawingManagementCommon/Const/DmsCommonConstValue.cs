@@ -368,7 +368,9 @@ namespace DrawingManagementCommon.Const
             AdvancedSearch,
             Disp,
             Normal,
-            READ
+            READ,
+            VIEW,
+            COPY
         }
 
         /// <summary>

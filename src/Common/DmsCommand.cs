@@ -38,6 +38,9 @@ namespace DrawingManagement.Common
             public const string RecordIds = "RecordIds";
             public const string CheckRealFlg = "CheckRealFlg";
             public const string CheckEditFlg = "CheckEditFlg";
+
+            // BackupRecords
+            public const string HaitaKbn = "HAITA_KBN";
         }
 
         /// <summary>
@@ -160,7 +163,7 @@ namespace DrawingManagement.Common
             // 表示中のForm情報
             for (int i = 0; i < Application.OpenForms.Count; i++)
             {
-                Form itemForm = Application.OpenForms[i];
+                System.Windows.Forms.Form itemForm = Application.OpenForms[i];
 
                 // Disposed instances are skipped, so a main form still listed while closing is not
                 // returned.
@@ -1436,6 +1439,103 @@ namespace DrawingManagement.Common
             return false;
         }
         #endregion
+
+        #endregion
+
+        #region 属性値編集前のバックアップ
+
+        /// <summary>
+        /// Web API：レコードの現在の内容を控える
+        /// </summary>
+        private const string BackupRecordsWebAPI = "BackupRecords";
+
+        /// <summary>
+        /// 属性値の編集前に、レコードの現在の内容をサーバーに控える（編集取消時の戻し用）
+        /// </summary>
+        /// <param name="frm">呼び出し元画面</param>
+        /// <param name="recordIds">対象レコードIDリスト</param>
+        /// <param name="kind">編集で取得している排他の種類</param>
+        /// <param name="procName">処理名</param>
+        public virtual RecordsResult BackupRecords(DmsBaseForm frm, List<string> recordIds, DrawingManagementCommon.Lock.HAITA kind, string procName)
+        {
+            recordIds = DelDupOrBlank(recordIds);
+            var result = new RecordsResult(recordIds);
+            if (recordIds.Count == 0) return result;
+
+            using (var req = new DmsWebRequest(frm))
+            {
+                req.WebAPI = BackupRecordsWebAPI;
+                req.ProcName = procName;
+                req.SetParams(PRM.RecordIds, recordIds.ToArray());
+                req.SetParams(PRM.HaitaKbn, kind.ToString());
+
+                var async = req.DoPostAsync(true, "");
+                if (async.Result && string.IsNullOrWhiteSpace(req.ResMessageId))
+                {
+                    result.SetErrors(req.DeserializeObject<List<DmsRecordFile>>("ErrorRecords"));
+                }
+                else
+                {
+                    // 全件失敗（理由はサーバーのメッセージ）
+                    result.SetFailed(req.ResMessageId, req.ResMessageArgs);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// レコード単位の処理結果
+        /// </summary>
+        public class RecordsResult
+        {
+            private readonly List<string> recordIds;
+            private readonly List<DmsRecordFile> errors = new List<DmsRecordFile>();
+            private bool isDone;
+
+            public RecordsResult(List<string> recordIds)
+            {
+                this.recordIds = recordIds;
+            }
+
+            /// <summary>
+            /// レコードの処理が成功したか
+            /// </summary>
+            public bool CheckResult(string recordId)
+            {
+                return isDone && recordIds.Contains(recordId) && !errors.Any(f => f.RECORD_ID == recordId);
+            }
+
+            /// <summary>
+            /// 処理できなかったレコード
+            /// </summary>
+            public List<DmsRecordFile> GetErrors()
+            {
+                return errors;
+            }
+
+            /// <summary>
+            /// 処理済み（失敗したレコードのみ errorList）
+            /// </summary>
+            public void SetErrors(List<DmsRecordFile> errorList)
+            {
+                isDone = true;
+                errors.Clear();
+                if (errorList != null) errors.AddRange(errorList);
+            }
+
+            /// <summary>
+            /// 全件失敗
+            /// </summary>
+            public void SetFailed(string messageId, string[] messageArgs)
+            {
+                isDone = false;
+                errors.Clear();
+                foreach (var id in recordIds)
+                {
+                    errors.Add(new DmsRecordFile { RECORD_ID = id, ResMessageId = messageId ?? "", ResMessageArgs = messageArgs ?? new string[0] });
+                }
+            }
+        }
 
         #endregion
 

@@ -40,6 +40,7 @@ namespace DrawingManagement.Form
             // Imgl_Tree
             // 
             this.Imgl_Tree.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("Imgl_Tree.ImageStream")));
+            global::DrawingManagement.Properties.Resources.AddBlankImages(this.Imgl_Tree, 14);
             this.Imgl_Tree.TransparentColor = System.Drawing.Color.Transparent;
             this.Imgl_Tree.Images.SetKeyName(0, "folder_groupa.png");
             this.Imgl_Tree.Images.SetKeyName(1, "folder_groupb.png");

@@ -733,7 +733,7 @@ namespace DrawingManagement.Popup
             {
                 if (doCheckOut()) {
                     // The parent decides which view is refreshed after a successful version-up.
-                    Form parent = Owner ?? OwnerForm;
+                    System.Windows.Forms.Form parent = Owner ?? OwnerForm;
                     if (parent is G0002_Main)
                     {
                         ((G0002_Main)parent).Refresh(FOLDER_TYPE.WORK);
@@ -938,7 +938,7 @@ namespace DrawingManagement.Popup
             if (openPropertyList != null && openPropertyList.Count > 0)
             {
                 //属性画面から開いている場合は何もしない
-                Form parent = Owner ?? OwnerForm;
+                System.Windows.Forms.Form parent = Owner ?? OwnerForm;
                 if (parent != null)
                 {
                     if (parent is G0004_Property)

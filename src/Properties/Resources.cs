@@ -12,6 +12,17 @@ namespace DrawingManagement.Properties
             return new Bitmap(width, height);
         }
 
+        /// <summary>
+        /// 画像リストの画像が無い (リソースに画像が無い) 場合、空白の画像で数を揃える
+        /// </summary>
+        internal static void AddBlankImages(System.Windows.Forms.ImageList images, int count)
+        {
+            while (images.Images.Count < count)
+            {
+                images.Images.Add(blank(images.ImageSize.Width, images.ImageSize.Height));
+            }
+        }
+
         internal static Bitmap alert { get { return blank(16, 16); } }
         internal static Bitmap amado { get { return blank(16, 16); } }
         internal static Bitmap approval_stamp { get { return blank(32, 32); } }

@@ -812,6 +812,7 @@ namespace DrawingManagement.Window
             // imgs
             // 
             this.imgs.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgs.ImageStream")));
+            global::DrawingManagement.Properties.Resources.AddBlankImages(this.imgs, 5);
             this.imgs.TransparentColor = System.Drawing.Color.Transparent;
             this.imgs.Images.SetKeyName(0, "systemfolder.png");
             this.imgs.Images.SetKeyName(1, "filter.png");
@@ -1379,5 +1380,62 @@ namespace DrawingManagement.Window
             this.PerformLayout();
         }
         #endregion
+
+        private System.Windows.Forms.MenuStrip menu;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuEnd;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuList;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuImageL;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuImageM;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuImageS;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuRefresh;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuSetting;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuAccount;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuServerSettings;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuHelp;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuManual;
+        private DrawingManagementCommon.FormControl.DmsToolStripMenuItem menuVersion;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+        private DrawingManagementCommon.FormControl.DmsSplitContainer spcMain;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private DrawingManagementCommon.FormControl.DmsSplitContainer dmsSplitContainer2;
+        private DrawingManagementCommon.FormControl.DmsTabControl tabs1;
+        private System.Windows.Forms.TabPage tabSystem;
+        private DrawingManagement.Form.UcCommonTree Tree_System;
+        private System.Windows.Forms.TabPage tabFilter;
+        private DrawingManagement.Form.UcCommonTree Tree_Search;
+        private System.Windows.Forms.ImageList imgs;
+        private System.Windows.Forms.SplitContainer cnt_Todo;
+        private DrawingManagementCommon.FormControl.DmsButton Btn_Sync;
+        private DrawingManagementCommon.FormControl.DmsTabControl tabs2;
+        private System.Windows.Forms.TabPage tabTemp;
+        private DrawingManagement.Form.UcCommonTree Tree_Temp;
+        private System.Windows.Forms.TabPage tabCommon;
+        private DrawingManagement.Form.UcCommonTree Tree_Common;
+        private System.Windows.Forms.TabPage tabTodo;
+        private DrawingManagement.Form.UcCommonTree Tree_Todo;
+        private DrawingManagementCommon.FormControl.DmsLabel Lbl_TestDisp;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+        private DrawingManagementCommon.FormControl.DmsLabel Lbl_DispFullPath;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private DrawingManagementCommon.FormControl.DmsLabel Lbl_Keyword;
+        private DrawingManagementCommon.FormControl.DmsTextBox Txt_Keyword;
+        private DrawingManagementCommon.FormControl.DmsButton Btn_Keyword;
+        private DrawingManagementCommon.FormControl.DmsSplitContainer spcSearch;
+        private DrawingManagement.Form.UcSearchCondition Con_Search;
+        private System.Windows.Forms.TableLayoutPanel Pnl_Search;
+        private System.Windows.Forms.FlowLayoutPanel Pnl_DispSearch;
+        private DrawingManagementCommon.FormControl.DmsButton Btn_ShowSearch;
+        private DrawingManagementCommon.FormControl.DmsPanel Pnl_Result;
+        private System.Windows.Forms.ListView listViewS;
+        private System.Windows.Forms.ListView listViewM;
+        private System.Windows.Forms.ListView listViewL;
+        private DrawingManagementCommon.FormControl.DmsSpread sprResult;
+        private FarPoint.Win.Spread.SheetView sprResult_Sheet1;
+        private System.Windows.Forms.FlowLayoutPanel Pnl_Thumbnail;
     }
 }

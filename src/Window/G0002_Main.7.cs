@@ -1,4 +1,5 @@
 using DrawingManagement.Common;
+using DrawingManagement.Form;
 using DrawingManagementCommon;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Files;
@@ -9,6 +10,7 @@ using DrawingManagementCommon.Option;
 using DrawingManagementCommon.Trans;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
@@ -35,6 +37,130 @@ namespace DrawingManagement.Window
         /// 最後にクリックしたフォルダID
         /// </summary>
         public DmsNodeItem lastSearchFolder;
+
+        /// <summary>
+        /// 一時検索結果のフォルダ（lastSearchFolder の検索条件から作られたもの）
+        /// </summary>
+        public DmsNodeItem tempSearchFolder;
+
+        /// <summary>
+        /// 現在表示中の検索フォルダ（一時検索結果があればそちら）
+        /// </summary>
+        protected DmsNodeItem currentSearchFolder
+        {
+            get { return tempSearchFolder ?? lastSearchFolder; }
+        }
+
+        /// <summary>
+        /// 表示時に検索するフォルダ（外部から指定）
+        /// </summary>
+        public DmsNodeItem initSearchNode;
+
+        /// <summary>
+        /// 選択中のツリー種別
+        /// </summary>
+        protected bool isSystemFolderSelect;
+        protected bool isFilterSelect;
+        protected bool isTodoSelect;
+        protected bool isTempSelect;
+        protected bool isCommonSelect;
+
+        /// <summary>
+        /// 変更ロックされたフォルダか
+        /// </summary>
+        protected bool isLockedFolderFlg;
+
+        /// <summary>
+        /// 選択レコードが全て未採番か
+        /// </summary>
+        protected bool isAllMisaiban;
+
+        /// <summary>
+        /// 選択行
+        /// </summary>
+        protected List<DataRow> selectedRows = new List<DataRow>();
+
+        /// <summary>
+        /// フリーワード
+        /// </summary>
+        protected string keyword = "";
+
+        /// <summary>
+        /// 検索条件パネルの高さ
+        /// </summary>
+        protected int lastSearchHeight;
+
+        /// <summary>
+        /// 一覧ダブルクリック中
+        /// </summary>
+        protected bool issprdblclicked;
+
+        /// <summary>
+        /// ツリーデータ
+        /// </summary>
+        protected List<DmsNode> systemTreeList = new List<DmsNode>();
+        protected List<DmsNode> commonSearchTreeList = new List<DmsNode>();
+        protected List<DmsNode> userSearchTreeList = new List<DmsNode>();
+        protected List<DmsNode> tempFileTreeList = new List<DmsNode>();
+        protected List<DmsNode> commonFileTreeList = new List<DmsNode>();
+
+        /// <summary>
+        /// ToDoツリーデータ（未登録、チェックアウト中、再申請待ち、承認待ち、依頼中、承認済み）
+        /// </summary>
+        protected List<DmsNode> todoUnregisterdList = new List<DmsNode>();
+        protected List<DmsNode> todoCheckOutList = new List<DmsNode>();
+        protected List<DmsNode> todoShiseiList = new List<DmsNode>();
+        protected List<DmsNode> todoShoninList = new List<DmsNode>();
+        protected List<DmsNode> todoOnRequestList = new List<DmsNode>();
+        protected List<DmsNode> todoApprovedList = new List<DmsNode>();
+
+        /// <summary>
+        /// 自動更新タイマー（ToDoツリーと承認待ち件数）
+        /// </summary>
+        private System.Windows.Forms.Timer timer;
+
+        /// <summary>
+        /// 自動更新の一時停止中か
+        /// </summary>
+        protected bool isTempStop;
+
+        /// <summary>
+        /// 一覧のコンテキストメニューの項目位置
+        /// </summary>
+        protected Dictionary<SPR_CONTEXT_MENU, int> mainContextIdxList = Enum.GetValues(typeof(SPR_CONTEXT_MENU)).Cast<SPR_CONTEXT_MENU>().ToDictionary(m => m, m => (int)m);
+
+        /// <summary>
+        /// 状態表示アイコン（STATUS_DISP の値ごと）
+        /// </summary>
+        private Dictionary<string, Bitmap> statusImages = new Dictionary<string, Bitmap>();
+
+        /// <summary>
+        /// 表示モード
+        /// </summary>
+        private DispMode nowDispMode = DispMode.LIST;
+
+        /// <summary>
+        /// イメージ表示に使うコントロール（listViewL/M/S または Pnl_Thumbnail）
+        /// </summary>
+        private System.Windows.Forms.Control prvtViewCtl;
+
+        /// <summary>
+        /// イメージ表示用のイメージリスト
+        /// </summary>
+        private ImageList prvtImageListL;
+        private ImageList prvtImageListM;
+        private ImageList prvtImageListS;
+
+        /// <summary>
+        /// サムネイル作成の待ち行列
+        /// </summary>
+        private Queue<DateTime> prvtImageViewQueue = new Queue<DateTime>();
+
+        /// <summary>
+        /// 検索データ取得日時 / サムネイル作成時のデータ取得日時
+        /// </summary>
+        private string dataGetTime;
+        private string thumbnailDataTime;
 
         private void menuSaiban_Click(object sender, EventArgs e)
         {

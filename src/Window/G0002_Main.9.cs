@@ -159,7 +159,7 @@ namespace DrawingManagement.Window
         /// 非同期メソッド：初期処理
         /// </summary>
         /// <returns></returns>
-        private async Task Main_InitAsync(IProgress<ProgressInfo>? progress = null)
+        private async Task LoadAsync(IProgress<ProgressInfo>? progress = null)
         {
             try
             {
@@ -250,9 +250,90 @@ namespace DrawingManagement.Window
         }
 
         /// <summary>
+        /// コントロールの初期設定
+        /// </summary>
+        protected virtual void initControl()
+        {
+            // 一覧・イメージ表示は結果欄いっぱいに重ね、一覧を前面にする
+            listViewL.Dock = DockStyle.Fill;
+            listViewM.Dock = DockStyle.Fill;
+            listViewS.Dock = DockStyle.Fill;
+            Pnl_Thumbnail.Dock = DockStyle.Fill;
+            prvtViewCtl = listViewL;
+            sprResult.BringToFront();
+            menuList.CheckState = CheckState.Checked;
+
+            // 自動更新タイマー（承認依頼一覧更新間隔：分、0 は自動更新しない）
+            timer = new System.Windows.Forms.Timer(this.components);
+            timer.Interval = Math.Max(1, SystemVariable.ApprovalRequestUpdateInterval) * 60 * 1000;
+            timer.Tick += new EventHandler(this.timer_Tick);
+        }
+
+        /// <summary>
+        /// 初期データ取得（ツリー、検索条件の初期データ）
+        /// </summary>
+        /// <returns>取得できた場合 true</returns>
+        protected virtual bool setInitData()
+        {
+            if (!getTreeData(null, true))
+            {
+                return false;
+            }
+
+            Tree_System.setSystemTree(systemTreeList);
+            Tree_Search.setSearchCommonTree(commonSearchTreeList, false);
+            Tree_Search.setSearchUserTree(userSearchTreeList, false);
+            Tree_Temp.setTempFolderTree(tempFileTreeList, false);
+            // 共通フォルダツリーはタブを開いたときに作る（tabs2_SelectedIndexChanged）
+            Tree_Todo.setTodoFolderTree(todoUnregisterdList, todoCheckOutList, todoShiseiList, todoShoninList
+                                      , todoOnRequestList, todoApprovedList);
+
+            // 承認待ち件数
+            this.ChangeIconBadge(todoShoninList.Count);
+            return true;
+        }
+
+        /// <summary>
+        /// コントロールの表示・活性設定
+        /// </summary>
+        protected virtual void setEnabledControl()
+        {
+            // テスト環境の場合のみ表示
+            bool isTestEnvironment = "1".Equals(SystemVariable.TestEnvironmentFlg);
+            Lbl_TestDisp.Visible = isTestEnvironment;
+            if (isTestEnvironment && !string.IsNullOrWhiteSpace(SystemVariable.TestEnvironmentColorCode))
+            {
+                Lbl_TestDisp.BackColor = ColorTranslator.FromHtml(SystemVariable.TestEnvironmentColorCode);
+            }
+
+            // 同期（編集ファイルのチェックイン）はチェックイン権限のあるユーザのみ
+            Btn_Sync.Enabled = DmsCommand.GetInstance().HasCheckInAuth(this);
+        }
+
+        /// <summary>
+        /// 自動更新：ToDoツリーと承認待ち件数を更新
+        /// </summary>
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            if (SystemVariable.ApprovalRequestUpdateInterval <= 0)
+            {
+                timer.Stop();
+                return;
+            }
+
+            // 操作で取得した直後の1回は更新しない
+            if (isTempStop)
+            {
+                isTempStop = false;
+                return;
+            }
+            refreshTree(DmsCommonConstValue.FOLDER_TYPE.SHINSEI, true, true);
+        }
+
+        /// <summary>
         /// 検索結果一覧画面表示処理
         /// </summary>
-        private async void Con_Search_OpenResult(object? sender, EventArgs e)
+        private async void Con_Search_DispCustom(object? sender, EventArgs e)
         {
             try
             {
@@ -291,7 +372,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// 非同期メソッド：検索条件の上書き保存処理
         /// </summary>
-        private async void Con_Search_Save(object? sender, EventArgs e)
+        private async void Con_Search_Overwrite(object? sender, EventArgs e)
         {
             try
             {
@@ -540,64 +621,5 @@ namespace DrawingManagement.Window
             void SetThumbnailClip(IntPtr hwnd, IntPtr prcClip);
         }
 
-        /// <summary>
-        /// タスクバーにオーバーレイアイコンを設定する
-        /// </summary>
-        /// <param name="icon"></param>
-        /// <param name="desc"></param>
-        /// <returns></returns>
-        private async Task SetOverlaySafeAsync(Icon icon, string desc)
-        {
-            // 渡されたアイコンを一時的に複製しておく
-            Icon? tempIcon = icon != null ? (Icon)icon.Clone() : null;
-            // Each call takes a new sequence number; after every wait the call compares it with
-            // overlayRequestId and stops if a later call has started, so only the newest request
-            // reaches the taskbar. Interlocked keeps two quick calls from getting the same number.
-            int myId = Interlocked.Increment(ref overlayRequestId);
-
-            // 古いオーバーレイを即座に解除（速くても安全）
-            SetOverlayDirect(this.Handle, null, null);
-            Debug.WriteLine($"Cleared overlay (myId={myId})");
-
-            // 適度な遅延（タスクバーが解除するのを待つ）
-            await Task.Delay(150);
-
-            // 最新要求でなければ破棄して終了
-            if (myId != overlayRequestId)
-            {
-                // A newer request has started during the delay. This call returns without touching
-                // currentOverlay, because the newer call now owns that field.
-                Debug.WriteLine($"SetOverlaySafeAsync canceled after delay (myId={myId}, current={overlayRequestId})");
-                return;
-            }
-
-            // 現在持っている古い currentOverlay は破棄（安全に）
-            currentOverlay?.Dispose();
-            currentOverlay = null;
-
-            // tempIcon が null の場合はここで終了（完全クリア）
-            if (tempIcon == null)
-            {
-                Debug.WriteLine($"SetOverlaySafeAsync finish clear (myId={myId})");
-                return;
-            }
-
-            // ここで“内部コピー”を作る（OS に渡す Icon はここで生成される）
-            currentOverlay = (Icon)tempIcon.Clone();
-
-            // 最終チェック（再度競合確認）
-            if (myId != overlayRequestId)
-            {
-                currentOverlay.Dispose();
-                currentOverlay = null;
-                Debug.WriteLine($"SetOverlaySafeAsync canceled after clone (myId={myId})");
-                return;
-            }
-
-            // ここでだけ OS にオーバーレイを設定する
-            SetOverlayDirect(this.Handle, currentOverlay, desc);
-
-            Debug.WriteLine($"SetOverlaySafeAsync set (myId={myId}) iconHandle={currentOverlay.Handle}");
-        }
     }
 }

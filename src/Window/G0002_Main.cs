@@ -23,6 +23,14 @@ namespace DrawingManagement.Window
     public partial class G0002_Main : DmsBaseForm
     {
         /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public G0002_Main()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
         /// 表示モード変更
         /// </summary>
         /// <param name="change"></param>
@@ -440,7 +448,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// 表示された際の処理
         /// </summary>
-        protected virtual void G0002_Main_Shown(object sender, EventArgs e)
+        protected virtual void G0002_Main_Shown_1(object sender, EventArgs e)
         {
             try
             {
@@ -944,7 +952,7 @@ namespace DrawingManagement.Window
         {
             try
             {
-                M0004_Account m0004Form = new M0004_Account();
+                M0004_Dialog m0004Form = new M0004_Dialog();
                 // ログインユーザの個人設定を編集する旨を設定
                 m0004Form.LoginUserEdit = true;
                 m0004Form.ShowDialogForm(this);

@@ -57,7 +57,7 @@ namespace DrawingManagement.Window {
             this.Pnl_Gamen.Controls.Add(this.spread, 0, 1);
             this.Pnl_Gamen.Controls.Add(this.Lbl_ZokuseiKomoku, 0, 0);
             this.Pnl_Gamen.Controls.Add(this.Lbl_ZokuseiKomokuName, 1, 0);
-            this.Pnl_Gamen.Controls.Add(this.flowLayoutPanel1, 1, 2);
+            this.Pnl_Gamen.Controls.Add(this.flowLayoutPanel1, 0, 2);
             this.Pnl_Gamen.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Pnl_Gamen.Location = new System.Drawing.Point(0, 0);
             this.Pnl_Gamen.Name = "Pnl_Gamen";

@@ -355,7 +355,7 @@ namespace DrawingManagement.Window {
         /// <param name="e"></param>
         private void Con_Search_SaveAsNew(object sender, EventArgs e) {
             try {
-                var frm = new G0003_Regist(this.Con_Search, isIgnoreFromLoad: false);
+                var frm = new G0003_Regist(this.Con_Search, isOverwrite: false);
                 frm.ShowDialogForm(this);
                 // Only an OK result from the registration dialog updates the main window and
                 // closes this screen.

@@ -53,49 +53,6 @@ namespace DrawingManagement.Window
                 await DmsSendException.doAsync(ex, UserInfo.GetInstance().UserId, this.Name);
             }
         }
-        private async void Btn_PrevRevision_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                DataRow[] dataRows = this.rirekiKaiteiNoList.Select(string.Format("RECORD_ID='{0}'", this.recordIdDisp));
-
-                if (dataRows.Length > 0)
-                {
-                    // revisionDisp is an index into this record's revision rows, kept below their
-                    // count. The Prev button moves to the next higher index.
-                    if (this.revisionDisp + 1 < dataRows.Length)
-                    {
-                        this.setPropertyDisp(this.recordPageCurrent, this.revisionDisp + 1);
-                        this.Btn_PrevRevision.Focus();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                await DmsSendException.doAsync(ex, UserInfo.GetInstance().UserId, this.Name);
-            }
-        }
-        private async void Btn_NextRevision_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                DataRow[] dataRows = this.rirekiKaiteiNoList.Select(string.Format("RECORD_ID='{0}'", this.recordIdDisp));
-
-                if (dataRows.Length > 0)
-                {
-                    // Index 0 is the lower bound, so Next stops there.
-                    if (this.revisionDisp > 0)
-                    {
-                        this.setPropertyDisp(this.recordPageCurrent, this.revisionDisp - 1);
-                        this.Btn_NextRevision.Focus();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                await DmsSendException.doAsync(ex, UserInfo.GetInstance().UserId, this.Name);
-            }
-        }
 
         private async void Cmb_ZokuseiGroup_SelectedIndexChanged(object sender, EventArgs e)
         {

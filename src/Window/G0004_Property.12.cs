@@ -295,7 +295,22 @@ namespace DrawingManagement.Window
             /// <summary>
             /// エラーの記録
             /// </summary>
-            ErrorRecords
+            ErrorRecords,
+
+            /// <summary>
+            /// ユーザーID
+            /// </summary>
+            UserId,
+
+            /// <summary>
+            /// ユーザー名
+            /// </summary>
+            UserName,
+
+            /// <summary>
+            /// 属性履歴の作成有無
+            /// </summary>
+            CreatePropRireki
         }
 
         /// <summary>

@@ -546,7 +546,7 @@ namespace DrawingManagement.Window
             // Applying a group to all records is offered only when there is more than one record.
             Btn_AddZokuseiGroupAll.Enabled = existsZokusei && isWriteable && hasAuthority && recordPageTotal.ToString() != "1";
 
-            Btn_CheckOut.Visible = gamenMode == GAMEN.SHOW && gamenMode != GAMEN.EDIT;
+            Btn_CheckOut.Visible = gamenMode == GAMEN.READ && gamenMode != GAMEN.EDIT;
             Btn_CheckOut.Enabled = isCheckOutable && hasAuthority;
 
             Btn_CheckIn.Visible = Btn_TempSave.Visible = isWriteable && gamenMode != GAMEN.EDIT;

@@ -590,36 +590,6 @@ namespace DrawingManagement.Window
         #region 画面ボタンイベント
 
 
-        /// <summary>
-        /// 1行前へ
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private async void Btn_PrevRecord_Click(object sender, EventArgs e)
-        {
-            Traceability("加工:プロパティ画面", "Click", "1行前へ");
-            // Pages are 1-based; on the first record the click does nothing.
-            if (recordPageCurrent > 1)
-            {
-                setPropertyDisp(recordPageCurrent - 1, revisionDisp);
-            }
-        }
-
-        /// <summary>
-        /// 1行後へ
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private async void Btn_NextRecord_Click(object sender, EventArgs e)
-        {
-            Traceability("加工:プロパティ画面", "Click", "1行後へ");
-            // The last page equals the number of rows in propertiesListUpdate.
-            if (recordPageCurrent < propertiesListUpdate.Rows.Count)
-            {
-                setPropertyDisp(recordPageCurrent + 1, revisionDisp);
-            }
-        }
-
         #endregion
 
         #region 改訂設定イベント
@@ -1169,7 +1139,7 @@ namespace DrawingManagement.Window
                 }
 
                 //選択済みオブジェクトを削除
-                CellRange range = Spd_ZokuseiGroup.ActiveSheet.GetSelection(0);
+                FarPoint.Win.Spread.Model.CellRange range = Spd_ZokuseiGroup.ActiveSheet.GetSelection(0);
 
                 if (range != null)
                 {
@@ -1287,33 +1257,6 @@ namespace DrawingManagement.Window
                 setZokuseiTabPage(groupInfo);
                 Tab_Property.Visible = true;
             }
-        }
-
-        /// <summary>
-        /// タブ描画イベント
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private async void Tab_Property_DrawItem(object sender, DrawItemEventArgs e)
-        {
-            //選択状態の場合
-            if (e.Index == Tab_Property.SelectedIndex)
-            {
-                //太字フォント作成
-                Font fnt = new Font(e.Font, FontStyle.Underline | FontStyle.Bold);
-                //文字描画
-                e.Graphics.DrawString(Tab_Property.TabPages[e.Index].Text, fnt, Brushes.Red, e.Bounds.X, e.Bounds.Y);
-                // The bold underlined font is created on every draw and disposed here; the
-                // unselected branch uses the event's font, which this handler does not own.
-                fnt.Dispose();
-
-            }
-            else
-            {
-                //文字描画
-                e.Graphics.DrawString(Tab_Property.TabPages[e.Index].Text, e.Font, Brushes.Blue, e.Bounds.X, e.Bounds.Y);
-            }
-
         }
 
 

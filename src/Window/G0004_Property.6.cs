@@ -24,51 +24,6 @@ namespace DrawingManagement.Window
 {
     public partial class G0004_Property : DmsBaseForm
     {
-        private async void Tab_Property_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Left) return;
-
-            // Yielding once lets the TabControl finish its own handling of the click, so
-            // SelectedIndex and tab visibility are read after the selection has settled.
-            await Task.Delay(1);
-
-            if (Tab_Property.TabPages.Count == 0)
-            {
-                return;
-            }
-
-            if (Tab_Property.NeedScrollers)
-            {
-                ControlStripScrollHorScroll(null, null);
-            }
-
-            if (Tab_Property.IsTabRectangleVisible(Tab_Property.SelectedIndex))
-            {
-                return;
-            }
-
-            Size size = Tab_Property.GetPreferredSize(Size);
-            // From here on MouseUp no longer runs this handler; if it was never attached to
-            // MouseUp, the removal does nothing.
-            Tab_Property.MouseUp -= Tab_Property_MouseDown;
-            // The preferred size is taken before queuing, and the resize runs after the current
-            // message. Any exception in the queued layout is discarded, leaving the strip as it
-            // was.
-            FindForm().BeginInvoke((Action)(() =>
-            {
-                try
-                {
-                    if (!Tab_Property.MultiLine)
-                    {
-                        ControlStripScrollHorScroll(null, null);
-                        Tab_Property.PerformLayout();
-                    }
-                    Tab_Property.Size = size;
-                    Tab_Property.PerformLayout();
-                }
-                catch (Exception) { }
-            }));
-        }
 
         /// <summary>
         /// 属性値リストから削除処理

@@ -358,7 +358,7 @@ namespace DrawingManagement.Window
             }
         }
 
-        protected virtual void checkInput(bool isDispMessage = true)
+        protected virtual bool checkInput(bool isDispMessage = true)
         {
             foreach (TabPage page in this.Tab_Property.TabPages)
             {
@@ -429,7 +429,7 @@ namespace DrawingManagement.Window
                                         }
                                         else
                                         {
-                                            return;
+                                            return false;
                                         }
                                     }
                                 }
@@ -462,7 +462,7 @@ namespace DrawingManagement.Window
                                         }
                                         else
                                         {
-                                            return;
+                                            return false;
                                         }
                                     }
                                 }
@@ -509,7 +509,7 @@ namespace DrawingManagement.Window
                                 }
                                 else
                                 {
-                                    return;
+                                    return false;
                                 }
                             }
                         }
@@ -530,7 +530,7 @@ namespace DrawingManagement.Window
                             }
                             else
                             {
-                                return;
+                                return false;
                             }
                         }
 
@@ -580,7 +580,7 @@ namespace DrawingManagement.Window
                                         }
                                         else
                                         {
-                                            return;
+                                            return false;
                                         }
                                     }
                                 }
@@ -592,6 +592,7 @@ namespace DrawingManagement.Window
                     rowIdx++;
                 }
             }
+            return true;
         }
 
         protected void checkSpreadInput(FarPoint.Win.Spread.SheetView wkSheet, int rowIdx, int colIdx, DataRow row)
@@ -728,9 +729,9 @@ namespace DrawingManagement.Window
             return i > 0;
         }
 
-        protected void setSpreadErrorColor(FarPoint.Win.Spread.SheetView sheet, int rowIdx, int colIdx)
+        protected void setSpreadErrorColor(FarPoint.Win.Spread.SheetView wkSheet, int rowIdx, int colIdx)
         {
-            sheet.Cells[rowIdx, colIdx].BackColor = DmsConstColor.ERROR_BACK_COLOR;
+            wkSheet.Cells[rowIdx, colIdx].BackColor = DmsConstColor.ERROR_BACK_COLOR;
         }
 
         protected void resetSpreadErrorColor(FarPoint.Win.Spread.SheetView sheet)

@@ -443,7 +443,7 @@ namespace DrawingManagement.Window
 
         private void refreshMainForm()
         {
-            Form owner = Owner ?? (Form)OwnerForm;
+            System.Windows.Forms.Form owner = Owner ?? (System.Windows.Forms.Form)OwnerForm;
             DmsBaseForm main = getMainForm((DmsBaseForm)owner);
             if (main != null) ((G0002_Main)main).Refresh(DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE.BUNRUI);
             // Cleared so that one change refreshes the main list only once.

@@ -237,6 +237,7 @@ namespace DrawingManagement.Window
                 #region 画面初期化
                 // 画面初期化処理
                 initControl(false);
+                G0004_Property_LoadAfterInit(sender, e);
                 #endregion
             }
             catch (Exception exc)
@@ -245,7 +246,7 @@ namespace DrawingManagement.Window
             }
         }
 
-        private async void Spd_FileMain_CellClick(object sender, CellClickEventArgs e)
+        private async void Spd_FileMain_CellClick_ContextMenu(object sender, CellClickEventArgs e)
         {
             try
             { 

@@ -1112,6 +1112,7 @@ namespace DrawingManagement.Window
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            global::DrawingManagement.Properties.Resources.AddBlankImages(this.imageList1, 1);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "minus.gif");
             // 

@@ -307,68 +307,6 @@ namespace DrawingManagement.Window
         #region 画面コントロール
 
         private System.ComponentModel.IContainer components = null;
-        protected DmsButton Btn_PrevRevision;
-        protected DmsButton Btn_NextRevision;
-        protected DmsLabel Lbl_ZokuseiGroup;
-        protected FlowLayoutPanel Pnl_Zokusei_Grp;
-        protected DmsButton Btn_AddZokuseiGroup;
-        protected DmsButton Btn_AddZokuseiGroupAll;
-        protected DmsLabel Lbl_CheckOutUser;
-        protected TableLayoutPanel Pnl_Gamen;
-        protected FlowLayoutPanel Panel_Revision;
-        protected FlowLayoutPanel Pnl_Regist;
-        protected DmsButton Btn_CheckOut;
-        protected DmsButton Btn_CheckIn;
-        protected DmsButton Btn_CheckCancel;
-        protected DmsButton Btn_TempSave;
-        protected ImageList imageList1;
-        protected FlowLayoutPanel Panel_Record;
-        protected DmsLabel Lbl_RecordName;
-        protected DmsLabel Lbl_Current;
-        protected DmsLabel dmsLabel3;
-        protected DmsLabel Lbl_Total;
-        protected DmsButton Btn_PrevRecord;
-        protected DmsButton Btn_NextRecord;
-        protected DmsComboBox Cmb_ZokuseiGroup;
-        protected DmsSplitContainer Pnl_RecordStatus;
-        protected TabPage Page_Common;
-        protected TabPage Page_File;
-        protected TableLayoutPanel Pnl_File;
-        protected DmsLabel Lbl_FileMain;
-        protected DmsButton Btn_UploadMain;
-        protected DmsSpread Spd_FileMain;
-        protected SheetView Spd_FileMain_Sheet1;
-        protected DmsLabel Lbl_FileSub;
-        protected DmsSpread Spd_FileRelated;
-        protected SheetView Spd_FileRelated_Sheet1;
-        protected TabPage Page_Rireki;
-        protected TableLayoutPanel Pnl_Rireki;
-        protected FlowLayoutPanel Pnl_RirekiSearch;
-        protected DmsCheckbox Chk_Shonin;
-        protected DmsCheckbox Chk_CheckIn;
-        protected DmsButton Btn_Search;
-        protected DmsSpread Spd_Rireki;
-        protected SheetView Spd_Rireki_Sheet1;
-        protected DmsButton Btn_UploadRelated;
-        protected TableLayoutPanel Pnl_Preview;
-        protected PictureBox Img_ZoomOut;
-        protected PictureBox Img_ZoomIn;
-        protected TrackBar Bar_ZoomLevel;
-        protected DmsButton Btn_Print;
-        protected TableLayoutPanel tableLayoutPanel1;
-        protected DmsButton Btn_BeforePrevPage;
-        protected DmsButton Btn_NextPrevPage;
-        protected TableLayoutPanel Pnl_PropCommon;
-        protected DmsLabel Lbl_PDFMaxPage;
-        protected Panel Pnl_Jamp;
-        protected DmsNumber Txt_JampPage;
-        protected PictureBox Pic_Thumbnail;
-        protected DmsPanel Pnl_Thumbnail;
-        protected DmsTabControl Tab_Property;
-        protected DmsButton Btn_EditAttribute;
-        protected DmsButton Btn_EditAttributeCancel;
-        protected DmsButton Btn_EditAttributeUpdate;
-        protected DmsCheckbox Chk_Update;
 
         #endregion
 
@@ -525,7 +463,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// ロードイベント
         /// </summary>
-        private async void G0004_Property_Load(object sender, EventArgs e)
+        private async void G0004_Property_LoadAfterInit(object sender, EventArgs e)
         {
             // 非フォーカス時の表示色設定
             G0004_Property_Spread_Common.ActiveSheet.OperationMode = OperationMode.Normal;

@@ -26,6 +26,7 @@ namespace DrawingManagement.Window
     {
         private async void Spd_FileMain_CellClick(object sender, CellClickEventArgs e)
         {
+            Spd_FileMain_CellClick_ContextMenu(sender, e);
             // セル編集中なら確定する
             if (Spd_FileMain.ActiveSheet.ActiveEditorInfo != null)
             {
@@ -134,7 +135,7 @@ namespace DrawingManagement.Window
                 }
             }
 
-            if (!string.IsNullOrWhiteSpace(_dropped) && (this.isEditable || FormConst.BGM_HENS.Equals(this.formCode)))
+            if (!string.IsNullOrWhiteSpace(_dropped) && (this.isEditable || FormConst.BGM_HENS.Equals(this.FormCode)))
             {
                 e.Effect = DragDropEffects.All;
             }
@@ -159,7 +160,7 @@ namespace DrawingManagement.Window
                 //ファイル削除
                 if (e.Column == 3)
                 {
-                    if (this.isReadOnly || this.isEditable == false)
+                    if (this.isAccessReadOnly() || this.isEditable == false)
                     {
                         return;
                     }
@@ -246,25 +247,25 @@ namespace DrawingManagement.Window
                     ShowMessage("E0002");
                     await getGetTblTerminalControlDataInfo();
                     //リロード
-                    this.Btn_Reload.PerformClick();
+                    refreshCommitedRecordList(new System.Collections.Generic.List<string>() { recordIdDisp });
                     return;
                 }
                 else if (ex is DrawingIsNotExistException)
                 {
                     ShowMessage("E0003");
-                    this.Btn_Reload.PerformClick();
+                    refreshCommitedRecordList(new System.Collections.Generic.List<string>() { recordIdDisp });
                     return;
                 }
                 else if (ex is DrawingIsNotratestException)
                 {
                     ShowMessage("E0045");
-                    this.Btn_Reload.PerformClick();
+                    refreshCommitedRecordList(new System.Collections.Generic.List<string>() { recordIdDisp });
                     return;
                 }
                 else if (ex is NoDataDrawingException)
                 {
                     ShowMessage("E0044");
-                    this.Btn_Reload.PerformClick();
+                    refreshCommitedRecordList(new System.Collections.Generic.List<string>() { recordIdDisp });
                     return;
                 }
 

@@ -764,24 +764,6 @@ namespace DrawingManagement.Window
             }
         }
 
-        protected virtual async void G0005_SaibanToroku_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            //察番が作成されている場合は、更新処理を実行
-            if (this.isTodoRefresh)
-            {
-                // The refresh runs only when the login's ATTRIBUTE_GROUP_DIV is "0". The flag is
-                // cleared either way.
-                if (DmsCommand.GetInstance().Login.ATTRIBUTE_GROUP_DIV == "0")
-                {
-                    // Yielding lets the close finish before the parent's search data is refreshed.
-                    await Task.Yield();
-                    (this.ParentForm as M0005_Main).UpdateSearchData();
-                }
-
-                this.isTodoRefresh = false;
-            }
-        }
-
         protected virtual void Spd_SaibanList_CellClick(object sender, CellClickEventArgs e)
         {
             try

@@ -129,6 +129,16 @@ namespace DrawingManagement.Window {
             MinKaiteiNo,
             /// <summary>記録名編集許可</summary>
             RecordNameEditable,
+            /// <summary>ファイル確認結果（ファイルID）</summary>
+            CheckFile,
+            /// <summary>対応する子記録（属性グループ名）</summary>
+            TaioChildRecord,
+            /// <summary>記録状態</summary>
+            RecordStatus,
+            /// <summary>フォルダ作成区分</summary>
+            FolderOrgKbn,
+            /// <summary>閉じるボタン非表示</summary>
+            NotCloseBtn,
             #endregion
         }
         #endregion

@@ -644,7 +644,7 @@ namespace DrawingManagement.Window
                             if (taskExe.Result)
                             {
                                 //クラス変数に読み込む
-                                getRequestData(req);
+                                getInitialRequestData(req);
                             }
                             else
                             {
@@ -672,7 +672,7 @@ namespace DrawingManagement.Window
             }
             else if (e.Column == colIdxList[COLUMNS.BTN_REFERENCE.ToString()])
             {
-                OpenRef(e.Row);
+                ChangeFile(e.Row);
                 return;
             }
             else if (e.Column == colIdxList[TBW_FILE.FILE_PFILE_ID.ToString()])

@@ -184,7 +184,7 @@ namespace DrawingManagement.Window
 
                 // saveFlg tells the caller that the data changed. It is set only after a
                 // successful call, just before the form closes.
-                saveFlg = true;
+                _isRefresh = true;
                 Close();
 
             }
@@ -281,7 +281,7 @@ namespace DrawingManagement.Window
 
                 new MailDao().SendMail(MailTemplate.ID.承認, MailTemplate.ID.申請);
 
-                saveFlg = true;
+                _isRefresh = true;
                 Close();
 
             }
@@ -349,7 +349,7 @@ namespace DrawingManagement.Window
 
                 new MailDao().SendMail(MailTemplate.ID.差戻, MailTemplate.ID.申請);
 
-                saveFlg = true;
+                _isRefresh = true;
                 Close();
             }
             catch (StecException stex)
@@ -413,7 +413,7 @@ namespace DrawingManagement.Window
 
                 new MailDao().SendMail(MailTemplate.ID.取消, MailTemplate.ID.申請);
 
-                saveFlg = true;
+                _isRefresh = true;
                 Close();
             }
             catch (StecException stex)

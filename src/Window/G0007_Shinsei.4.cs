@@ -15,28 +15,6 @@ namespace DrawingManagement.Window
     public partial class G0007_Shinsei : DmsBaseForm
     {
         /// <summary>
-        /// フォームロード処理
-        /// </summary>
-        /// <returns></returns>
-        private async void G0007_Shinsei_Load(object sender, EventArgs e)
-        {
-            // DesignMode is checked inside the try block, so the designer never runs initControl.
-            try
-            {
-                if (DesignMode)
-                    return;
-                //// 画面初期設定
-                initControl();
-            }
-            catch (System.Exception ex)
-            {
-                // async void handlers cannot pass exceptions back to the caller. Every handler on
-                // this screen therefore catches everything and sends it to the server with the
-                // user ID and form name.
-                await Error.DmsSendException.doAsync(ex, UserInfo.GetInstance().UserId, this.Name);
-            }
-        }
-        /// <summary>
         /// 申請処理
         /// </summary>
         /// <returns></returns>
@@ -260,7 +238,7 @@ namespace DrawingManagement.Window
         /// コピーボタン押下
         /// </summary>
         /// <returns></returns>
-        private async void Copy_Click(object sender, EventArgs e)
+        private async void Btn_Copy_Click(object sender, EventArgs e)
         {
             try
             {
@@ -311,7 +289,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// 承認時ルートをDBに登録するチェックボックス
         /// </summary>
-        private async void Chk_RegisterShoninRoute_CheckedChanged(object sender, EventArgs e)
+        private async void toggleRegisterMode(object sender, EventArgs e)
         {
             try
             {

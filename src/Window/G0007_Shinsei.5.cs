@@ -361,7 +361,7 @@ namespace DrawingManagement.Window
 				{
 					// Owner is checked first and OwnerForm is the fallback. This covers a window
 					// that was opened without an owner being assigned.
-					Form form = base.Owner ?? OwnerForm;
+					System.Windows.Forms.Form form = base.Owner ?? OwnerForm;
 					// The cast uses as, so an owner that is not G0002_Main gives null instead of
 					// throwing. In that case the refresh is skipped.
 					G0002_Main g0002_Main = form as G0002_Main;

@@ -8,6 +8,7 @@ using DrawingManagementCommon.Data;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
 using DrawingManagementCommon.Trans;
+using Const = DrawingManagementCommon.Const;
 using FarPoint.Win.Spread;
 using System.Threading.Tasks;
 

@@ -290,7 +290,7 @@ namespace DrawingManagement.Window
                     //リストアイテムに対応したユーザーID
                     string value = selectItems.SubItems[(int)COLUMNS_GROUP.USER_GROUP_ID].Text;
                     //リストからアイテムをデリート
-                    Lst_SelectedGroupNoticeTo.Items.RemoveByKey(value);
+                    Lst_SelectedGroupNoticeTo.Items.Remove(selectItems);
                     //デリートしたアイテムをリストから削除
                     groupSelectedList.Rows.Remove(groupSelectedList.Select($"{DrawingManagementCommon.Const.TBM_USER_GROUP.USER_GROUP_ID.ToString()}='{value.Replace("'", "''")}'")[0]);
                 }
@@ -354,7 +354,7 @@ namespace DrawingManagement.Window
                     //リストアイテムに対応したユーザーID
                     string value = selectItems.SubItems[(int)COLUMNS_USER.USER_ID].Text;
                     //リストからアイテムをデリート
-                    Lst_SelectedUserNoticeTo.Items.RemoveByKey(value);
+                    Lst_SelectedUserNoticeTo.Items.Remove(selectItems);
                     //デリートしたアイテムをリストから削除
                     userSelectedList.Rows.Remove(userSelectedList.Select($"{DrawingManagementCommon.Const.TBM_USER.USER_ID}='{value.Replace("'", "''")}'")[0]);
                 }
@@ -478,198 +478,6 @@ namespace DrawingManagement.Window
                 using (ScrZokuseiSelect zokuseiSelect = new ScrZokuseiSelect(this.prmFolderId, inputKomoku))
                 {
                     zokuseiSelect.ShowDialog(this);
-                }
-            }
-            catch (Exception ex)
-            {
-                ShowException(ex);
-            }
-        }
-
-        /// <summary>
-        /// 登録処理
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private async void Btn_Regist_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                //入力チェック
-                if (!CheckInput())
-                {
-                    return;
-                }
-
-                resetStatusTxt();
-                var result2 = showMessageBox(MessageId.CONFIRM_REGIST, DmsLanguage.GetText(LabelId.MailNotice));
-                if (result2 != AskedResult.YES) return;
-
-                //DBと画面情報を比較してチェックする
-                var request1 = new DmsWebRequest(this);
-                request1.ProcId = ProcDefine.PROC_UPDATE;
-                request1.WebAPI = DrawingManagementCommon.Const.WebAPIDefine.compareDataMailNotice;
-                request1.SetParams(REQ_PARAMS.SETTING_SOURCE.ToString(), DmsLanguage.GetText(LabelId.lbl_MailNotice));
-                request1.SetParams(REQ_PARAMS.MAIL_NOTICE_ID.ToString(), this.mailNoticeId);
-                request1.SetParams(REQ_PARAMS.MAIL_NOTICE_NAME.ToString(), Txt_MailNoticeName.Text);
-                request1.SetParams(REQ_PARAMS.OWNER_USER_ID.ToString(), selectedUserId);
-                request1.SetParams(REQ_PARAMS.NOTICE_OFF_DATE.ToString(), Chk_NoticeOff.Checked);
-                request1.SetParams(REQ_PARAMS.COLLECT_UNSENT_MAIL.ToString(), Chk_CollectUnsend.Checked);
-                request1.SetParams(REQ_PARAMS.NOTICE_GROUP_LIST.ToString(), groupSelectedList);
-                request1.SetParams(REQ_PARAMS.NOTICE_USER_LIST.ToString(), userSelectedList);
-                request1.SetParams(REQ_PARAMS.NOTICE_DISP_KOMOKU_LIST.ToString(), this.noticeDispKomokuList);
-                request1.SetParams(REQ_PARAMS.SUBJECT.ToString(), this.subjectList);
-                request1.SetParams(REQ_PARAMS.SENTENCE.ToString(), this.sentenceList);
-                request1.SetParams(REQ_PARAMS.NOTICE_CC_ADDRESS_LIST.ToString(), this.noticeCCAddressList);
-                //要求IDはFormClosedでパラかっているので毎回新造する
-                var requestNo1 = Guid.NewGuid().ToString();
-                request1.SetHeader(REQ_PARAMS_HEADER_KEYS.POST_ACCESS_HISTORY_EXEC_ID.ToString(), requestNo1);
-                request1.SetHeader(TBT_ACCESS_HISTORY_REFERENCE.EXEC_TABLE_NAME.ToString(), DrawingManagementCommon.Lang.DmsLanguage.GetText(DrawingManagementCommon.Lang.LabelId.lbl_MailNotice));
-
-                var result = request1.DoPostAsync(true);
-
-                if (await result == false)
-                {
-                    return;
-                }
-                else
-                {
-
-                    //引数編集
-                    var request = new DmsWebRequest(this);
-                    // An empty mailNoticeId selects the insert API; otherwise the update API is
-                    // used and the ID is sent.
-                    if (string.IsNullOrWhiteSpace(this.mailNoticeId))
-                    {
-                        //新規登録
-                        request.WebAPI = DrawingManagementCommon.Const.WebAPIDefine.setNewMailNotice;
-                    }
-                    else
-                    {
-                        //更新
-                        request.WebAPI = DrawingManagementCommon.Const.WebAPIDefine.updateMailNotice;
-                        request.SetParams(REQ_PARAMS.MAIL_NOTICE_ID.ToString(), this.mailNoticeId);
-                    }
-                    request.ProcId = ProcDefine.PROC_UPDATE;
-                    request.SetParams(REQ_PARAMS.OWNER_USER_ID.ToString(), selectedUserId);
-                    request.SetParams(REQ_PARAMS.MAIL_NOTICE_NAME.ToString(), Txt_MailNoticeName.Text);
-                    request.SetParams(REQ_PARAMS.NOTICE_OFF_DATE.ToString(), Chk_NoticeOff.Checked);
-                    request.SetParams(REQ_PARAMS.COLLECT_UNSENT_MAIL.ToString(), Chk_CollectUnsend.Checked);
-                    request.SetParams(REQ_PARAMS.NOTICE_GROUP_LIST.ToString(), groupSelectedList);
-                    request.SetParams(REQ_PARAMS.NOTICE_USER_LIST.ToString(), userSelectedList);
-                    request.SetParams(REQ_PARAMS.NOTICE_DISP_KOMOKU_LIST.ToString(), this.noticeDispKomokuList);
-                    request.SetParams(REQ_PARAMS.SUBJECT.ToString(), this.subjectList);
-                    request.SetParams(REQ_PARAMS.SENTENCE.ToString(), this.sentenceList);
-                    request.SetParams(REQ_PARAMS.NOTICE_CC_ADDRESS_LIST.ToString(), this.noticeCCAddressList);
-
-                    //20171109 更新日変更対応 ADD BEGIN
-                    if (this.mailNoticeId.Length > 0)
-                    {
-                        DataTable dtHaita = new DataTable();
-                        dtHaita.Columns.Add(Constants.TBM_HAITA.HAITA_ID.ToString());
-                        dtHaita.Columns.Add(Constants.TBM_HAITA.LAST_UPDATE_DATETIME.ToString());
-                        DataRow drNewRow = dtHaita.NewRow();
-                        drNewRow[Constants.TBM_HAITA.HAITA_ID.ToString()] = new HaitaMessageUtil().getMailNoticeHaitaId();
-                        drNewRow[Constants.TBM_HAITA.LAST_UPDATE_DATETIME.ToString()] = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff");
-
-                        dtHaita.Rows.Add(drNewRow);
-                        request.SetParams(REQ_PARAMS.BACK_UP_HAITA_LIST.ToString(), dtHaita);
-                    }
-                    //20171109 更新日変更対応 ADD END
-
-                    if (Lst_ZokuseiKomoku.Items.Count > 0)
-                    {
-                        DataTable koumokuIds = new DataTable();
-                        koumokuIds.Columns.Add(DrawingManagementCommon.Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_ID.ToString());
-                        koumokuIds.Columns.Add(DrawingManagementCommon.Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEID_ITEM.ToString());
-                        foreach (ListViewItem koumoku in Lst_ZokuseiKomoku.Items)
-                        {
-                            var row = koumokuIds.NewRow();
-                            row[DrawingManagementCommon.Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_ID.ToString()] = koumoku.SubItems[(int)COLUMNS_ZOKUSEIKOMOKU.ZOKUSEI_ID].Text;
-                            row[DrawingManagementCommon.Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEID_ITEM.ToString()] = koumoku.SubItems[(int)COLUMNS_ZOKUSEIKOMOKU.ZOKUSEID_ITEM].Text;
-                            koumokuIds.Rows.Add(row);
-                        }
-                        request.SetParams(REQ_PARAMS.SELECTED_ZOKUSEIKOMOKU_LIST.ToString(), koumokuIds);
-                    }
-
-                    var result1 = request.DoPostAsync(true);
-
-                    if (await result1)
-                    {
-                        if (string.IsNullOrWhiteSpace(request.ResMessageId))
-                        {
-                            //終了メッセージ
-                            string completeMessage = this.getCompRegistMessage(request, DmsLanguage.GetText(LabelId.lbl_MailNotice));
-
-                            // The server returns the saved ID, so after a first insert later saves
-                            // on this screen go through the update API.
-                            this.mailNoticeId = request.ResJson[REQ_PARAMS.MAIL_NOTICE_ID.ToString()].ToString();
-                            haitaResultLabel.Text = completeMessage;
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                ShowException(ex);
-            }
-        }
-        /// <summary>
-        /// 削除処理
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private async void Btn_Delete_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // An unsaved notice has nothing on the server to delete.
-                if (string.IsNullOrWhiteSpace(this.mailNoticeId))
-                {
-                    return;
-                }
-
-                //削除していいかどうか確認メッセージ表示
-                var msgId = DmsLanguage.GetText(LabelId.lbl_DeleteItemMsgInfo);
-                var result = showMessageBox(MessageId.CONFIRM_DELETE, DmsLanguage.GetText(LabelId.MailNotice), msgId);
-                if (result != AskedResult.YES) return;
-
-                var request = new DmsWebRequest(this);
-                request.ProcId = ProcDefine.PROC_UPDATE;
-                request.WebAPI = DrawingManagementCommon.Const.WebAPIDefine.deleteMailNotice;
-                request.SetParams(REQ_PARAMS.MAIL_NOTICE_ID.ToString(), this.mailNoticeId);
-
-                var task = request.DoPostAsync();
-                if (await task)
-                {
-                    if (string.IsNullOrWhiteSpace(request.ResMessageId))
-                    {
-                        //終了メッセージ
-                        string completeMessage = this.getCompDeleteMessage(request, DmsLanguage.GetText(LabelId.lbl_MailNotice));
-                        haitaResultLabel.Text = completeMessage;
-
-                        clearSelectData();
-                        // The list is reloaded from the delete response, and selecting the deleted
-                        // ID again finds nothing, which leads to the fallback below.
-                        setMailNoticeList(request.ResJson);
-                        this.Cmb_MailNotice.SelectedValue = mailNoticeId;
-
-                        // With an empty list the selection is cleared and edit and copy are
-                        // disabled; otherwise the first entry is selected, which fires
-                        // SelectedIndexChanged and reloads the owner and buttons.
-                        if (Cmb_MailNotice.Text == string.Empty || Cmb_MailNotice.SelectedIndex == -1)
-                        {
-                            Cmb_MailNotice.SelectedIndex = -1;
-                            Btn_CreateCopy.Enabled = false;
-                            Btn_Edit.Enabled = false;
-
-                        }
-                        else
-                        {
-                            Cmb_MailNotice.SelectedIndex = 0;
-
-                        }
-                    }
                 }
             }
             catch (Exception ex)

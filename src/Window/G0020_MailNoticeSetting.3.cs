@@ -8,6 +8,7 @@ using DrawingManagementCommon.Lang;
 using Stec.Common.Exception;
 using Stec.Common.Log;
 using DrawingManagementCommon.Trans;
+using Const = DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
@@ -183,6 +184,121 @@ namespace DrawingManagement.Window
             }
 
             return dist;
+        }
+
+        /// <summary>
+        /// 通知先一覧で選択された行を選択済みリストに追加する
+        /// </summary>
+        /// <param name="type">リストタイプ</param>
+        /// <param name="dispList">通知先表示リスト</param>
+        private void selectList(LIST_TYPE type, ListView dispList)
+        {
+            try
+            {
+                resetStatusTxt();
+
+                ListView selectedList;
+                DataTable selectedData;
+                string[] keys;
+                switch (type)
+                {
+                    case LIST_TYPE.GROUP:
+                        selectedList = this.Lst_SelectedGroupNoticeTo;
+                        selectedData = this.groupSelectedList;
+                        keys = new string[] { $"{Const.TBM_USER_GROUP.USER_GROUP_ID}" };
+                        break;
+                    case LIST_TYPE.USER:
+                        selectedList = this.Lst_SelectedUserNoticeTo;
+                        selectedData = this.userSelectedList;
+                        keys = new string[] { $"{Const.TBM_USER.USER_ID}" };
+                        break;
+                    default:
+                        selectedList = this.Lst_SelectedZokuseiKomokuTo;
+                        selectedData = this.zokuseiKomokuSelectedList;
+                        keys = new string[] { $"{Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_ID}", $"{Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEID_ITEM}" };
+                        break;
+                }
+
+                // 削除処理が検索するキー列を揃える
+                foreach (string key in keys)
+                {
+                    if (!selectedData.Columns.Contains(key))
+                    {
+                        selectedData.Columns.Add(key);
+                    }
+                }
+
+                foreach (ListViewItem item in dispList.SelectedItems)
+                {
+                    // 表示リストと同じ列順で選択済みリストに追加
+                    selectedList.Items.Add(new ListViewItem(item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(e => e.Text).ToArray()));
+                    DataRow row = selectedData.NewRow();
+                    for (int idx = 0; idx < keys.Length; idx++)
+                    {
+                        row[keys[idx]] = item.SubItems[idx].Text;
+                    }
+                    selectedData.Rows.Add(row);
+                }
+
+                // 選択済みの行を通知先表示リストから外す
+                setDispList(type);
+            }
+            catch (System.Exception ex)
+            {
+                ShowException(ex);
+            }
+        }
+
+        /// <summary>
+        /// フィルタ結果のグループ一覧を表示する
+        /// </summary>
+        /// <param name="resJson">レスポンス</param>
+        private void setGroupDispList(DmsResponseJson resJson)
+        {
+            this.groupList = getFilteredList(resJson, REQ_PARAMS_LODAD1.UserGroupList, this.groupList);
+            setDispList(LIST_TYPE.GROUP);
+        }
+
+        /// <summary>
+        /// フィルタ結果のユーザー一覧を表示する
+        /// </summary>
+        /// <param name="resJson">レスポンス</param>
+        private void setUserDispList(DmsResponseJson resJson)
+        {
+            this.userList = getFilteredList(resJson, REQ_PARAMS_LODAD1.UserList, this.userList);
+            setDispList(LIST_TYPE.USER);
+        }
+
+        /// <summary>
+        /// フィルタ結果の属性項目一覧を表示する
+        /// </summary>
+        /// <param name="resJson">レスポンス</param>
+        private void setZokuseiKomokuDispList(DmsResponseJson resJson)
+        {
+            this.zokuseiKomokuList = getFilteredList(resJson, REQ_PARAMS_LODAD1.MailToKomokuList, this.zokuseiKomokuList);
+            setDispList(LIST_TYPE.ZOKUSEI);
+        }
+
+        /// <summary>
+        /// フィルタ結果の一覧を取り出す
+        /// </summary>
+        /// <param name="resJson">レスポンス</param>
+        /// <param name="key">一覧のキー</param>
+        /// <param name="current">現在の一覧</param>
+        /// <returns>表示する一覧（キーがなければ現在の一覧）</returns>
+        private DataTable getFilteredList(DmsResponseJson resJson, REQ_PARAMS_LODAD1 key, DataTable current)
+        {
+            DataTable dt = resJson[key.ToString()]?.ToObject<DataTable>();
+            if (dt == null)
+            {
+                return current;
+            }
+            // 該当なしは列のない空のテーブルで来るので、現在の列構成の空テーブルにする
+            if (dt.Columns.Count == 0 && current != null)
+            {
+                return current.Clone();
+            }
+            return dt;
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using DrawingManagementCommon;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
@@ -742,7 +743,7 @@ namespace DrawingManagement.Window
                                 shoninRouteFRs = req.DeserializeObject<DataTable>(REQ_PARAMS.FolderRelationList.ToString());
 
                                 // 処理成功メッセージ退避
-                                int msgId = req.ResMessageId;
+                                string msgId = req.ResMessageId;
                                 object[] msgArgs = req.ResMessageArgs;
 
                                 req.WebAPI = WebAPIDefine.M0002_SHONIN_ROUTE_MASTER;

@@ -48,7 +48,7 @@ namespace DrawingManagement.Window
             // checked shows the message, so it appears once.
             if (((RadioButton)sender).Checked)
             {
-                showMessage(MsgId.E30012);
+                ShowMessage(MsgId.E30012);
                 Btn_Add.Enabled = false;
                 return;
             }
@@ -81,7 +81,7 @@ namespace DrawingManagement.Window
 
             if (((RadioButton)sender).Checked)
             {
-                showMessage(MsgId.E30012);
+                ShowMessage(MsgId.E30012);
                 Btn_Add.Enabled = false;
                 return;
             }
@@ -191,7 +191,7 @@ namespace DrawingManagement.Window
                 }
             }
 
-            var result = hasCheck && showMessage(MsgId.C30007) != DialogResult.OK;
+            var result = hasCheck && ShowMessage(MsgId.C30007) != DialogResult.OK;
             if (result) return;
             clearInput();
             await HaitaRelese(HAITA.TBM_SHONIN_ROUTE,

@@ -621,7 +621,7 @@ namespace DrawingManagement.Window
         /// <param name="req">通信情報</param>
         /// <param name="procType">実行した処理区分</param>
         /// <param name="errType">エラー区分</param>
-        protected virtual void doRequestFailProc(DmsWebRequest req, string procType, int errType)
+        protected virtual void doRequestFailProc(DmsWebRequest req, string procType, int errType = -1)
         {
             switch (procType)
             {

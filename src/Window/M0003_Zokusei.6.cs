@@ -2,7 +2,7 @@ namespace DrawingManagement.Window {
     /// <summary>
     /// 属性階層設定画面
     /// </summary>
-    public partial class M0003_Zokusei : DrawingManagement.Window.DrawingManagementCommon.FormControl.DmsBaseForm {
+    public partial class M0003_Zokusei : global::DrawingManagementCommon.FormControl.DmsBaseForm {
         /// <summary>
         /// Initializes component
         /// </summary>
@@ -71,7 +71,7 @@ namespace DrawingManagement.Window {
             this.Lay_KomokuButtons = new System.Windows.Forms.TableLayoutPanel();
             this.Btn_MoveLeft = new DrawingManagementCommon.FormControl.DmsButton();
             this.Btn_MoveRight = new DrawingManagementCommon.FormControl.DmsButton();
-            this.Pnl_EditableWithoutCheckout = new DrawingManagement.Window.DrawingManagementCommon.FormControl.DmsPanel();
+            this.Pnl_EditableWithoutCheckout = new global::DrawingManagementCommon.FormControl.DmsPanel();
             this.Chk_EditableWithoutCheckout = new DrawingManagementCommon.FormControl.DmsCheckbox();
             this.TabPage_Kaiso = new System.Windows.Forms.TabPage();
             this.Lay_Kaiso = new System.Windows.Forms.TableLayoutPanel();
@@ -1386,7 +1386,7 @@ namespace DrawingManagement.Window {
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.ClientSize = new System.Drawing.Size(1223, 731);
-            this.GamenId = DrawingManagement.Window.DrawingManagementCommon.Const.DmsCommonConstValue.FormId.M0003_Zokusei;
+            this.GamenId = global::DrawingManagementCommon.Const.DmsCommonConstValue.FormId.M0003_Zokusei;
             this.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
             this.Name = "M0003_Zokusei";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

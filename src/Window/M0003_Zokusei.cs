@@ -81,6 +81,18 @@ namespace DrawingManagement.Window
         /// <summary>システムに反映中リクエスト</summary>
         protected const string PROC_TYPE_REFLECTION_SYSTEM = "REFLECTION_SYSTEM";
 
+        /// <summary>選択肢削除</summary>
+        protected const string PROC_TYPE_DELETE = "DELETE";
+
+        /// <summary>回租構成チェック</summary>
+        protected const string PROC_TYPE_CHK_KAISO = "CHK_KAISO";
+
+        /// <summary>図番レコード取得</summary>
+        protected const string PROC_TYPE_DRAWING_NO_SELECT = "DRAWING_NO_SELECT";
+
+        /// <summary>登録済み回租情報取得</summary>
+        protected const string PROC_TYPE_KAISO_SELECT = "KAISO_SELECT";
+
         /// <summary>
         /// True only for a temporary attribute outside pen/viewer mode. Most edit, reorder and
         /// reflection buttons depend on it.
@@ -952,65 +964,6 @@ namespace DrawingManagement.Window
         }
 
         /// <summary>
-        /// 属性選択値選択変更ボタン押下処理
-        /// 機能：ＩＮＳ
-        /// 備考：
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        protected async void Lst_SelectValue_ItemSelectionChanged(object sender, System.Windows.Forms.ListViewItemSelectionChangedEventArgs e)
-        {
-            try
-            {
-                //選択解除
-                if (!e.IsSelected)
-                {
-                    Btn_SelectValueUp.Enabled = false;
-                    Btn_SelectValueDown.Enabled = false;
-                    Btn_MoveRight.Enabled = false;
-                    // On deselection, the security button depends only on the user/owner choice
-                    // and the audit-rank option.
-                    Btn_SetSecurity.Enabled = (_is_choice_user_and_owner && OptionSettings.IsAudRank);
-                    return;
-                }
-                // Moving a value back is allowed for any selected value. Reordering is allowed
-                // only for temporary attributes.
-                Btn_MoveRight.Enabled = true;
-
-                if (!isTemp)
-                {
-                    Btn_SelectValueUp.Enabled = false;
-                    Btn_SelectValueDown.Enabled = false;
-                    return;
-                }
-
-                ListView lvTarget = Lst_SelectValue;
-
-                // As with the items, a lone value sits at index 0, so Up is disabled and Down
-                // stays enabled.
-                if (lvTarget.SelectedIndices[0] == 0)
-                {
-                    Btn_SelectValueUp.Enabled = false;
-                    Btn_SelectValueDown.Enabled = true;
-                }
-                else if (lvTarget.SelectedIndices[0] == lvTarget.Items.Count - 1)
-                {
-                    Btn_SelectValueUp.Enabled = true;
-                    Btn_SelectValueDown.Enabled = false;
-                }
-                else
-                {
-                    Btn_SelectValueUp.Enabled = true;
-                    Btn_SelectValueDown.Enabled = true;
-                }
-            }
-            catch (Exception ex)
-            {
-                ShowException(ex);
-            }
-        }
-
-        /// <summary>
         /// 選択値一覧上へボタン押下処理
         /// 機能：ＩＮＳ
         /// 備考：
@@ -1066,7 +1019,7 @@ namespace DrawingManagement.Window
             try
             {
                 // The value is validated before the insert request is sent.
-                ValidateSelect();
+                ValidateSelectValue();
                 var _task = DMSApiRequestAsync(PROC_TYPE_INSERT_SELECT);
                 await _task;
             }

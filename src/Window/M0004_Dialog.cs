@@ -14,7 +14,7 @@ using DrawingManagementCommon.Trans;
 using DrawingManagementCommon.Utility;
 using DrawingManagementCommon.Validation;
 using Stec.Common.Exception;
-using StringUtility = Stec.Common.Utility.StringUtility;
+using StringUtility = DrawingManagementCommon.Utility.StringUtility;
 
 namespace DrawingManagement.Window
 {

@@ -21,7 +21,7 @@ namespace DrawingManagement.Window
     /// <remarks>ユーザ登録の変更履歴画面クラス</remarks>
     public partial class M0004_User : DmsBaseForm
     {
-        private async void btnSave_Click(object sender, EventArgs e)
+        private async void Btn_Regist_Click(object sender, EventArgs e)
         {
             try
             {
@@ -447,7 +447,7 @@ namespace DrawingManagement.Window
                                         // The owner can be either Owner or OwnerForm. The main
                                         // window's status text is cleared only when that owner is
                                         // G0002_Main.
-                                        Form frm = this.Owner ?? this.OwnerForm;
+                                        System.Windows.Forms.Form frm = this.Owner ?? this.OwnerForm;
 
                                         if (frm is G0002_Main)
                                         {
@@ -465,7 +465,7 @@ namespace DrawingManagement.Window
                                         };
                                         DMSMessageBox.ShowMessage("C0035", msg);
 
-                                        Form frm = this.Owner ?? this.OwnerForm;
+                                        System.Windows.Forms.Form frm = this.Owner ?? this.OwnerForm;
 
                                         if (frm is G0002_Main)
                                         {
@@ -496,7 +496,7 @@ namespace DrawingManagement.Window
             }
         }
 
-        private async void btnExitUpper_Click(object sender, EventArgs e)
+        private async void Btn_Cancel_Click(object sender, EventArgs e)
         {
             try
             {

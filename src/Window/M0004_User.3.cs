@@ -28,7 +28,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void Tree_Group_SelectedIndexChanged_Handler(object sender, TreeViewEventArgs e)
+        private async void Tree_Group_AfterSelect(object sender, TreeViewEventArgs e)
         {
             try
             {
@@ -82,7 +82,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void Tree_Group_AfterLabelEdit_Handler(object sender, NodeLabelEditEventArgs e)
+        private async void Tree_Group_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             try
             {
@@ -237,7 +237,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void Tree_Group_BeforeLabelEdit_Handler(object sender, NodeLabelEditEventArgs e)
+        private async void Tree_Group_BeforeLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             try
             {
@@ -263,7 +263,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void btnGroupUp_Click(object sender, EventArgs e)
+        private async void Btn_UpGroup_Click(object sender, EventArgs e)
         {
             try
             {
@@ -281,7 +281,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void btnGroupDown_Click(object sender, EventArgs e)
+        private async void Btn_DownGroup_Click(object sender, EventArgs e)
         {
             try
             {
@@ -299,7 +299,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void btnAddGroup_Click(object sender, EventArgs e)
+        private async void Btn_AddGroup_Click(object sender, EventArgs e)
         {
             try
             {
@@ -357,7 +357,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void btnDeleteGroup_Click(object sender, EventArgs e)
+        private async void Btn_DelGroup_Click(object sender, EventArgs e)
         {
             try
             {
@@ -453,7 +453,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void btnEditGroup_Click(object sender, EventArgs e)
+        private async void Btn_ChangeGroupName_Click(object sender, EventArgs e)
         {
             try
             {

@@ -24,7 +24,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">イベント発生元</param>
         /// <param name="e">イベントの EventArgs</param>
-        private async void Btn_AddGroup_Click(object sender, EventArgs e)
+        private async void Btn_AddMember_Click(object sender, EventArgs e)
         {
             try
             {
@@ -72,7 +72,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">イベント発生元</param>
         /// <param name="e">イベントの EventArgs</param>
-        private async void Btn_DelGroup_Click(object sender, EventArgs e)
+        private async void Btn_DelMember_Click(object sender, EventArgs e)
         {
             try
             {
@@ -111,7 +111,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">イベント発生元</param>
         /// <param name="e">イベントの EventArgs</param>
-        private async void btn_Roll_Click(object sender, EventArgs e)
+        private async void btn_RollConfig_Click(object sender, EventArgs e)
         {
             try
             {
@@ -172,7 +172,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">イベント発生元</param>
         /// <param name="e">イベントの EventArgs</param>
-        private async void btn_New_Click(object sender, EventArgs e)
+        private async void Btn_AddUser_Click(object sender, EventArgs e)
         {
             try
             {
@@ -232,7 +232,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">イベント発生元</param>
         /// <param name="e">イベントの EventArgs</param>
-        private async void btn_Change_Click(object sender, EventArgs e)
+        private async void Btn_EditUser_Click(object sender, EventArgs e)
         {
             try
             {
@@ -336,7 +336,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">イベント発生元</param>
         /// <param name="e">イベントの EventArgs</param>
-        private async void btn_Delete_Click(object sender, EventArgs e)
+        private async void Btn_DelUser_Click(object sender, EventArgs e)
         {
             try
             {

@@ -2,6 +2,17 @@ namespace DrawingManagement.Window
 {
     public partial class M0004_User : DrawingManagementCommon.FormControl.DmsBaseForm
     {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             FarPoint.Win.Spread.DefaultScrollBarRenderer defaultScrollBarRenderer1 = new FarPoint.Win.Spread.DefaultScrollBarRenderer();
@@ -960,5 +971,50 @@ namespace DrawingManagement.Window
             this.Lay_ScreenButton.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        protected DrawingManagementCommon.FormControl.DmsTabControl Tab_Group;
+        protected System.Windows.Forms.TabPage TabPage_Group;
+        protected System.Windows.Forms.TableLayoutPanel Lay_GroupTab;
+        protected System.Windows.Forms.FlowLayoutPanel Lay_GroupUpDown;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_UpGroup;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_DownGroup;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_outputCsv;
+        protected DrawingManagementCommon.FormControl.DmsTreeView Tree_Group;
+        protected System.Windows.Forms.FlowLayoutPanel Lay_GroupButton;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_AddGroup;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_DelGroup;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_ChangeGroupName;
+        protected DrawingManagementCommon.FormControl.DmsTabControl Tab_Member;
+        protected System.Windows.Forms.TabPage TabPage_Member;
+        protected System.Windows.Forms.TableLayoutPanel Lay_MemberTab;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_AddMember;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_DelMember;
+        protected DrawingManagementCommon.FormControl.DmsSpread Spr_Member;
+        protected FarPoint.Win.Spread.SheetView Spr_Member_Sheet1;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_outputAllMember;
+        protected System.Windows.Forms.TableLayoutPanel Lay_outputAllMember;
+        protected DrawingManagementCommon.FormControl.DmsCheckbox Chk_outputAllMember;
+        protected DrawingManagementCommon.FormControl.DmsTabControl Tab_User;
+        protected System.Windows.Forms.TabPage TabPage_User;
+        protected DrawingManagementCommon.FormControl.DmsSpread Spr_User;
+        protected FarPoint.Win.Spread.SheetView Spr_User_Sheet1;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_AddUser;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_EditUser;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_DelUser;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_Regist;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_Cancel;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_RollConfig;
+        protected System.Windows.Forms.TableLayoutPanel Lay_Screen;
+        protected System.Windows.Forms.TableLayoutPanel Lay_UserTab;
+        protected System.Windows.Forms.FlowLayoutPanel Lay_UserButton;
+        protected System.Windows.Forms.FlowLayoutPanel Lay_Filter;
+        protected DrawingManagementCommon.FormControl.DmsLabel Lbl_Filter;
+        protected DrawingManagementCommon.FormControl.DmsTextBox Txt_Filter;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_Filter;
+        protected System.Windows.Forms.FlowLayoutPanel Lay_outputWithDelUser;
+        protected DrawingManagementCommon.FormControl.DmsButton Btn_outputWithDelUser;
+        protected System.Windows.Forms.FlowLayoutPanel Lay_output;
+        protected DrawingManagementCommon.FormControl.DmsCheckbox Chk_outputWithDelUser;
+        protected System.Windows.Forms.FlowLayoutPanel Lay_ScreenButton;
     }
 }

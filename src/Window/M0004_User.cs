@@ -20,7 +20,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">送信元の「System.Object」</param>
         /// <param name="e">イベント データを格納している「System.EventArgs」</param>
-        private async void Form_Load(object sender, EventArgs e)
+        private async void M0004_User_Load(object sender, EventArgs e)
         {
             // In the designer the lock request and server call are skipped entirely.
             if (this.DesignMode == true)

@@ -15,17 +15,6 @@ namespace DrawingManagement.Window
 {
     public partial class M0006_Saiban : DmsBaseForm
     {
-        /// <summary>
-        /// 属性グループ 列挙型
-        /// </summary>
-        internal enum COLUMNS
-        {
-            /// <summary>
-            /// 属性グループ プロパティ名
-            /// </summary>
-            [StringValue("ZOKUSEI_GROUP_NAME")]
-            ZOKUSEI_GROUP_NAME,
-        }
 
         /// <summary>
         /// データのブロック交換

@@ -351,7 +351,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// 左ボタン押下時、一つ前のブロックと入れ替えます。
         /// </summary>
-        private async void Btn_Left_Click(object sender, EventArgs e)
+        private async void Btn_OrderLeft_Click(object sender, EventArgs e)
         {
             try
             {
@@ -373,7 +373,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// 右ボタン押下時、一つ後のブロックと入れ替えます。
         /// </summary>
-        private async void Btn_Right_Click(object sender, EventArgs e)
+        private async void Btn_OrderRight_Click(object sender, EventArgs e)
         {
             try
             {

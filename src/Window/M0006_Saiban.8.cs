@@ -36,7 +36,8 @@ namespace DrawingManagement.Window
             SaibanList,
             SaibanRuleList,
             SaibanChangeList,
-            Sysdate
+            Sysdate,
+            RequestData
         }
 
         private enum COLUMNS
@@ -47,7 +48,7 @@ namespace DrawingManagement.Window
         }
 
         // サンプル採番値を表示する
-        private async void setSampleNo()
+        private async void Btn_SaibanEx_Click(object sender, EventArgs e)
         {
             try
             {

@@ -216,7 +216,7 @@ namespace DrawingManagement.Window
             if(Btn_StartStop.Text == Btn_StartStop.getText("Btn_Start"))
             {
                 //差異なければそのまま開始
-                if (!isChange())
+                if (!chkChangeVal())
                 {
                     bool ret = await startSaiban();
                     _noEventFlg = false;
@@ -636,61 +636,6 @@ namespace DrawingManagement.Window
             //項目操作処理
             beforeCtlSet();
             dispKind();
-
-            _noEventFlg = false;
-        }
-
-        /// <summary>
-        /// ブロックの出力属性値区分変更
-        /// </summary>
-        private void Cmb_Kind_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (_noEventFlg || _noChildEditFlg)
-            {
-                return;
-            }
-            // Suppression is set before anything is saved so that the kind and value updates below
-            // do not fire this handler again.
-            _noEventFlg = true;
-
-            string blockNum;
-            string ctlKind;
-            // A cleared selection gives an empty kind rather than a null, so the code below always
-            // gets a string.
-            string changeKind = ((DmsComboBox)sender).SelectedValue == null
-                ? ""
-                : ((DmsComboBox)sender).SelectedValue.ToString();
-
-            //ブロックの変更前区分値取得
-            getCtlName(sender, out blockNum, out ctlKind);
-
-            //変更前区分をセーブ
-            saveKindData(_bfUseZokuseiGroup, ctlKind, blockNum);
-
-            // Indexing [0] assumes the working list has a row for every block 1 to 9; a missing
-            // block throws.
-            ctlKind = _setZokuseiKomokuList.Select("BLOCK_NUM=" + blockNum)[0]["KBN_SETUBI"].ToString();
-
-            //この前の区分から新しい区分に変わる場合の処理
-            beforeCtlSet(changeKind, ctlKind, blockNum);
-
-            dispKind();
-
-            // The kind combo is reset from stored data only when the edited block is the one shown
-            // in the attribute area for the current group.
-            if (_bfUseZokuseiGroup == Cmb_UseZokuseiGroup.Text && 
-                Cmb_UseBlockNum.SelectedValue.ToString() == blockNum)
-            {
-                //属性選択コンボボックスの値を設定する
-                DataRow[] setRow = _setZokuseiSelectList.Select(TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID + "='" + Cmb_UseZokuseiGroup.SelectedValue.ToString() + "'" + " and " + "BLOCK_NUM" + "='" + Cmb_UseBlockNum.SelectedValue.ToString() + "'");
-                if (setRow.Count() > 0)
-                {
-                    Control kbnCtl;
-                    kbnCtl = getControl(Cmb_UseBlockNum.SelectedValue.ToString(), CTL_CMB_KIND_NAME);
-                    if (kbnCtl != null)
-                        ((DmsComboBox)kbnCtl).SelectedValue = setRow[0]["KBN_SETUBI"].ToString();
-                }
-            }
 
             _noEventFlg = false;
         }

@@ -50,6 +50,7 @@ namespace DrawingManagement.Window
             /// 引き継ぎ解除
             /// </summary>
             RELEASE,
+            NONE = RELEASE,
 
             /// <summary>
             /// 初期表示の場合
@@ -639,6 +640,55 @@ namespace DrawingManagement.Window
             /// 通知設定ID
             /// </summary>
             MailNoticeID
+        }
+
+        /// <summary>
+        /// 通知先フィルタパラメータ
+        /// </summary>
+        private enum REQ_PARAMS
+        {
+            /// <summary>
+            /// 前方一致の検索文字
+            /// </summary>
+            PREFIX_WORD
+        }
+
+        /// <summary>
+        /// グループ一覧-リストカラム
+        /// </summary>
+        private enum COLUMNS_GROUP
+        {
+            /// <summary>
+            /// ユーザーグループID
+            /// </summary>
+            USER_GROUP_ID
+        }
+
+        /// <summary>
+        /// ユーザー一覧-リストカラム
+        /// </summary>
+        private enum COLUMNS_USER
+        {
+            /// <summary>
+            /// ユーザーID
+            /// </summary>
+            USER_ID
+        }
+
+        /// <summary>
+        /// 属性項目一覧-リストカラム
+        /// </summary>
+        private enum COLUMNS_ZOKUSEIKOMOKU
+        {
+            /// <summary>
+            /// 属性グループID
+            /// </summary>
+            ZOKUSEI_ID,
+
+            /// <summary>
+            /// 属性項目ID
+            /// </summary>
+            ZOKUSEID_ITEM
         }
         #endregion
 

@@ -65,7 +65,7 @@ namespace DrawingManagement.Tests.Support
 
         private void closeBoxes()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            foreach (System.Windows.Forms.Form form in Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
             {
                 if (form.GetType().Name == "MessageBoxForm" && form.Visible)
                 {

@@ -1,0 +1,20 @@
+using DrawingManagementCommon.Const;
+
+namespace DrawingManagement.Window
+{
+    /// <summary>
+    /// G0010_逆展開画面
+    /// </summary>
+    public class G0010_GyakuTenkai : G0009_SeiTenkai
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public G0010_GyakuTenkai()
+        {
+            // 開いている画面の判定（GamenId）と画面タイトルを逆展開にする
+            this.GamenId = DmsCommonConstValue.FormId.GYAKU_TENKAI;
+            this.Name = "G0010_GyakuTenkai";
+        }
+    }
+}
