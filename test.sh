@@ -3,10 +3,11 @@
 # under Mono in Xvfb, stops the server and prints "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build DrawingManagement.sln -c Release -nologo -v q
+dotnet build DrawingManagement.sln -c Release -nologo -v q "$@"
 
-PORT=5180
-dotnet stubs/Server/bin/Release/net10.0/Server.dll --urls "http://127.0.0.1:$PORT" > /tmp/dm-server.log 2>&1 &
+PORT=${DM_PORT:-5180}
+export DM_TEST_SERVER="127.0.0.1:$PORT"
+dotnet stubs/Server/bin/Release/net10.0/Server.dll --urls "http://127.0.0.1:$PORT" > "/tmp/dm-server-$PORT.log" 2>&1 &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null || true' EXIT
 for i in $(seq 1 100); do
@@ -14,7 +15,7 @@ for i in $(seq 1 100); do
   sleep 0.2
 done
 if ! kill -0 $SERVER 2>/dev/null; then
-  echo "the server stand-in did not start:"; cat /tmp/dm-server.log; exit 1
+  echo "the server stand-in did not start:"; cat "/tmp/dm-server-$PORT.log"; exit 1
 fi
 
 RUNNER=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)

@@ -17,7 +17,7 @@ namespace DrawingManagement.Tests
     /// </summary>
     public class StartupTests
     {
-        private const string ServerAddress = "127.0.0.1:5180";
+        private static readonly string ServerAddress = Start.ServerAddress;
 
         private static void runMain(string serverAddress, FormWatch forms)
         {

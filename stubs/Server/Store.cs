@@ -21,6 +21,21 @@ public class Store
     public List<JsonObject> Messages = new();             // messages.json (MESSAGE_ID, JPN, ENG, …)
     public List<JsonObject> Folders = new();              // folders.json (TREE, FOLDER_ID, PFOLDER_ID, FOLDER_TYPE, …)
 
+    /// <summary>Other seeded tables, read from data/&lt;name&gt;.json on first use and kept in memory.</summary>
+    readonly Dictionary<string, List<JsonObject>> tables = new();
+
+    /// <summary>The rows of the seeded table data/&lt;name&gt;.json (empty when the file is missing);
+    /// the list is the live state: handlers add, change and remove rows in it.</summary>
+    public List<JsonObject> Table(string name)
+    {
+        if (!tables.TryGetValue(name, out var rows))
+        {
+            rows = Rows(ReadFile(name + ".json"));
+            tables[name] = rows;
+        }
+        return rows;
+    }
+
     // Run-time state.
     public Dictionary<string, string> Tickets = new();    // USER_ID -> login ticket
     public List<JsonObject> Errors = new();               // error reports (SendException)

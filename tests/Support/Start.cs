@@ -15,8 +15,15 @@ namespace DrawingManagement.Tests.Support
     /// </summary>
     public static class Start
     {
+        /// <summary>The server stand-in the tests run against (test.sh starts it; DM_TEST_SERVER names another).</summary>
+        public static string ServerAddress
+        {
+            get { return Environment.GetEnvironmentVariable("DM_TEST_SERVER") ?? "127.0.0.1:5180"; }
+        }
+
         public static void Init(string language = "JPN")
         {
+            Properties.Settings.Default.WebAPI_Server = ServerAddress;
             SystemVariable.ApplicationLanguage = language;
             SystemVariable.PrivateDataFileFolder = Path.Combine(Path.GetTempPath(), "dm-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(SystemVariable.PrivateDataFileFolder);
