@@ -23,6 +23,9 @@ namespace DrawingManagement.Tests
         {
             Properties.Settings.Default.WebAPI_Server = serverAddress;
             Properties.Settings.Default.WebAPI_SecureFlg = false;
+            // as after an earlier start: the address saved, the settings already upgraded
+            Properties.Settings.Default.IsUpgrade = true;
+            Properties.Settings.Default.Save();
             try
             {
                 typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
