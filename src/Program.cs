@@ -718,7 +718,7 @@ namespace DrawingManagement
                     }
                 }
 
-                queryProcess = from p in Process.GetProcesses().AsEnumerable()
+                queryProcess = from p in Process.GetProcessesByName(strBaseProcessName[0]).AsEnumerable()
                                where p.ProcessName.Equals(strBaseProcessName[0]) && p.ProcessName.IndexOf("vshost") == -1
                                select p;
 
