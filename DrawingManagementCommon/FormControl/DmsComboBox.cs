@@ -17,7 +17,7 @@ namespace DrawingManagementCommon.FormControl
         private string oldText = "";
 
         /// <summary>先頭に空の選択肢を置くか</summary>
-        public bool FirstBlank { get; set; }
+        public bool FirstBlank { get; set; } = true;
 
         /// <summary>
         /// 応答データの区分リスト (KUBUN_VALUE, KUBUN_NAME) を選択肢にする

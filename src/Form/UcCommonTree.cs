@@ -468,7 +468,7 @@ namespace DrawingManagement.Form
                         return;
                     }
                 }
-                else if (!typeName.Contains("FOLDER"))
+                else if (!typeName.Contains("FOLDER") && root.FOLDER_TYPE != DmsCommonConstValue.FOLDER_TYPE.FILTER)
                 {
                     return;
                 }

@@ -756,7 +756,7 @@ namespace DrawingManagement.Window
                             // The response message id decides whether to continue. When
                             // DmsMessage.IsCanContinu rejects it, the handler returns without
                             // refreshing.
-                            if (!DmsMessage.IsCanContinu(dmsWebRequest.ResMessageId))
+                            if (!DmsMessage.IsCanContinu(dmsWebRequest.ResMessageId) && dmsWebRequest.ResMessageId != "Q0012")
                             {
                                 return;
                             }

@@ -77,10 +77,13 @@ namespace DrawingManagement.Window
                         {
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_FOLDER:
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_AGGRE_FOLDER:
+                            case DmsCommonConstValue.FOLDER_TYPE.NAIGAI_ZU:
+                            case DmsCommonConstValue.FOLDER_TYPE.MOKUCHU:
                                 req.WebAPI = WebAPIDefine.H0102;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_Regular__Hierarchy));
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_FILTER:
+                            case DmsCommonConstValue.FOLDER_TYPE.FILTER_ITEM:
                                 req.WebAPI = WebAPIDefine.H0103;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_Filter_Hierarchy));
                                 req.SetParams("FilterCommon", DmsLanguage.GetText(LabelId.Lbl_Common));
@@ -96,6 +99,7 @@ namespace DrawingManagement.Window
                                 req.SetParams("FolderName", lastSearchFolder.FOLDER_NAME);
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_TEMP_FOLDER:
+                            case DmsCommonConstValue.FOLDER_TYPE.TEMP:
                                 req.WebAPI = WebAPIDefine.H0153;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_TemporaryHierarchy));
                                 break;
@@ -130,6 +134,7 @@ namespace DrawingManagement.Window
                                 req.SetParams("FolderName", string.Format("{0} > {1}", folderName, lastSearchFolder.Name));
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_COMMON_FOLDER:
+                            case DmsCommonConstValue.FOLDER_TYPE.COMMON:
                                 req.WebAPI = WebAPIDefine.H0156;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_Common_Hierarchy));
                                 break;

@@ -270,7 +270,7 @@ namespace DrawingManagement.Window
                     frm.FolderFrom = this.lastSearchFolder.FOLDER_ID;
                 }
 
-                frm.FolderType = CommonDefine.FOLDER_TYPE.申請一時フォルダ;
+                frm.FolderType = CommonDefine.FOLDER_TYPE.COMMON;
                 frm.ShowDialogForm(this);
             }
             else

@@ -64,7 +64,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// スプレッド情報設定用配列
         /// </summary>
-        protected string[,] listConfAryBf = new string[11, 5] {
+        protected string[,] listConfAryBf = new string[19, 5] {
             {TBW_RECORD.ZOKUSEI_GROUP_ID.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
             {TBW_RECORD.FOLDER_ID.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
             {TBW_FILE.FILE_ID.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
@@ -73,6 +73,14 @@ namespace DrawingManagement.Window
             {TBW_FILE.FILE_TYPE.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
             {"LOCAL_PATH", "", DmsZokuseiType.String.ToString(), "0", "0"},
             {COLUMNS.STATUS.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_RECORD.RECORD_ID.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_RECORD.KAITEI_NO.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_FILE.OI_NO.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_FILE.ZUMEN_NAME.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_FILE.FILE_NAME.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_FILE.DOC_KIND_KBN.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_FILE.PDF_CHANGE_KBN.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
+            {TBW_FILE.CONTROL_SOUSA_PICKED.ToString(), "", DmsZokuseiType.String.ToString(), "0", "0"},
             {COLUMNS.NO.ToString(), LabelId.mszControlName0175.ToString(), DmsZokuseiType.String.ToString(), "30", "1"},
             {COLUMNS.STATUS_NAME.ToString(), LabelId.mszControlName0289.ToString(), DmsZokuseiType.String.ToString(), "200", "1"},
             {COLUMNS.SAIBAN_VALUE.ToString(), LabelId.mszControlName0433.ToString(), DmsZokuseiType.String.ToString(), "100", "1"}

@@ -529,7 +529,7 @@ namespace DrawingManagement.Window
       this.Pnl_Layout.Controls.Add(this.Pnl_SearchTarget, 1, 1);
       this.Pnl_Layout.Controls.Add(this.Pnl_SearchStatus, 1, 2);
       this.Pnl_Layout.Controls.Add(this.Btn_Search, 0, 4);
-      this.Pnl_Layout.Controls.Add(this.Spr_Result, 1, 5);
+      this.Pnl_Layout.Controls.Add(this.Spr_Result, 0, 5);
       this.Pnl_Layout.Dock = System.Windows.Forms.DockStyle.Fill;
       this.Pnl_Layout.Location = new System.Drawing.Point(0, 0);
       this.Pnl_Layout.Name = "Pnl_Layout";

@@ -629,7 +629,7 @@ namespace DrawingManagement.Window
             this.Pnl_Display.Controls.Add(this.Pnl_NoticeToUser, 1, 6);
             this.Pnl_Display.Controls.Add(this.Pnl_MoveUser, 2, 7);
             this.Pnl_Display.Controls.Add(this.Pnl_ZokuseiKomoku, 1, 9);
-            this.Pnl_Display.Controls.Add(this.Pnl_Regist, 3, 11);
+            this.Pnl_Display.Controls.Add(this.Pnl_Regist, 0, 11);
             this.Pnl_Display.Controls.Add(this.Lbl_EmptySpace, 0, 5);
             this.Pnl_Display.Controls.Add(this.flowLayoutPanel2, 1, 3);
             this.Pnl_Display.Location = new System.Drawing.Point(0, 0);

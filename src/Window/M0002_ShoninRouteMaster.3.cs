@@ -22,11 +22,11 @@ namespace DrawingManagement.Window
         private enum COLUMNS
         {
             /// <summary>
-            /// Column order here is the grid layout: the route name first, then an approver name
-            /// and approval type pair for each of levels 1 to 10, so level n sits at columns 2n-1
-            /// and 2n (level 3 is columns 5 and 6).
+            /// Grid columns of the list (after route ID, name and kind at 0-2): the owner name at 3,
+            /// then an approver name and approval type pair for each of levels 1 to 10, so level n
+            /// sits at columns 2n+2 and 2n+3 (level 3 is columns 8 and 9).
             /// </summary>
-            SHONIN_ROUTE_USER_NAME = 0,
+            SHONIN_ROUTE_USER_NAME = 3,
             SHONIN_USER_NAME_LV1,
             SHONIN_KBN_NAME_LV1,
             SHONIN_USER_NAME_LV2,

@@ -228,7 +228,8 @@ namespace DrawingManagement.Window
 
             sheetview.RowHeader.Visible = false;
 
-            sheetview.ColumnCount = list_col_size_visible;
+            // 非表示列 (ルート区分・階層ごとのIDと区分) も削除・選択で読むため、全列を持つ
+            sheetview.ColumnCount = LIST_COL_SIZE_TOTAL;
 
             //編集を不可
             sheetview.OperationMode = OperationMode.SingleSelect;
@@ -254,14 +255,12 @@ namespace DrawingManagement.Window
             int j = 0;
             for (int i = 0; i < LIST_COL_SIZE_TOTAL; i++)
             {
-                if (listConfAry[i, 3].Equals("1"))
-                {
-                    sheetview.BindDataColumn(j, listConfAry[i, 1]);
-                    sheetview.ColumnHeader.Cells[0, j].Text = listConfAry[i, 0];
-                    sheetview.SetColumnWidth(j, Int32.Parse(listConfAry[i, 2]));
-                    sheetview.ColumnHeader.Cells[0, j].HorizontalAlignment = CellHorizontalAlignment.Left;
-                    j++;
-                }
+                sheetview.BindDataColumn(j, listConfAry[i, 1]);
+                sheetview.ColumnHeader.Cells[0, j].Text = listConfAry[i, 0];
+                sheetview.SetColumnWidth(j, Int32.Parse(listConfAry[i, 2]));
+                sheetview.ColumnHeader.Cells[0, j].HorizontalAlignment = CellHorizontalAlignment.Left;
+                sheetview.Columns[j].Visible = listConfAry[i, 3].Equals("1");
+                j++;
             }
 
             // コンテキストメニュー初期化

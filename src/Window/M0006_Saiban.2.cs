@@ -143,7 +143,7 @@ namespace DrawingManagement.Window
                         // Attribute-value blocks (kind "3") never allow the key checkbox in edit
                         // mode, because they cannot be cross-checked. Every other kind re-enables
                         // it, so this check must follow any change to the block's kind.
-                        if (cmb_Kind.SelectedValue.ToString().Equals("3"))
+                        if (System.Convert.ToString(cmb_Kind.SelectedValue).Equals("3"))
                         {
                             //属性項目値の場合
                             //クロスチェック等ができないため、キーチェック不可
@@ -467,7 +467,7 @@ namespace DrawingManagement.Window
             Txt_ThirdNo.Text = string.Empty;
             // Count ends as the number of loaded rule rows. For example, 4 rows give Count = 4 and
             // the selector shows 4. With no rows the selector falls back to 1.
-            Cmb_UseBlockNum.SelectedValue = (Count == 0 ? 1 : Count);
+            Cmb_UseBlockNum.SelectedValue = (Count == 0 ? 1 : Count).ToString();
 
             // Clearing starts after the last loaded block. For example, Count = 4 clears blocks 5
             // to 9. With Count = 0 all nine blocks are cleared, even though the block-count

@@ -21,6 +21,10 @@ namespace DrawingManagement.Tests.Support
             {
                 try
                 {
+                    // await continuations of the forms come back to this thread, through its own
+                    // message queue (Mono's WinForms context stays bound to the first UI thread)
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new ThreadUiContext());
                     body();
                 }
                 catch (Exception ex)
@@ -35,6 +39,34 @@ namespace DrawingManagement.Tests.Support
                 throw new TimeoutException("the UI thread did not finish");
             }
             failure?.Throw();
+        }
+    }
+
+    /// <summary>
+    /// Runs posted work on the thread that created it, through that thread's message queue.
+    /// </summary>
+    internal sealed class ThreadUiContext : SynchronizationContext
+    {
+        private readonly Control marshal = new Control();
+
+        public ThreadUiContext()
+        {
+            IntPtr handle = marshal.Handle;
+        }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            marshal.BeginInvoke(d, state);
+        }
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            marshal.Invoke(d, state);
+        }
+
+        public override SynchronizationContext CreateCopy()
+        {
+            return this;
         }
     }
 

@@ -31,16 +31,26 @@ public static class MainWindow
     /// records in those states once records exist).</summary>
     static Response GetSearchTree(Request req, Store store)
     {
+        var data = Trees(store, req.UserId);
+        // the first load also carries the search-condition master data of the condition panel
+        if (req.Param("GetSearchInit") == "1")
+            foreach (var p in Search.InitData(store, req.Language).ToList()) data[p.Key] = p.Value?.DeepClone();
+        return Response.Ok(data);
+    }
+
+    /// <summary>The eleven tree lists a user sees (also the folder trees of the send-to-folder dialog).</summary>
+    public static JsonObject Trees(Store store, string userId)
+    {
         var data = new JsonObject
         {
-            ["systemTreeList"] = Tree(store, "system", req.UserId, false),
-            ["commonSearchTreeList"] = Tree(store, "commonSearch", req.UserId, false),
-            ["userSearchTreeList"] = Tree(store, "userSearch", req.UserId, true),
-            ["tempFileTreeList"] = Tree(store, "temp", req.UserId, true),
-            ["commonFileTreeList"] = Tree(store, "common", req.UserId, false),
+            ["systemTreeList"] = Tree(store, "system", userId, false),
+            ["commonSearchTreeList"] = Tree(store, "commonSearch", userId, false),
+            ["userSearchTreeList"] = Tree(store, "userSearch", userId, true),
+            ["tempFileTreeList"] = Tree(store, "temp", userId, true),
+            ["commonFileTreeList"] = Tree(store, "common", userId, false),
         };
         foreach (var todo in new[] { "noFileDataList", "checkOutList", "waitAppliList", "approvalReqList", "onRequestList", "approvedList" })
             data[todo] = new JsonArray();
-        return Response.Ok(data);
+        return data;
     }
 }
