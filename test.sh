@@ -7,6 +7,9 @@ dotnet build DrawingManagement.sln -c Release -nologo -v q "$@"
 
 PORT=${DM_PORT:-5180}
 export DM_TEST_SERVER="127.0.0.1:$PORT"
+if curl -s -o /dev/null -X POST "http://127.0.0.1:$PORT/api/CHECK_CONNECT" -H 'Content-Type: application/json' -d '{}'; then
+  echo "port $PORT already answers: stop that server first (or set DM_PORT)"; exit 1
+fi
 dotnet stubs/Server/bin/Release/net10.0/Server.dll --urls "http://127.0.0.1:$PORT" > "/tmp/dm-server-$PORT.log" 2>&1 &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null || true' EXIT
