@@ -215,7 +215,7 @@ namespace DrawingManagement.Window
             string[,] c = new string[3, 4] { 
                 // 管理列
                 {CON_LANGUAGE, CON_LANGUAGE,  "0", "0"},
-                {LabelId.id00140.ToString(), CON_KOMOKU_NAME,  "80", "1"}, 
+                {LabelId.id00140.ToString(), CON_LANGUAGE + "_NAME",  "80", "1"}, 
                 {LabelId.id00336.ToString(), TBM_ZOKUSEI_KOMOKU_NAME.KOMOKU_NAME.ToString(),  "150", "1"}};
             this.listConfAry_ZokuseiKomokuName = c;
 
@@ -1944,6 +1944,7 @@ namespace DrawingManagement.Window
             this.Cmb_Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Cmb_Type.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.Cmb_Type.FormattingEnabled = true;
+            this.Cmb_Type.FirstBlank = true;
             this.Cmb_Type.Location = new System.Drawing.Point(3, 139);
             this.Cmb_Type.Name = "Cmb_Type";
             this.Cmb_Type.Size = new System.Drawing.Size(293, 26);
