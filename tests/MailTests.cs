@@ -27,33 +27,8 @@ namespace DrawingManagement.Tests
         /// <summary>Start-up steps and the login through the server (the licence stays refused).</summary>
         private static void login(string user = "admin")
         {
-            SynchronizationContext.SetSynchronizationContext(new UiContext());
             Start.Init();
             Assert.True(UserInfo.GetInstance().Authenticate(user, user, "JPN", "Program"));
-        }
-
-        /// <summary>
-        /// The UI thread's synchronization context for the handlers that await (the filter buttons):
-        /// Mono's WinForms context posts to the first UI thread of the process, which is another
-        /// test's, so continuations are queued here and run by pump on this thread.
-        /// </summary>
-        private sealed class UiContext : SynchronizationContext
-        {
-            private readonly ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>> queue = new ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>>();
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                queue.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
-            }
-
-            public void Run()
-            {
-                KeyValuePair<SendOrPostCallback, object> work;
-                while (queue.TryDequeue(out work))
-                {
-                    work.Key(work.Value);
-                }
-            }
         }
 
         /// <summary>A dialog's answer that keeps its failure for the test and closes the dialog.</summary>
@@ -81,13 +56,9 @@ namespace DrawingManagement.Tests
             }
         }
 
-        /// <summary>Presses a button whose handler awaits the server, with the UI context in place.</summary>
+        /// <summary>Presses a button whose handler awaits the server (Ui.Run's context brings it back here).</summary>
         private static void press(Button button)
         {
-            if (!(SynchronizationContext.Current is UiContext))
-            {
-                SynchronizationContext.SetSynchronizationContext(new UiContext());
-            }
             button.PerformClick();
         }
 
@@ -97,7 +68,6 @@ namespace DrawingManagement.Tests
             Stopwatch watch = Stopwatch.StartNew();
             while (!until() && watch.ElapsedMilliseconds < 10000)
             {
-                (SynchronizationContext.Current as UiContext)?.Run();
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }

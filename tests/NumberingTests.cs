@@ -23,34 +23,6 @@ namespace DrawingManagement.Tests
     /// </summary>
     public class NumberingTests
     {
-        /// <summary>
-        /// Runs the continuations the forms post (await) on the test's UI thread when it pumps: Mono's
-        /// own context stays bound to the first UI thread of the run.
-        /// </summary>
-        private sealed class PumpContext : SynchronizationContext
-        {
-            private readonly ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>> queue = new ConcurrentQueue<KeyValuePair<SendOrPostCallback, object>>();
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                queue.Enqueue(new KeyValuePair<SendOrPostCallback, object>(d, state));
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
-
-            public void Run()
-            {
-                KeyValuePair<SendOrPostCallback, object> work;
-                while (queue.TryDequeue(out work))
-                {
-                    work.Key(work.Value);
-                }
-            }
-        }
-
         /// <summary>Lets the form work (events and posted continuations) for a while.</summary>
         private static void pump(int ms = 500)
         {
@@ -58,7 +30,6 @@ namespace DrawingManagement.Tests
             while (DateTime.Now < end)
             {
                 Application.DoEvents();
-                (SynchronizationContext.Current as PumpContext)?.Run();
                 Thread.Sleep(10);
             }
         }
@@ -78,22 +49,12 @@ namespace DrawingManagement.Tests
         {
             Ui.Run(() =>
             {
-                // the forms' continuations come back through this test's own context
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(new PumpContext());
-                try
+                Start.Init();
+                using (var messages = new MessageWatch(DialogResult.Yes))
                 {
-                    Start.Init();
-                    using (var messages = new MessageWatch(DialogResult.Yes))
-                    {
-                        Assert.True(UserInfo.GetInstance().Authenticate("admin", "admin", "JPN", "Program"));
-                        messages.Ids.Clear();
-                        body(messages);
-                    }
-                }
-                finally
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                    Assert.True(UserInfo.GetInstance().Authenticate("admin", "admin", "JPN", "Program"));
+                    messages.Ids.Clear();
+                    body(messages);
                 }
             });
         }

@@ -30,46 +30,6 @@ namespace DrawingManagement.Tests
             Assert.True(UserInfo.GetInstance().Authenticate(user, user, "JPN", "Program"));
         }
 
-        /// <summary>
-        /// Posts await continuations to a control of this test's UI thread (Mono's own context marshals
-        /// through one control of the first UI thread, which later test threads never pump).
-        /// </summary>
-        private sealed class ThreadContext : SynchronizationContext, IDisposable
-        {
-            private readonly bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-            private readonly Control marshal;
-
-            public ThreadContext()
-            {
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                marshal = new Control();
-                marshal.CreateControl();
-                SetSynchronizationContext(this);
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                marshal.BeginInvoke(d, state);
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                marshal.Invoke(d, state);
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
-            }
-
-            public void Dispose()
-            {
-                SetSynchronizationContext(null);
-                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-                marshal.Dispose();
-            }
-        }
-
         /// <summary>Pumps the UI until the condition holds (async handlers finish in the loop).</summary>
         private static void pump(Func<bool> until, int seconds = 20)
         {
@@ -237,7 +197,6 @@ namespace DrawingManagement.Tests
             Ui.Run(() =>
             {
                 login();
-                using (new ThreadContext())
                 using (var messages = new MessageWatch())
                 using (var form = new M0002_ShoninRouteMaster())
                 {
@@ -413,7 +372,6 @@ namespace DrawingManagement.Tests
             Ui.Run(() =>
             {
                 login();
-                using (new ThreadContext())
                 using (var messages = new MessageWatch())
                 {
                     string first = applyThroughForm(messages, true);
