@@ -27,8 +27,7 @@ namespace DrawingManagement.Tests
         /// <summary>Start-up steps and the login through the server (the licence stays refused).</summary>
         private static void login(string user = "admin")
         {
-            Start.Init();
-            Assert.True(UserInfo.GetInstance().Authenticate(user, user, "JPN", "Program"));
+            Start.Login(user);
         }
 
         /// <summary>A dialog's answer that keeps its failure for the test and closes the dialog.</summary>
@@ -65,13 +64,7 @@ namespace DrawingManagement.Tests
         /// <summary>Lets the UI thread work until the condition holds (or 10 s pass).</summary>
         private static void pump(Func<bool> until)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!until() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Application.DoEvents();
+            Ui.Pump(until);
         }
 
         private static string unique(string name)

@@ -32,14 +32,8 @@ namespace DrawingManagement.Tests
         /// <summary>Pumps the UI until the condition holds (async handlers finish on the UI thread).</summary>
         private static void pump(Func<bool> until, int milliseconds = 5000)
         {
-            var watch = Stopwatch.StartNew();
-            do
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
-            while (!until() && watch.ElapsedMilliseconds < milliseconds);
             Application.DoEvents();
+            Ui.Pump(until, milliseconds);
         }
 
         /// <summary>A call of a screen's own API as the logged-in user.</summary>

@@ -37,11 +37,7 @@ namespace DrawingManagement.Tests
         /// <summary>Lets the form work until a condition holds (at most 5 seconds).</summary>
         private static void pumpUntil(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(5);
-            while (!done() && DateTime.Now < end)
-            {
-                pump(50);
-            }
+            Ui.Pump(done, 5000);
         }
 
         /// <summary>Logs in (the licence stays refused) with message boxes answered, then runs the body.</summary>

@@ -26,20 +26,13 @@ namespace DrawingManagement.Tests
     {
         private static void login(string user = "admin")
         {
-            Start.Init();
-            Assert.True(UserInfo.GetInstance().Authenticate(user, user, "JPN", "Program"));
+            Start.Login(user);
         }
 
         /// <summary>Pumps the UI until the condition holds (async handlers finish in the loop).</summary>
         private static void pump(Func<bool> until, int seconds = 20)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!until() && watch.Elapsed.TotalSeconds < seconds)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Application.DoEvents();
+            Ui.Pump(until, seconds * 1000);
         }
 
         private static List<string> column(SheetView sheet, int col)

@@ -21,6 +21,19 @@ namespace DrawingManagement.Tests.Support
             get { return Environment.GetEnvironmentVariable("DM_TEST_SERVER") ?? "127.0.0.1:5180"; }
         }
 
+        /// <summary>
+        /// The start-up steps, then the login through the server with the user's id as password
+        /// (the authentication succeeds; the licence answer stays refused).
+        /// </summary>
+        public static void Login(string user = "admin")
+        {
+            Init();
+            if (!UserInfo.GetInstance().Authenticate(user, user, "JPN", "Program"))
+            {
+                throw new InvalidOperationException("the server refused the login of " + user);
+            }
+        }
+
         public static void Init(string language = "JPN")
         {
             Properties.Settings.Default.WebAPI_Server = ServerAddress;

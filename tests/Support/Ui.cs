@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -39,6 +40,21 @@ namespace DrawingManagement.Tests.Support
                 throw new TimeoutException("the UI thread did not finish");
             }
             failure?.Throw();
+        }
+
+        /// <summary>
+        /// Lets the UI thread work (events, timers, await continuations) until the condition holds or
+        /// the time is up.
+        /// </summary>
+        public static void Pump(Func<bool> until, int milliseconds = 10000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!until() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
         }
     }
 
