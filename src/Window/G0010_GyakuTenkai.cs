@@ -13,6 +13,7 @@ namespace DrawingManagement.Window
         public G0010_GyakuTenkai()
         {
             // 開いている画面の判定（GamenId）と画面タイトルを逆展開にする
+            // 要求の PgId (= Name) が G0010_GyakuTenkai なので、サーバーは子の代わりに親を返す
             this.GamenId = DmsCommonConstValue.FormId.GYAKU_TENKAI;
             this.Name = "G0010_GyakuTenkai";
         }

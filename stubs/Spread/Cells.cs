@@ -230,7 +230,7 @@ namespace FarPoint.Win.Spread
 
         public CellPadding CellPadding
         {
-            get { return cellPadding; }
+            get { return cellPadding ?? new CellPadding(); }
             set { cellPadding = value; Notify(SheetChange.Content); }
         }
 

@@ -51,6 +51,7 @@ namespace DrawingManagement.Tests.Support
                 SystemTables.Labels = JsonConvert.DeserializeObject<DataTable>(req.ResJson["labels"].ToString());
                 SystemTables.Messages = JsonConvert.DeserializeObject<DataTable>(req.ResJson["messages"].ToString());
                 SystemTables.Options = JsonConvert.DeserializeObject<DataTable>(req.ResJson["options"].ToString());
+                SystemVariable.SystemMode = req.ResJson["systems"][TBM_SYSTEM.SYSTEM_MODE.ToString()].ToString();
                 OptionSettings.outSettings();
             }
         }
