@@ -569,23 +569,33 @@ namespace FarPoint.Win.Spread
         }
     }
 
-    /// <summary>The columns of the sheet (also reached as ColumnHeader.Columns), or of the row header.</summary>
-    public class ColumnCollection : IEnumerable<Column>, IEnumerable
+    /// <summary>The rows or columns of the sheet, or a header's own list of them (own is not null).</summary>
+    public abstract class LineCollection<T> : IEnumerable<T>, IEnumerable
     {
-        private readonly SheetView sheet;
-        private readonly List<Column> own;
-        private readonly Column defaultColumn;
+        protected readonly SheetView sheet;
+        protected readonly List<T> own;
 
-        internal ColumnCollection(SheetView sheet, List<Column> own)
+        internal LineCollection(SheetView sheet, List<T> own)
         {
             this.sheet = sheet;
             this.own = own;
-            defaultColumn = new Column(null);
         }
 
-        private List<Column> List { get { return own ?? sheet.ColumnList; } }
+        /// <summary>The sheet's own lines.</summary>
+        internal abstract List<T> SheetList { get; }
 
-        public Column this[int index]
+        /// <summary>The sheet's line at index (a detached one outside the sheet).</summary>
+        internal abstract T SheetLine(int index);
+
+        /// <summary>Sets the sheet's number of lines.</summary>
+        internal abstract void SetSheetCount(int count);
+
+        /// <summary>A new line numbered index (for a header's own list).</summary>
+        internal abstract T NewLine(int index);
+
+        protected List<T> List { get { return own ?? SheetList; } }
+
+        public T this[int index]
         {
             get
             {
@@ -593,11 +603,11 @@ namespace FarPoint.Win.Spread
                 {
                     while (own.Count <= index)
                     {
-                        own.Add(new Column(null) { IndexValue = own.Count });
+                        own.Add(NewLine(own.Count));
                     }
                     return own[index];
                 }
-                return sheet.GetColumn(index);
+                return SheetLine(index);
             }
         }
 
@@ -609,70 +619,50 @@ namespace FarPoint.Win.Spread
                 if (own != null)
                 {
                     while (own.Count > value) own.RemoveAt(own.Count - 1);
-                    while (own.Count < value) own.Add(new Column(null) { IndexValue = own.Count });
+                    while (own.Count < value) own.Add(NewLine(own.Count));
                 }
                 else
                 {
-                    sheet.ColumnCount = value;
+                    SetSheetCount(value);
                 }
             }
         }
 
-        /// <summary>Defaults for new columns (stored).</summary>
-        public Column Default { get { return defaultColumn; } }
-
-        public IEnumerator<Column> GetEnumerator() { return new List<Column>(List).GetEnumerator(); }
+        public IEnumerator<T> GetEnumerator() { return new List<T>(List).GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    /// <summary>The rows of the sheet (also reached as RowHeader.Rows), or of the column header.</summary>
-    public class RowCollection : IEnumerable<Row>, IEnumerable
+    /// <summary>The columns of the sheet (also reached as ColumnHeader.Columns), or of the row header.</summary>
+    public class ColumnCollection : LineCollection<Column>
     {
-        private readonly SheetView sheet;
-        private readonly List<Row> own;
-        private readonly Row defaultRow;
+        private readonly Column defaultColumn = new Column(null);
 
-        internal RowCollection(SheetView sheet, List<Row> own)
+        internal ColumnCollection(SheetView sheet, List<Column> own) : base(sheet, own)
         {
-            this.sheet = sheet;
-            this.own = own;
-            defaultRow = new Row(null);
         }
 
-        private List<Row> List { get { return own ?? sheet.RowList; } }
+        internal override List<Column> SheetList { get { return sheet.ColumnList; } }
+        internal override Column SheetLine(int index) { return sheet.GetColumn(index); }
+        internal override void SetSheetCount(int count) { sheet.ColumnCount = count; }
+        internal override Column NewLine(int index) { return new Column(null) { IndexValue = index }; }
 
-        public Row this[int index]
+        /// <summary>Defaults for new columns (stored).</summary>
+        public Column Default { get { return defaultColumn; } }
+    }
+
+    /// <summary>The rows of the sheet (also reached as RowHeader.Rows), or of the column header.</summary>
+    public class RowCollection : LineCollection<Row>
+    {
+        private readonly Row defaultRow = new Row(null);
+
+        internal RowCollection(SheetView sheet, List<Row> own) : base(sheet, own)
         {
-            get
-            {
-                if (own != null)
-                {
-                    while (own.Count <= index)
-                    {
-                        own.Add(new Row(null) { IndexValue = own.Count });
-                    }
-                    return own[index];
-                }
-                return sheet.GetRow(index);
-            }
         }
 
-        public int Count
-        {
-            get { return List.Count; }
-            set
-            {
-                if (own != null)
-                {
-                    while (own.Count > value) own.RemoveAt(own.Count - 1);
-                    while (own.Count < value) own.Add(new Row(null) { IndexValue = own.Count });
-                }
-                else
-                {
-                    sheet.RowCount = value;
-                }
-            }
-        }
+        internal override List<Row> SheetList { get { return sheet.RowList; } }
+        internal override Row SheetLine(int index) { return sheet.GetRow(index); }
+        internal override void SetSheetCount(int count) { sheet.RowCount = count; }
+        internal override Row NewLine(int index) { return new Row(null) { IndexValue = index }; }
 
         /// <summary>Defaults for new rows (stored).</summary>
         public Row Default { get { return defaultRow; } }
@@ -693,9 +683,6 @@ namespace FarPoint.Win.Spread
         {
             Count = 0;
         }
-
-        public IEnumerator<Row> GetEnumerator() { return new List<Row>(List).GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>The column header of a sheet: one header row by default; its Columns are the
