@@ -119,7 +119,8 @@ public static class Envelope
 }
 
 /// <summary>Collects the handlers: every class in namespace Server.Handlers with
-/// <c>public static void Register(Dictionary&lt;string, Handler&gt; map)</c> adds its WebAPI values.</summary>
+/// <c>public static void Register(Dictionary&lt;string, Handler&gt; map)</c> adds its WebAPI values
+/// ("WebAPI", or "WebAPI/ProcId" for a handler of one ProcId of a WebAPI that several screens share).</summary>
 public static class Dispatcher
 {
     public static Dictionary<string, Handler> Collect()

@@ -27,7 +27,8 @@ app.MapPost("/api/{webApi}", async (string webApi, HttpRequest http) =>
     }
     req.WebApi = webApi;
 
-    if (!handlers.TryGetValue(webApi, out var handler))
+    // a handler registered for "WebAPI/ProcId" answers that ProcId; the one for the WebAPI the rest
+    if (!handlers.TryGetValue(webApi + "/" + req.ProcId, out var handler) && !handlers.TryGetValue(webApi, out handler))
     {
         app.Logger.LogWarning("{WebApi}: no handler", webApi);
         return Envelope.Write(Response.Fail("E0210", webApi), 200);

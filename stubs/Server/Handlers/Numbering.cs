@@ -23,10 +23,8 @@ public static class Numbering
         map.Add("PUT_REILLYSYS_FILE_CHANGE", MachineChange);
         map.Add("BATCH0006", Batch0006);
         map.Add("SaibanRuleWebAPI", SaibanRuleWebApi);
-        // ADMIN serves several masters: this one answers ProcId M0006 and hands the others on.
-        map.TryGetValue("ADMIN", out var other);
-        map["ADMIN"] = (req, store) => req.ProcId == "M0006" ? Admin(req, store)
-            : other != null ? other(req, store) : Response.Fail("E0210");
+        // ADMIN serves several masters: this one answers ProcId M0006.
+        map.Add("ADMIN/M0006", Admin);
     }
 
     // ---------------------------------------------------------------- data

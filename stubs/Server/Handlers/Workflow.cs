@@ -27,9 +27,8 @@ public static class Workflow
         handlers = map;
         map.Add("SelfApproval", SelfApproval);
         map.Add("GetShoninStatusList", GetShoninStatusList);
-        // CsvOutput also serves the main list (no ProcId): a handler registered before this one keeps that part
-        map.TryGetValue("CsvOutput", out var otherCsv);
-        map["CsvOutput"] = (req, store) => req.ProcId == "CSV" || otherCsv == null ? CsvOutput(req, store) : otherCsv(req, store);
+        // CsvOutput also serves the main list (no ProcId, Handlers/Records.cs): this one answers ProcId CSV
+        map.Add("CsvOutput/CSV", CsvOutput);
         map.Add("G0008_Indicator", Indicator);
         map.Add("M0002_SHONIN_ROUTE_MASTER", RouteMaster);
         map.Add("HAITA_LIST", RouteFolderRelations);
