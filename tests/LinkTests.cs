@@ -231,27 +231,13 @@ namespace DrawingManagement.Tests
 
         private static void login()
         {
-            Start.Init();
-            // Program.cs のシステムモード設定 (Start.Init にはまだ無い): 逆展開ボタン列の表示に要る
-            using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
-            {
-                req.WebAPI = WebAPIDefine.DOWNLOAD_OPTIONS;
-                Assert.True(req.DoPostAsync(false, "").Result);
-                SystemVariable.SystemMode = req.ResJson["systems"]["SYSTEM_MODE"].ToString();
-            }
-            Assert.True(UserInfo.GetInstance().Authenticate("admin", "admin", "JPN", "Program"));
+            Start.Login();
         }
 
         /// <summary>Pumps the UI until the condition holds (or 10 s have passed).</summary>
         private static void pumpUntil(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Application.DoEvents();
+            Ui.Pump(done);
         }
 
         /// <summary>The record ids the server holds as links of a record (the dialog's own GET).</summary>
