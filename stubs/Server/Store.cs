@@ -39,6 +39,7 @@ public class Store
     // Run-time state.
     public Dictionary<string, string> Tickets = new();    // USER_ID -> login ticket
     public List<JsonObject> Errors = new();               // error reports (SendException)
+    public Dictionary<string, byte[]> Contents = new();   // files/ (FILE_ID -> the stored file's bytes)
 
     public static Store Load(string dir, ILogger log)
     {
@@ -53,6 +54,12 @@ public class Store
         s.Labels = Rows(s.ReadFile("labels.json"));
         s.Messages = Rows(s.ReadFile("messages.json"));
         s.Folders = Rows(s.ReadFile("folders.json"));
+        var files = Path.Combine(dir, "files");
+        if (Directory.Exists(files))
+        {
+            foreach (var f in Directory.GetFiles(files))
+                s.Contents[Path.GetFileNameWithoutExtension(f)] = File.ReadAllBytes(f);
+        }
         log.LogInformation("data {Dir}: {Users} users, {Roles} roles, {Options} options, {Labels} labels, {Messages} messages",
             dir, s.Users.Count, s.Roles.Count, s.Options.Count, s.Labels.Count, s.Messages.Count);
         return s;
