@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DrawingManagement.Tests.Support;
@@ -11,6 +13,7 @@ using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.Files;
 using DrawingManagementCommon.FormControl;
+using DrawingManagementCommon.Lock;
 using DrawingManagementCommon.Trans;
 using FarPoint.Win.Spread;
 using Xunit;
@@ -129,28 +132,69 @@ namespace DrawingManagement.Tests
             });
         }
 
+        /// <summary>Answers Mono's save dialog (a form of CommonDialog) with the file name, then saves.</summary>
+        private static void answerSave(System.Windows.Forms.Form form, string file, List<string> saved)
+        {
+            if (form.GetType().Name != "DialogForm")
+            {
+                return;
+            }
+            var dialog = (FileDialog)form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            dialog.Get<ComboBox>("fileNameComboBox").Text = file;
+            dialog.Get<Button>("openSaveButton").PerformClick();
+            saved.Add(file);
+        }
+
+        /// <summary>Right-clicks the approval list and chooses its CSV item.</summary>
+        private static void csvThroughMenu(G0006_Shonin form)
+        {
+            var grid = form.Get<FpSpread>("Spr_Result");
+            typeof(G0006_Shonin).GetMethod("Spr_Result_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new CellClickEventArgs(null, 0, 0, 10, 10, MouseButtons.Right, false, false, false) });
+            Application.DoEvents();
+            form.Get<ToolStripItem>("csvOutputMenuItem").PerformClick();
+            form.Get<ContextMenuStrip>("context").Close();
+            Application.DoEvents();
+        }
+
         [Fact]
-        public void ApprovalStatusCsvHoldsTheFilteredRequests()
+        public void ApprovalStatusCsvIsSavedFromTheListsMenu()
         {
             Ui.Run(() =>
             {
                 login();
-                string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wf-csv-" + Guid.NewGuid().ToString("N"));
-                System.IO.Directory.CreateDirectory(dir);
-                using (var req = new DmsWebRequest(UserInfo.GetInstance(), "G0006_Shonin"))
+                string dir = Path.Combine(Path.GetTempPath(), "wf-csv-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                string file = Path.Combine(dir, "承認状況.csv");
+                var saved = new List<string>();
+                using (var messages = new MessageWatch())
+                using (var form = new G0006_Shonin())
+                using (var dialogs = new FormWatch().On<System.Windows.Forms.Form>(f => answerSave(f, file, saved)))
                 {
-                    req.WebAPI = CustomWebAPI.CsvOutput;
-                    req.ProcId = ProcDefine.CSV;
-                    req.SetParams("SHONIN_USER_FLG", "1");
-                    req.SetParams("STATUS_LV_LIST", new List<string> { "2" });
-                    req.SetParams("SHONIN_IRAI_DT_TO", "2026/03/31");
-                    req.SetParams("GamenType", "Shonin");
-                    Assert.True(req.DoDownload(dir, "list.csv").Result);
+                    form.Show();
+                    Application.DoEvents();
+                    // user1's requests, by the applicant's name, asked for up to the end of March
+                    form.Get<RadioButton>("Rad_Etc").Checked = true;
+                    form.Get<Control>("Txt_ShoninIraiName").Text = "一般";
+                    form.Get<Control>("Date_ShoninIraiDtTo").Text = "2026/03/31";
+                    form.Get<CheckBox>("Chk_Approving").Checked = false;
+
+                    // no status ticked: refused before the save dialog opens
+                    csvThroughMenu(form);
+                    Assert.Equal(new[] { "E0002" }, messages.Ids);
+                    Assert.Empty(saved);
+
+                    form.Get<CheckBox>("Chk_Approved").Checked = true;
+                    form.Get<CheckBox>("Chk_Remanded").Checked = true;
+                    csvThroughMenu(form);
+                    pump(() => File.Exists(file), 5);
+                    Assert.Equal(new[] { file }, saved);
                 }
-                string[] lines = System.IO.File.ReadAllLines(System.IO.Path.Combine(dir, "list.csv"));
-                Assert.Equal(2, lines.Length);
-                Assert.StartsWith("\"依頼ID\"", lines[0]);
-                Assert.StartsWith("\"0000000001\",\"承認済\",\"管理者\"", lines[1]);
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith("\"依頼ID\",\"承認状況\"", lines[0]);
+                Assert.StartsWith("\"0000000002\",\"差戻し\",\"一般 太郎\"", lines[1]);
+                Assert.StartsWith("\"0000000003\",\"承認済\",\"一般 太郎\"", lines[2]);
             });
         }
 
@@ -278,6 +322,225 @@ namespace DrawingManagement.Tests
                 var relations = post(WebAPIDefine.HAITA_LIST, ProcDefine.PROC_07, "ShoninRouteId", "R0001");
                 Assert.Equal("設計承認ルート", relations.ResJson["ShoninRouteName"].ToString());
                 Assert.Equal("S0003", relations.DeserializeObject<DataTable>("FolderRelationList").Rows[0]["FOLDER_ID"]);
+            });
+        }
+
+        /// <summary>Adds a route through the master's API (levels as kind, approver pairs); answers its id.</summary>
+        private static string addRoute(string name, params string[] levels)
+        {
+            var args = new List<object> { "SHONIN_ROUTE_ID", "", "SHONIN_ROUTE_NAME", name, "SHONIN_ROUTE_KBN", "0" };
+            for (int i = 0; i < levels.Length; i += 2)
+            {
+                args.AddRange(new object[] { "SHONIN_KBN_LV" + (i / 2 + 1), levels[i], "SHONIN_USER_LV" + (i / 2 + 1), levels[i + 1] });
+            }
+            Assert.Equal("I0001", post(WebAPIDefine.M0002_SHONIN_ROUTE_MASTER, ProcDefine.PROC_03, args.ToArray()).ResMessageId);
+            return routes("SHONIN_ROUTE_NAME = '" + name + "'").Single()["SHONIN_ROUTE_ID"].ToString();
+        }
+
+        private static DataRow[] routes(string filter)
+        {
+            return post(WebAPIDefine.M0002_SHONIN_ROUTE_MASTER, ProcDefine.PROC_02).DeserializeObject<DataTable>("ShoninRouteList").Select(filter);
+        }
+
+        /// <summary>Opens the route master as the menu does and lists the routes.</summary>
+        private static M0002_ShoninRouteMaster openRouteMaster()
+        {
+            var form = new M0002_ShoninRouteMaster();
+            form.Show();
+            pump(() => false, 1);
+            SheetView sheet = form.Get<FpSpread>("Spr_Result").ActiveSheet;
+            form.Get<Button>("Btn_Search").PerformClick();
+            pump(() => sheet.RowCount >= 2);
+            return form;
+        }
+
+        /// <summary>Clicks a route's row in the master's list, as the mouse does.</summary>
+        private static void clickRoute(M0002_ShoninRouteMaster form, string routeId)
+        {
+            var grid = form.Get<FpSpread>("Spr_Result");
+            int row = column(grid.ActiveSheet, 0).IndexOf(routeId);
+            Assert.True(row >= 0, routeId + " is not listed");
+            grid.ActiveSheet.SetActiveCell(row, 1, true);
+            typeof(M0002_ShoninRouteMaster).GetMethod("Spr_Result_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new CellClickEventArgs(null, row, 1, 10, 10, MouseButtons.Left, false, false, false) });
+            // the route-kind button checks the user in the background
+            pump(() => false, 1);
+        }
+
+        /// <summary>Asks for a route's edit lock as another user; answers the message id ("" = taken, then given back).</summary>
+        private static string lockRouteAs(string user, string routeId)
+        {
+            login(user);
+            object[] keys = { "HAITA_KBN", HAITA.TBM_SHONIN_ROUTE_FLAG.ToString(), "KEYS", new[] { TBM_SHONIN_ROUTE.TABLE_NAME.ToString(), routeId } };
+            string id = post("HaitaLock", null, keys).ResMessageId;
+            if (id == "")
+            {
+                post("HaitaRelease", null, keys);
+            }
+            login();
+            return id;
+        }
+
+        [Fact]
+        public void RouteIsChangedThroughTheFormFromItsRow()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                string uid = Guid.NewGuid().ToString("N").Substring(0, 6);
+                string name = "変更前ルート" + uid, renamed = "変更後ルート" + uid;
+                string id = addRoute(name, "1", "admin", "2", "user1");
+                using (var messages = new MessageWatch())
+                using (var form = openRouteMaster())
+                {
+                    clickRoute(form, id);
+                    Assert.Equal("管理者", form.Get<Control>("Txt_ShoninRouteUserName").Text);
+                    // a shared route shows no owner
+                    clickRoute(form, "R0001");
+                    Assert.True(form.Get<RadioButton>("Rad_ShoninRouteKbnPublic").Checked);
+                    Assert.Equal("", form.Get<Control>("Txt_ShoninRouteUserName").Text);
+
+                    clickRoute(form, id);
+                    Assert.Equal(id, form.Get<Control>("Txt_ShoninRouteId").Text);
+                    Assert.Equal(name, form.Get<Control>("Txt_ShoninRouteName").Text);
+                    Assert.Equal("admin", form.Get<ComboBox>("Cmb_ShoninUserLv1").SelectedValue);
+                    Assert.Equal("2", form.Get<ComboBox>("Cmb_ShoninKbnLv2").SelectedValue);
+                    Assert.Equal("user1", form.Get<ComboBox>("Cmb_ShoninUserLv2").SelectedValue);
+                    Assert.True(form.Get<DmsButton>("Btn_Add").Enabled);
+
+                    // the name of another route: refused, nothing changed
+                    form.Get<Control>("Txt_ShoninRouteName").Text = "設計承認ルート";
+                    form.Get<Button>("Btn_Add").PerformClick();
+                    pump(() => messages.Ids.Contains("E0022"));
+
+                    form.Get<Control>("Txt_ShoninRouteName").Text = renamed;
+                    form.Get<ComboBox>("Cmb_ShoninUserLv2").SelectedValue = "kaccount";
+                    form.Get<ComboBox>("Cmb_ShoninKbnLv3").SelectedValue = "1";
+                    form.Get<ComboBox>("Cmb_ShoninUserLv3").SelectedValue = "user1";
+                    form.Get<Button>("Btn_Add").PerformClick();
+                    pump(() => messages.Ids.Contains("C30007"));
+                    pump(() => false, 1);
+                    Assert.Equal(new[] { "E0022", "I0001", "C30007" }, messages.Ids);
+                    Assert.Equal("", form.Get<Control>("Txt_ShoninRouteId").Text);
+                    SheetView sheet = form.Get<FpSpread>("Spr_Result").ActiveSheet;
+                    Assert.Contains(renamed, column(sheet, 1));
+                    Assert.DoesNotContain(name, column(sheet, 1));
+                }
+                DataRow changed = routes("SHONIN_ROUTE_ID = '" + id + "'").Single();
+                Assert.Equal(renamed, changed["SHONIN_ROUTE_NAME"]);
+                Assert.Equal("admin", changed["SHONIN_USER_LV1"]);
+                Assert.Equal("kaccount", changed["SHONIN_USER_LV2"]);
+                Assert.Equal("1", changed["SHONIN_KBN_LV3"]);
+                Assert.Equal("user1", changed["SHONIN_USER_LV3"]);
+            });
+        }
+
+        [Fact]
+        public void RoutesAreDeletedThroughTheFormFromTheirRows()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                string uid = Guid.NewGuid().ToString("N").Substring(0, 6);
+                string mine = addRoute("削除ルートA" + uid, "1", "admin");
+                string other = addRoute("削除ルートB" + uid, "1", "user1", "2", "admin");
+                using (var messages = new MessageWatch())
+                using (var form = new M0002_ShoninRouteMaster())
+                {
+                    form.Show();
+                    pump(() => false, 1);
+                    // nothing listed yet: no row to delete
+                    form.Get<Button>("Btn_Delete").PerformClick();
+                    pump(() => messages.Ids.Count > 0, 3);
+                    Assert.Equal(new[] { "I010161" }, messages.Ids);
+                    messages.Ids.Clear();
+
+                    SheetView sheet = form.Get<FpSpread>("Spr_Result").ActiveSheet;
+                    form.Get<Button>("Btn_Search").PerformClick();
+                    pump(() => column(sheet, 0).Contains(other));
+
+                    // the deletion question declined: kept
+                    clickRoute(form, mine);
+                    Assert.True(form.Get<DmsButton>("Btn_Delete").Enabled);
+                    messages.Answer = DialogResult.Cancel;
+                    form.Get<Button>("Btn_Delete").PerformClick();
+                    pump(() => messages.Ids.Count > 0, 3);
+                    Assert.Equal(new[] { "W010150" }, messages.Ids);
+                    Assert.Single(routes("SHONIN_ROUTE_ID = '" + mine + "'"));
+                    messages.Ids.Clear();
+                    messages.Answer = DialogResult.OK;
+
+                    form.Get<Button>("Btn_Delete").PerformClick();
+                    pump(() => messages.Ids.Contains("C30007"));
+                    pump(() => !column(sheet, 0).Contains(mine), 3);
+                    // another approver on level 1: one more question before the deletion one
+                    clickRoute(form, other);
+                    form.Get<Button>("Btn_Delete").PerformClick();
+                    pump(() => messages.Ids.Count(m => m == "C30007") == 2);
+                    pump(() => !column(sheet, 0).Contains(other), 3);
+                    Assert.Equal(new[] { "W010150", "I0001", "C30007", "W010256", "W010150", "I0001", "C30007" }, messages.Ids);
+                    Assert.Contains("R0001", column(sheet, 0));
+                    Assert.DoesNotContain(mine, column(sheet, 0));
+                    Assert.DoesNotContain(other, column(sheet, 0));
+                }
+                Assert.Empty(routes("SHONIN_ROUTE_ID IN ('" + mine + "', '" + other + "')"));
+            });
+        }
+
+        [Fact]
+        public void ClearEmptiesTheRouteInputAndGivesItsLockBack()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                string id = addRoute("クリアルート" + Guid.NewGuid().ToString("N").Substring(0, 6), "1", "admin", "1", "user1");
+                using (var messages = new MessageWatch())
+                using (var form = openRouteMaster())
+                {
+                    // nothing entered: cleared without asking
+                    form.Get<Button>("Btn_Clear").PerformClick();
+                    Application.DoEvents();
+                    Assert.Empty(messages.Ids);
+
+                    clickRoute(form, id);
+                    Assert.Equal("user1", form.Get<ComboBox>("Cmb_ShoninUserLv2").SelectedValue);
+                    // shown for editing: another user cannot take it
+                    Assert.Equal("E0121", lockRouteAs("user1", id));
+
+                    form.Get<Button>("Btn_Clear").PerformClick();
+                    pump(() => messages.Ids.Contains("C30007"));
+                    Assert.Equal(new[] { "C30007" }, messages.Ids);
+                    Assert.Equal("", form.Get<Control>("Txt_ShoninRouteId").Text);
+                    Assert.Equal("", form.Get<Control>("Txt_ShoninRouteName").Text);
+                    Assert.Equal("", form.Get<ComboBox>("Cmb_ShoninUserLv1").Text);
+                    Assert.Equal("", form.Get<ComboBox>("Cmb_ShoninUserLv2").Text);
+                    Assert.False(form.Get<DmsButton>("Btn_Delete").Enabled);
+                    // given back
+                    Assert.Equal("", lockRouteAs("user1", id));
+                }
+            });
+        }
+
+        [Fact]
+        public void RouteInUseIsKeptAndTheMasterNamesItsFolders()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                using (var messages = new MessageWatch())
+                using (var form = openRouteMaster())
+                {
+                    clickRoute(form, "R0001");
+                    form.Get<Button>("Btn_Delete").PerformClick();
+                    pump(() => messages.Ids.Contains("W010257"));
+                    Assert.Equal(new[] { "W010256", "W010150", "W010257" }, messages.Ids);
+                    Assert.Contains("設計承認ルート", messages.Texts.Last());
+                    Assert.Contains("1件", messages.Texts.Last());
+                    Assert.Contains("R0001", column(form.Get<FpSpread>("Spr_Result").ActiveSheet, 0));
+                }
+                Assert.Single(routes("SHONIN_ROUTE_ID = 'R0001'"));
+                var relations = post(WebAPIDefine.HAITA_LIST, ProcDefine.PROC_07, "ShoninRouteId", "R0001");
+                Assert.Equal(new[] { "S0003" }, relations.DeserializeObject<DataTable>("FolderRelationList").Rows.Cast<DataRow>().Select(r => r["FOLDER_ID"].ToString()));
             });
         }
 

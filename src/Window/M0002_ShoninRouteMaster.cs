@@ -363,12 +363,16 @@ namespace DrawingManagement.Window
                 bool AdminEditAvailable = UserInfo.GetInstance().AdminFlg 
                     && OptionSettings.IsShoninMasterCommonUse();
 
+                // 前回の検索結果を消す
+                Spr_Result.ActiveSheet.RowCount = 0;
                 int i = 0;
                 if (shoninRouteList.Rows.Count > 0)
                 {
                     foreach (DataRow drShoninRoute in shoninRouteList.Rows)
                     {
                         Spr_Result.ActiveSheet.Rows.Add(i, 1);
+                        // 行ロック・削除の判定に使う先頭セルのセル型
+                        Spr_Result.ActiveSheet.Cells[i, 0].CellType = new TextCellType();
 
                         Spr_Result.ActiveSheet.SetValue(i, (int)TBM_SHONIN_ROUTE.SHONIN_ROUTE_ID, drShoninRoute[(int)TBM_SHONIN_ROUTE.SHONIN_ROUTE_ID].ToString());
                         Spr_Result.ActiveSheet.SetValue(i, (int)TBM_SHONIN_ROUTE.SHONIN_ROUTE_NAME, drShoninRoute[(int)TBM_SHONIN_ROUTE.SHONIN_ROUTE_NAME].ToString());

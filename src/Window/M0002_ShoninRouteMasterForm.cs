@@ -263,10 +263,10 @@ namespace DrawingManagement.Window
             // is not released twice.
             if (!string.IsNullOrWhiteSpace(this._haitaShoninRouteId))
             {
-                HaitaRelese(HAITA.TBM_SHONIN_ROUTE,
+                HaitaRelese(HAITA.TBM_SHONIN_ROUTE_FLAG,
                     new[]
                     {
-                        TBM_SHONIN_ROUTE.SHONIN_ROUTE_ID.ToString(),
+                        TBM_SHONIN_ROUTE.TABLE_NAME.ToString(),
                         _haitaShoninRouteId
                     }, false);
                 this._haitaShoninRouteId = "";

@@ -860,6 +860,7 @@ namespace DrawingManagement.Window
             this.Rad_ShoninRouteKbnPublic.TabIndex = 6;
             this.Rad_ShoninRouteKbnPublic.UseVisualStyleBackColor = true;
             this.Rad_ShoninRouteKbnPublic.CheckedChanged += new System.EventHandler(this.Rad_ShoninRouteKbnPublic_CheckedChanged);
+            this.Rad_ShoninRouteKbnPublic.CheckedChanged += new System.EventHandler(this.rad_ShoninRouteKbnPublic_CheckedChanged);
             // 
             // Rad_ShoninRouteKbnPrivate
             // 
@@ -871,6 +872,7 @@ namespace DrawingManagement.Window
             this.Rad_ShoninRouteKbnPrivate.TabIndex = 7;
             this.Rad_ShoninRouteKbnPrivate.UseVisualStyleBackColor = true;
             this.Rad_ShoninRouteKbnPrivate.CheckedChanged += new System.EventHandler(this.Rad_ShoninRouteKbnPrivate_CheckedChanged);
+            this.Rad_ShoninRouteKbnPrivate.CheckedChanged += new System.EventHandler(this.rad_ShoninRouteKbnPrivate_CheckedChanged);
             // 
             // Txt_ShoninRouteName
             // 

@@ -354,6 +354,12 @@ public static class Workflow
             var kbn = Store.Cell(r, $"SHONIN_KBN_LV{n}");
             row[$"SHONIN_KBN_NAME_LV{n}"] = Store.Cell(kinds.FirstOrDefault(k => Store.Cell(k, "KUBUN_VALUE") == kbn), "KUBUN_NAME");
         }
+        // the levels again under the names a clicked row is read by (M0002_ShoninRouteMaster.2.cs setShoninLvList)
+        for (var n = 1; n <= LEVELS; n++)
+        {
+            row[$"SHONIN_ROUTE_KBN_LV{n}"] = Store.Cell(r, $"SHONIN_KBN_LV{n}");
+            row[$"SHONIN_ROUTE_USER_LV{n}"] = Store.Cell(r, $"SHONIN_USER_ID_LV{n}");
+        }
         return row;
     }
 
@@ -465,7 +471,8 @@ public static class Workflow
         return Response.Fail("E0210", req.ProcId ?? "");
     }
 
-    /// <summary>HAITA_LIST / PROC_07: ShoninRouteId → its name and the folders that use it.</summary>
+    /// <summary>HAITA_LIST / PROC_07: ShoninRouteId → its name and the folders that use it; W010257 (name,
+    /// folder count) when folders use it, which the master shows after re-saving the relations (PROC_13).</summary>
     static Response RouteFolderRelations(Request req, Store store)
     {
         var id = req.Param("ShoninRouteId") ?? "";
@@ -473,7 +480,8 @@ public static class Workflow
         var folders = new JsonArray();
         foreach (var f in store.Table("workflow-folder-routes").Where(f => Store.Cell(f, "SHONIN_ROUTE_ID") == id))
             folders.Add(new JsonObject { ["FOLDER_ID"] = Store.Cell(f, "FOLDER_ID"), ["SHONIN_ROUTE_ID"] = id });
-        var res = route == null ? Response.Message("I010150") : Response.Ok();
+        var res = route == null ? Response.Message("I010150")
+            : folders.Count > 0 ? Response.Message("W010257", Store.Cell(route, "SHONIN_ROUTE_NAME"), folders.Count.ToString()) : Response.Ok();
         res.Data["ShoninRouteId"] = id;
         res.Data["ShoninRouteName"] = Store.Cell(route, "SHONIN_ROUTE_NAME");
         res.Data["FolderRelationList"] = folders;
