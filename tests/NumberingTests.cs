@@ -262,5 +262,360 @@ namespace DrawingManagement.Tests
                 Assert.Contains("No.4 (E0111)", messages.Texts.Last());
             });
         }
+
+        /// <summary>
+        /// Answers the rule screen's block dialogs in the order they open: a constant (text), a date
+        /// format (its name), a serial number ("digits,start,max,step,pad") or attribute values
+        /// ("item:before=after;before=after").
+        /// </summary>
+        private static FormWatch blockDialogs(params string[] answers)
+        {
+            var queue = new Queue<string>(answers);
+            return new FormWatch()
+                .On<M0006_ConstValue>(d =>
+                {
+                    d.Get<DmsTextBox>("Txt_ConstValue").Text = queue.Dequeue();
+                    d.Get<DmsButton>("Btn_Ok").PerformClick();
+                })
+                .On<M0006_DateFormat>(d =>
+                {
+                    d.Get<DmsComboBox>("Cmb_Format").SelectedValue = queue.Dequeue();
+                    d.Get<DmsButton>("Btn_Ok").PerformClick();
+                })
+                .On<M0006_SaibanValue>(d =>
+                {
+                    string[] v = queue.Dequeue().Split(',');
+                    d.Get<DmsComboBox>("Cmb_Keta").SelectedValue = v[0];
+                    d.Get<DmsTextBox>("Txt_InitValue").Text = v[1];
+                    d.Get<DmsTextBox>("Txt_MaxValue").Text = v[2];
+                    d.Get<DmsTextBox>("Txt_AddValue").Text = v[3];
+                    d.Get<DmsTextBox>("Txt_SuppressChar").Text = v[4];
+                    d.Get<DmsButton>("Btn_Ok").PerformClick();
+                })
+                .On<M0006_ZokuseiValue>(d =>
+                {
+                    string[] v = queue.Dequeue().Split(':');
+                    d.Get<DmsComboBox>("Cmb_ZokuseiKomoku").SelectedValue = v[0];
+                    DataTable values = (DataTable)d.Get<DmsSpread>("Spr_ZokuseiValue").DataSource;
+                    foreach (string pair in v[1].Split(';'))
+                    {
+                        string[] change = pair.Split('=');
+                        values.Select("TBM_ZOKUSEI_TYPE_VALUE='" + change[0] + "'")[0]["AFTER_STR"] = change[1];
+                    }
+                    d.Get<DmsButton>("Btn_Ok").PerformClick();
+                });
+        }
+
+        /// <summary>Chooses a block's kind and sets its value through the block's dialog.</summary>
+        private static void setBlock(M0006_Saiban form, int block, string kind)
+        {
+            form.Get<DmsComboBox>("Cmb_Kind" + block).SelectedValue = kind;
+            form.Get<DmsButton>("Btn_Block" + block).PerformClick();
+            pump(100);
+        }
+
+        /// <summary>A numbering rule as the server holds it (the rule screen's own load call): SaibanList, SaibanRuleList, SaibanChangeList.</summary>
+        private static Dictionary<string, DataTable> serverRule(string ruleId)
+        {
+            using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "M0006_Saiban"))
+            {
+                req.WebAPI = WebAPIDefine.SaibanRuleWebAPI;
+                req.ProcId = ProcDefine.SaibanRuleProc;
+                req.SetParams("ProcType", "Rule");
+                req.SetParams("SAIBAN_RULE_ID", ruleId);
+                Assert.True(req.DoPostAsync(false, "").Result);
+                return new[] { "SaibanList", "SaibanRuleList", "SaibanChangeList" }.ToDictionary(n => n, n => req.DeserializeObject<DataTable>(n));
+            }
+        }
+
+        /// <summary>The rule names the rule combo offers (the screen's load call), by id.</summary>
+        private static Dictionary<string, string> serverRuleNames()
+        {
+            using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "M0006_Saiban"))
+            {
+                req.WebAPI = WebAPIDefine.BATCH0006;
+                req.ProcId = ProcDefine.INIT;
+                Assert.True(req.DoPostAsync(false, "").Result);
+                return req.DeserializeObject<DataTable>("SaibanIdList").Rows.Cast<DataRow>()
+                    .ToDictionary(r => r["SAIBAN_ID"].ToString(), r => r["SAIBAN_NAME"].ToString());
+            }
+        }
+
+        private static string[] column(DataTable table, string name)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void AddsARuleBlockByBlockAndOnceStartedTheNextNumbersFollowIt()
+        {
+            string year = DateTime.Now.ToString("yyyy");
+            string[] paths = files("spec-a-" + Guid.NewGuid().ToString("N") + ".pdf", "spec-b-" + Guid.NewGuid().ToString("N") + ".pdf");
+            loggedIn(messages =>
+            {
+                string ruleId;
+                using (var form = new M0006_Saiban())
+                {
+                    form.Show();
+                    pump();
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "仕様書番号";
+                    form.Get<DmsTextBox>("Txt_Setumei").Text = "SP-年-連番3桁";
+                    form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0003";
+                    pump();
+                    form.Get<DmsComboBox>("Cmb_ZokuseiGroup").SelectedValue = "G0003";
+                    form.Get<DmsComboBox>("Cmb_ZokuseiKomoku").SelectedValue = "K001";
+                    form.Get<DmsComboBox>("Cmb_UseBlockNum").SelectedValue = "3";
+                    pump();
+                    using (blockDialogs("SP-", "西暦4桁 (yyyy)", "-", "3,1,999,1,0"))
+                    {
+                        setBlock(form, 1, "0");
+                        setBlock(form, 2, "1");
+                        setBlock(form, 3, "0");
+
+                        // no serial-number block yet: nothing is registered
+                        form.Get<DmsButton>("Btn_Insert").PerformClick();
+                        pump();
+                        Assert.Equal(new[] { "E0035" }, messages.Ids);
+                        Assert.DoesNotContain("仕様書番号", serverRuleNames().Values);
+
+                        form.Get<DmsComboBox>("Cmb_UseBlockNum").SelectedValue = "4";
+                        pump();
+                        setBlock(form, 4, "3");
+                    }
+                    Assert.Equal(new[] { "SP-", "西暦4桁 (yyyy)", "-", "3桁" }, Enumerable.Range(1, 4).Select(i => form.Get<DmsLabel>("Lbl_SetValue" + i).Text));
+
+                    form.Get<DmsButton>("Btn_SaibanEx").PerformClick();
+                    pump();
+                    Assert.Equal("SP-" + year + "-001", form.Get<DmsTextBox>("Txt_FirstNo").Text);
+                    Assert.Equal("SP-" + year + "-003", form.Get<DmsTextBox>("Txt_ThirdNo").Text);
+
+                    form.Get<DmsButton>("Btn_Insert").PerformClick();
+                    pump();
+                    ruleId = (string)form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue;
+                    Assert.Equal("仕様書番号", serverRuleNames()[ruleId]);
+                    // a new rule is not in use until it is started
+                    Assert.Equal("使用中にする", form.Get<DmsButton>("Btn_StartStop").Text);
+                    form.Get<DmsButton>("Btn_StartStop").PerformClick();
+                    pump();
+                    Assert.Equal("未使用にする", form.Get<DmsButton>("Btn_StartStop").Text);
+                    Assert.Equal(new[] { "E0035" }, messages.Ids);
+                }
+
+                Dictionary<string, DataTable> held = serverRule(ruleId);
+                Assert.Equal(new[] { "0", "1", "0", "3" }, column(held["SaibanRuleList"], "SET_TYPE"));
+                Assert.Equal("G0003", held["SaibanList"].Rows[0]["D_ZOKUSEIGROUP_ID"].ToString());
+
+                // the numbering screen now numbers the group's files by the new rule
+                using (var saiban = new G0005_SaibanToroku())
+                {
+                    saiban.prmZokuseiGroupId = "G0003";
+                    saiban.prmFolderId = "S0002";
+                    saiban.prmFileList = paths;
+                    saiban.Show();
+                    pump();
+                    Assert.Equal("G0003", saiban.Get<DmsComboBox>("Cmb_ZokuseiGroup").SelectedValue);
+                    setCell(saiban, 0, "G0003K001", "仮");
+                    setCell(saiban, 1, "G0003K001", "仮");
+                    saiban.Get<DmsButton>("Btn_SaibanAll").PerformClick();
+                    pump();
+                    Assert.Equal("SP-" + year + "-001", cell(saiban, 0, "G0003K001"));
+                    Assert.Equal("SP-" + year + "-002", cell(saiban, 1, "G0003K001"));
+                    Assert.Equal(new[] { "E0035", "QS0008", "I0001" }, messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
+        public void ChangesARulesBlocksWithAttributeValuesAndTheServerNumbersByTheChangedRule()
+        {
+            loggedIn(messages =>
+            {
+                using (var form = new M0006_Saiban())
+                {
+                    form.Show();
+                    pump();
+                    form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = "R0003";
+                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
+                    Assert.Equal("区分別図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
+                    Assert.Equal("K002", form.Get<DmsComboBox>("Cmb_ZokuseiKomoku").SelectedValue);
+                    Assert.Equal("Z-", form.Get<DmsLabel>("Lbl_SetValue1").Text);
+                    Assert.Equal("3", form.Get<DmsComboBox>("Cmb_Kind2").SelectedValue);
+
+                    // the name of another rule is refused by the server
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "社内図番";
+                    form.Get<DmsButton>("Btn_Update").PerformClick();
+                    pump();
+                    Assert.Equal(new[] { "E0022" }, messages.Ids);
+                    Assert.Equal("区分別図番", serverRuleNames()["R0003"]);
+
+                    // block 2 becomes the drawing kind (組立図 → A, 部品図 → P), block 3 the serial from 5
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "区分別図番 (区分付き)";
+                    form.Get<DmsComboBox>("Cmb_UseBlockNum").SelectedValue = "3";
+                    pump();
+                    using (blockDialogs("K004:組立図=A;部品図=P", "2,5,99,1,0"))
+                    {
+                        setBlock(form, 2, "2");
+                        setBlock(form, 3, "3");
+                    }
+                    Assert.Equal("区分", form.Get<DmsLabel>("Lbl_SetValue2").Text);
+                    form.Get<DmsButton>("Btn_SaibanEx").PerformClick();
+                    pump();
+                    Assert.Equal("Z-A05", form.Get<DmsTextBox>("Txt_FirstNo").Text);
+                    Assert.Equal("Z-A06", form.Get<DmsTextBox>("Txt_SecondNo").Text);
+
+                    form.Get<DmsButton>("Btn_Update").PerformClick();
+                    pump();
+                    Assert.Equal(new[] { "E0022" }, messages.Ids);
+                }
+
+                Dictionary<string, DataTable> held = serverRule("R0003");
+                Assert.Equal("区分別図番 (区分付き)", held["SaibanList"].Rows[0]["RULE_NAME"].ToString());
+                Assert.Equal(new[] { "0", "2", "3" }, column(held["SaibanRuleList"], "SET_TYPE"));
+                Assert.Equal(new[] { "", "K004", "" }, column(held["SaibanRuleList"], "ZOKUSEI_KOMOKU_ID"));
+                Assert.Equal(new[] { "", "", "5" }, column(held["SaibanRuleList"], "START_NO"));
+                DataTable changes = (DataTable)held["SaibanChangeList"].Rows.Cast<DataRow>().Single(r => r["LINE_NO"].ToString() == "2")["SaibanChangeList"];
+                Assert.Equal(new[] { "組立図=A", "部品図=P" }, changes.Rows.Cast<DataRow>().Select(r => r["BEFORE_STR"] + "=" + r["AFTER_STR"]));
+
+                // the numbering screen's call numbers a part drawing by the changed rule
+                using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "G0005_SaibanToroku"))
+                {
+                    var item = new Dictionary<string, object>
+                    {
+                        { "NO", "1" }, { "RECORD_ID", "" },
+                        { "ZOKUSEI_VALUE_LIST", new[] { new Dictionary<string, string> { { "ZOKUSEI_KOMOKU_ID", "K004" }, { "ZOKUSEI_VALUE", "部品図" }, { "SAIBAN_RULE_ID", "R0003" } } } },
+                    };
+                    req.WebAPI = CustomWebAPI.G0005_Saiban;
+                    req.ProcId = ProcDefine.PROC_UPDATE;
+                    req.SetParams("ZOKUSEI_GROUP_ID", "G0001");
+                    req.SetParams("FOLDER_ID", "S0002");
+                    req.SetParams("SaibanList", new[] { item });
+                    Assert.True(req.DoPostAsync(false, "").Result);
+                    DataTable numbered = req.DeserializeObject<DataTable>("SaibanList");
+                    Assert.Equal("Z-P05", ((DataTable)numbered.Rows[0]["zokuseiValueList"]).Rows.Cast<DataRow>()
+                        .Single(r => r["ZOKUSEI_KOMOKU_ID"].ToString() == "K002")["ZOKUSEI_VALUE"].ToString());
+                }
+            });
+        }
+
+        [Fact]
+        public void ASecondRuleForAnItemThatAlreadyHasOneIsRefused()
+        {
+            loggedIn(messages =>
+            {
+                using (var form = new M0006_Saiban())
+                {
+                    form.Show();
+                    pump();
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "図番その2";
+                    form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0001";
+                    pump();
+                    form.Get<DmsComboBox>("Cmb_ZokuseiGroup").SelectedValue = "G0001";
+                    form.Get<DmsComboBox>("Cmb_ZokuseiKomoku").SelectedValue = "K001";
+                    form.Get<DmsComboBox>("Cmb_UseBlockNum").SelectedValue = "2";
+                    pump();
+                    using (blockDialogs("X-", "2,1,99,1,0"))
+                    {
+                        setBlock(form, 1, "0");
+                        setBlock(form, 2, "3");
+                    }
+                    form.Get<DmsButton>("Btn_Insert").PerformClick();
+                    pump();
+                    // 社内図番 (R0001) already numbers 社内図面's 図面番号
+                    Assert.Equal(new[] { "E0080" }, messages.Ids);
+                    Assert.DoesNotContain("図番その2", serverRuleNames().Values);
+                    Assert.Equal("", Convert.ToString(form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue));
+                }
+            });
+        }
+
+        [Fact]
+        public void TheSampleNumbersAreRefusedWhenTheSerialMaximumLeavesNoRoom()
+        {
+            loggedIn(messages =>
+            {
+                using (var form = new M0006_Saiban())
+                {
+                    form.Show();
+                    pump();
+                    form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0002";
+                    pump();
+                    using (blockDialogs("3,5,5,1,0"))
+                    {
+                        setBlock(form, 1, "3");
+                    }
+                    form.Get<DmsButton>("Btn_SaibanEx").PerformClick();
+                    pump();
+                    // start 5 with step 1 needs a maximum above 6
+                    Assert.Equal(new[] { "E0051" }, messages.Ids);
+                    Assert.Equal("", form.Get<DmsTextBox>("Txt_FirstNo").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void AChangeIsRefusedWhenAnotherUserUpdatedTheRuleAfterItWasLoaded()
+        {
+            loggedIn(messages =>
+            {
+                using (var form = new M0006_Saiban())
+                {
+                    form.Show();
+                    pump();
+                    form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = "R0003";
+                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
+                    string name = form.Get<DmsTextBox>("Txt_SaibanRuleName").Text;
+                    Thread.Sleep(1100);
+
+                    // user1 starts the same rule meanwhile
+                    using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "M0006_Saiban"))
+                    {
+                        req.UserId = "user1";
+                        req.WebAPI = WebAPIDefine.SaibanRuleWebAPI;
+                        req.ProcId = ProcDefine.SaibanStartProc;
+                        req.SetParams("ProcType", "Start");
+                        req.SetParams("SAIBAN_RULE_ID", "R0003");
+                        Assert.True(req.DoPostAsync(false, "").Result);
+                    }
+
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = name + " 改";
+                    form.Get<DmsButton>("Btn_Update").PerformClick();
+                    pump();
+                    Assert.Equal(new[] { "E0003" }, messages.Ids);
+                    Assert.Equal(name, serverRuleNames()["R0003"]);
+                }
+            });
+        }
+
+        [Fact]
+        public void SwitchingRulesWithUnsavedEditsAsksFirstAndNoKeepsTheEdits()
+        {
+            loggedIn(messages =>
+            {
+                using (var form = new M0006_Saiban())
+                {
+                    form.Show();
+                    pump();
+                    var rule = form.Get<DmsComboBox>("Cmb_SaibanRule");
+                    rule.SelectedValue = "R0003";
+                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
+                    string edited = form.Get<DmsTextBox>("Txt_SaibanRuleName").Text + " 案";
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = edited;
+
+                    messages.Answer = DialogResult.No;
+                    rule.SelectedValue = "R0001";
+                    pump();
+                    Assert.Equal(new[] { "Q0008" }, messages.Ids);
+                    Assert.Equal("R0003", rule.SelectedValue);
+                    Assert.Equal(edited, form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
+
+                    messages.Answer = DialogResult.Yes;
+                    rule.SelectedValue = "R0001";
+                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text == "社内図番");
+                    Assert.Equal(new[] { "Q0008", "Q0008" }, messages.Ids);
+                    Assert.Equal("社内図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
+                    Assert.NotEqual(edited, serverRuleNames()["R0003"]);
+                }
+            });
+        }
     }
 }

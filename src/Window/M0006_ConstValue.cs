@@ -86,7 +86,7 @@ namespace DrawingManagement.Window {
             } else {
                 // Editing is allowed only when launched with ID00291; any other start/stop id
                 // opens the value read-only.
-                if (startStopId == DrawingManagementCommon.Lang.LabelId.ID00291) {
+                if (startStopId == DrawingManagementCommon.Lang.LabelId.Lbl7936) {
                     Txt_ConstValue.Enabled = true;
                     Btn_Ok.Enabled = true;
                     Btn_Cancel.Enabled = true;

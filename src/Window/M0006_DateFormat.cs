@@ -63,8 +63,8 @@ namespace DrawingManagement.Window
                 okFlg = "0";
 
                 //日付フォーマットのコンボボックス作成
-                Cmb_Format.setDataTable(formatList, TBM_KUBUN.KBN1_NAME.ToString(),
-                    TBM_KUBUN.KBN1_NAME.ToString());
+                Cmb_Format.setDataTable(formatList, TBM_KUBUN.KUBUN_NAME.ToString(),
+                    TBM_KUBUN.KUBUN_NAME.ToString());
                 // format must equal a KBN1_NAME value in formatList, since that column is both
                 // displayed and returned as the value.
                 Cmb_Format.SelectedValue = format;
@@ -145,7 +145,7 @@ namespace DrawingManagement.Window
             else
             {
                 //編集モード
-                if (this.startStopId == LabelId.BTN_START)
+                if (this.startStopId == LabelId.Lbl7936)
                 {
                     //編集可能
                     this.Cmb_Format.Enabled = true;

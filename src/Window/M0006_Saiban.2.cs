@@ -306,6 +306,12 @@ namespace DrawingManagement.Window
             _ruleList.Columns.Add(TBM_SAIBAN_RULE.SERIALNO.ToString(), typeof(string));
             _ruleList.Columns.Add(TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString(), typeof(string));
             _ruleList.Columns.Add(TBM_SAIBAN_RULE.ATTRVALUE.ToString(), typeof(string));
+            // 連番の開始値・最大値・増分・埋め文字・循環
+            _ruleList.Columns.Add(TBM_SAIBAN_RULE.START_NO.ToString(), typeof(string));
+            _ruleList.Columns.Add(TBM_SAIBAN_RULE.MAX_VALUE.ToString(), typeof(string));
+            _ruleList.Columns.Add(TBM_SAIBAN_RULE.ZOUBUN.ToString(), typeof(string));
+            _ruleList.Columns.Add(TBM_SAIBAN_RULE.UME_MOJI.ToString(), typeof(string));
+            _ruleList.Columns.Add(TBM_SAIBAN_RULE.CYCLE_FLG.ToString(), typeof(string));
             _ruleList.Columns.Add(TBM_SAIBAN_RULE.ATTRARRIMG.ToString(), typeof(string));
             _ruleList.Columns.Add(TBM_SAIBAN_RULE.EXCHANGE_JUDGE.ToString(), typeof(string));
             _ruleList.Columns.Add(TBM_SAIBAN_RULE.INSERT_USER_ACCOUNT.ToString(), typeof(string));
@@ -370,6 +376,8 @@ namespace DrawingManagement.Window
             // 属性グループ
             setCmbZokuseiGroup(dataRow[TBM_SAIBAN.ZOKUSEIGROUP_ID.ToString()].ToString());
             Cmb_ZokuseiGroup.SelectedValue = dataRow[TBM_SAIBAN.D_ZOKUSEIGROUP_ID.ToString()].ToString();
+            // 属性グループの属性項目をコンボボックスに設定
+            B0126_Cmb_ZokuseiGroup_SelectedValueChanged(Cmb_ZokuseiGroup, System.EventArgs.Empty);
             
             // 属性項目
             Cmb_ZokuseiKomoku.SelectedValue = dataRow[TBM_SAIBAN.ZOKUSEI_KOMOKU_ID.ToString()].ToString();
@@ -429,6 +437,10 @@ namespace DrawingManagement.Window
                 _ruleList.Rows[Index][TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = item[TBM_SAIBAN_RULE.FINALSTATIC.ToString()];
                 _ruleList.Rows[Index][TBM_SAIBAN_RULE.SERIALNO.ToString()] = item[TBM_SAIBAN_RULE.SERIALNO.ToString()];
                 _ruleList.Rows[Index][TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = item[TBM_SAIBAN_RULE.ATTRVALUE.ToString()];
+                foreach (string column in new string[] { TBM_SAIBAN_RULE.START_NO, TBM_SAIBAN_RULE.MAX_VALUE, TBM_SAIBAN_RULE.ZOUBUN, TBM_SAIBAN_RULE.UME_MOJI, TBM_SAIBAN_RULE.CYCLE_FLG })
+                {
+                    _ruleList.Rows[Index][column] = item[column];
+                }
                 _ruleList.Rows[Index][TBM_SAIBAN_RULE.ATTRARRIMG.ToString()] = item[TBM_SAIBAN_RULE.ATTRARRIMG.ToString()];
                 _ruleList.Rows[Index][TBM_SAIBAN_RULE.EXCHANGE_JUDGE.ToString()] = item[TBM_SAIBAN_RULE.EXCHANGE_JUDGE.ToString()];
                 _ruleList.Rows[Index][TBM_SAIBAN_RULE.INSERT_USER_ACCOUNT.ToString()] = item[TBM_SAIBAN_RULE.INSERT_USER_ACCOUNT.ToString()];

@@ -40,18 +40,18 @@ namespace DrawingManagement.Window
             DataRow tempRule = _ruleList.NewRow();
             // PRO_BLOCK_NO keeps the row's own position. Only the block contents move between
             // positions; the numbering stays fixed.
-            tempRule[TBM_SAIBAN_RULE.PRO_BLOCK_NO.ToString()] = blockNo; //1
-            tempRule[TBM_SAIBAN_RULE.PSF_SET_VALUE_KIND.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SET_VALUE_KIND.ToString()]; //2
-            tempRule[TBM_SAIBAN_RULE.PSF_FIXED_VALUE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_FIXED_VALUE.ToString()]; //3
-            tempRule[TBM_SAIBAN_RULE.PSF_DELMITA_CHAR.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_DELMITA_CHAR.ToString()]; //4
-            tempRule[TBM_SAIBAN_RULE.PSF_JST_CODE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_JST_CODE.ToString()]; //5
-            tempRule[TBM_SAIBAN_RULE.PSF_JST_DIGIT.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_JST_DIGIT.ToString()]; //6
-            tempRule[TBM_SAIBAN_RULE.PSF_SEQ_SIZE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_SIZE.ToString()]; //7
-            tempRule[TBM_SAIBAN_RULE.PSF_SEQ_MIN.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_MIN.ToString()]; //8
-            tempRule[TBM_SAIBAN_RULE.PSF_SEQ_STEP.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_STEP.ToString()]; //9
-            tempRule[TBM_SAIBAN_RULE.PSF_ZERO_SUP.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_ZERO_SUP.ToString()]; //10
-            tempRule[TBM_SAIBAN_RULE.PSF_SATUEI_MOJI_KBN.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SATUEI_MOJI_KBN.ToString()]; //11
-            tempRule[TBM_SAIBAN_RULE.PRO_KEY_NOCHANGE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PRO_KEY_NOCHANGE.ToString()]; //12
+            tempRule[TBM_SAIBAN_RULE.LINE_NO.ToString()] = blockNo; //1
+            tempRule[TBM_SAIBAN_RULE.SET_TYPE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.SET_TYPE.ToString()]; //2
+            tempRule[TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.FINALSTATIC.ToString()]; //3
+            tempRule[TBM_SAIBAN_RULE.SERIALNO.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.SERIALNO.ToString()]; //4
+            tempRule[TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()]; //5
+            tempRule[TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()]; //6
+            tempRule[TBM_SAIBAN_RULE.ZOUBUN.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.ZOUBUN.ToString()]; //7
+            tempRule[TBM_SAIBAN_RULE.START_NO.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.START_NO.ToString()]; //8
+            tempRule[TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.MAX_VALUE.ToString()]; //9
+            tempRule[TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.ATTRVALUE.ToString()]; //10
+            tempRule[TBM_SAIBAN_RULE.UME_MOJI.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.UME_MOJI.ToString()]; //11
+            tempRule[TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()] = _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()]; //12
             // "SaibanChangeList" holds a DataTable object, so moving it carries block 1's whole
             // replacement list to block 2.
             tempRule["SaibanChangeList"] = _ruleList.Rows[sBlockNo]["SaibanChangeList"]; //13
@@ -66,18 +66,18 @@ namespace DrawingManagement.Window
             blockChk.Checked = pointChk.Checked;
 
             // 採番ルールの入れ替え
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PRO_BLOCK_NO.ToString()] = blockNo; //1
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SET_VALUE_KIND.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SET_VALUE_KIND.ToString()]; //2
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_FIXED_VALUE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_FIXED_VALUE.ToString()]; //3
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_DELMITA_CHAR.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_DELMITA_CHAR.ToString()]; //4
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_JST_CODE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_JST_CODE.ToString()]; //5
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_JST_DIGIT.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_JST_DIGIT.ToString()]; //6
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_SIZE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_SIZE.ToString()]; //7
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_MIN.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_MIN.ToString()]; //8
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_STEP.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_STEP.ToString()]; //9
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_ZERO_SUP.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_ZERO_SUP.ToString()]; //10
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PSF_SATUEI_MOJI_KBN.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SATUEI_MOJI_KBN.ToString()]; //11
-            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.PRO_KEY_NOCHANGE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PRO_KEY_NOCHANGE.ToString()]; //12
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.LINE_NO.ToString()] = blockNo; //1
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.SET_TYPE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.SET_TYPE.ToString()]; //2
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.FINALSTATIC.ToString()]; //3
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.SERIALNO.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.SERIALNO.ToString()]; //4
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()]; //5
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()]; //6
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.ZOUBUN.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.ZOUBUN.ToString()]; //7
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.START_NO.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.START_NO.ToString()]; //8
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.MAX_VALUE.ToString()]; //9
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.ATTRVALUE.ToString()]; //10
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.UME_MOJI.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.UME_MOJI.ToString()]; //11
+            _ruleList.Rows[sBlockNo][TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()] = _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()]; //12
             _ruleList.Rows[sBlockNo]["SaibanChangeList"] = _ruleList.Rows[pBlockNo]["SaibanChangeList"]; //13
 
             // ブロック番号１の値をブロック番号２に入れ込み
@@ -86,18 +86,18 @@ namespace DrawingManagement.Window
             pointChk.Checked = Key;
 
             // 採番ルールの入れ替え
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PRO_BLOCK_NO.ToString()] = pointNo; //1
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SET_VALUE_KIND.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_SET_VALUE_KIND.ToString()]; //2
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_FIXED_VALUE.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_FIXED_VALUE.ToString()]; //3
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_DELMITA_CHAR.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_DELMITA_CHAR.ToString()]; //4
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_JST_CODE.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_JST_CODE.ToString()]; //5
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_JST_DIGIT.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_JST_DIGIT.ToString()]; //6
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_SIZE.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_SEQ_SIZE.ToString()]; //7
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_MIN.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_SEQ_MIN.ToString()]; //8
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SEQ_STEP.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_SEQ_STEP.ToString()]; //9
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_ZERO_SUP.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_ZERO_SUP.ToString()]; //10
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PSF_SATUEI_MOJI_KBN.ToString()] = tempRule[TBM_SAIBAN_RULE.PSF_SATUEI_MOJI_KBN.ToString()]; //11
-            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.PRO_KEY_NOCHANGE.ToString()] = tempRule[TBM_SAIBAN_RULE.PRO_KEY_NOCHANGE.ToString()]; //12
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.LINE_NO.ToString()] = pointNo; //1
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.SET_TYPE.ToString()] = tempRule[TBM_SAIBAN_RULE.SET_TYPE.ToString()]; //2
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = tempRule[TBM_SAIBAN_RULE.FINALSTATIC.ToString()]; //3
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.SERIALNO.ToString()] = tempRule[TBM_SAIBAN_RULE.SERIALNO.ToString()]; //4
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()] = tempRule[TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()]; //5
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = tempRule[TBM_SAIBAN_RULE.CYCLE_FLG.ToString()]; //6
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.ZOUBUN.ToString()] = tempRule[TBM_SAIBAN_RULE.ZOUBUN.ToString()]; //7
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.START_NO.ToString()] = tempRule[TBM_SAIBAN_RULE.START_NO.ToString()]; //8
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = tempRule[TBM_SAIBAN_RULE.MAX_VALUE.ToString()]; //9
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = tempRule[TBM_SAIBAN_RULE.ATTRVALUE.ToString()]; //10
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.UME_MOJI.ToString()] = tempRule[TBM_SAIBAN_RULE.UME_MOJI.ToString()]; //11
+            _ruleList.Rows[pBlockNo][TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()] = tempRule[TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()]; //12
             _ruleList.Rows[pBlockNo]["SaibanChangeList"] = tempRule["SaibanChangeList"]; //13
         }
 
@@ -207,7 +207,7 @@ namespace DrawingManagement.Window
                 {
                     case "0":
                         // 固定値追加
-                        string colPsfFixedValue = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_FIXED_VALUE.ToString()].ToString();
+                        string colPsfFixedValue = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.FINALSTATIC.ToString()].ToString();
                         chkRequired(colPsfFixedValue, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_FixeValue)});
                         chkHhankaku(colPsfFixedValue, new string[]{
@@ -219,7 +219,7 @@ namespace DrawingManagement.Window
                         break;
                     case "1":
                         // 区切り文字追加
-                        string colPsfDelmitaChar = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_DELMITA_CHAR.ToString()].ToString();
+                        string colPsfDelmitaChar = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.SERIALNO.ToString()].ToString();
                         chkNoSelect(colPsfDelmitaChar, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_DelimitainCode)});
                         chkBanChar(colPsfDelmitaChar, new string[]{
@@ -227,14 +227,14 @@ namespace DrawingManagement.Window
                         break;
                     case "2":
                         // 属性値追加
-                        string colPsfZokuseiCode = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_JST_CODE.ToString()].ToString();
+                        string colPsfZokuseiCode = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()].ToString();
                         chkNoSelect(colPsfZokuseiCode, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_KomokuIppan)});
                         // 追加置換設定
                         DataTable zokuseiChangeListTable = (DataTable)_ruleList.Rows[blockNo]["SaibanChangeList"];
                         foreach (DataRow row in zokuseiChangeListTable.Rows)
                         {
-                            string val = row[TBM_SAIBAN_CHANGE.CHANGE_OUT.ToString()].ToString();
+                            string val = row[TBM_SAIBAN_CHANGE.AFTER_STR.ToString()].ToString();
                             chkRequired(val, new string[]{
                                 messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_AddChangeValue)});
                             chkHhankaku(val, new string[]{
@@ -248,7 +248,7 @@ namespace DrawingManagement.Window
                     case "3":
                         // シーケンス生成
                         countSeq++;
-                        string colPsfSeqMin = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_SEQ_MIN.ToString()].ToString();
+                        string colPsfSeqMin = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.START_NO.ToString()].ToString();
                         // The order required, numeric, range must be kept. chkNumberRange calls
                         // int.Parse and would throw a parse exception on blank or non-numeric
                         // text.
@@ -259,7 +259,7 @@ namespace DrawingManagement.Window
                         chkNumberRange(colPsfSeqMin, 0, 999999999, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_MinValue)});
 
-                        string colPsfSeqStep = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_SEQ_STEP.ToString()].ToString();
+                        string colPsfSeqStep = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.MAX_VALUE.ToString()].ToString();
                         chkRequired(colPsfSeqStep, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_Step)});
                         chkNumber(colPsfSeqStep, new string[]{
@@ -268,7 +268,7 @@ namespace DrawingManagement.Window
                         chkNumberRange(colPsfSeqStep, 1, 999999999, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_Step)});
 
-                        string colPsfSeqRange = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_SEQ_SIZE.ToString()].ToString();
+                        string colPsfSeqRange = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.ZOUBUN.ToString()].ToString();
                         chkRequired(colPsfSeqRange, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_Range)});
                         chkNumber(colPsfSeqRange, new string[]{
@@ -276,13 +276,13 @@ namespace DrawingManagement.Window
                         chkNumberRange(colPsfSeqRange, 1, 999999999, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_Range)});
 
-                        string colPsfSeqZeroSup = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_ZERO_SUP.ToString()].ToString();
+                        string colPsfSeqZeroSup = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.ATTRVALUE.ToString()].ToString();
                         // Only non-blank is checked for the zero-suppress value. The int.Parse
                         // calls below rely on it holding digits.
                         chkNoSelect(colPsfSeqZeroSup, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_ZeroSup)});
 
-                        string colPsfSatueiMojiKbn = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.PSF_SATUEI_MOJI_KBN.ToString()].ToString();
+                        string colPsfSatueiMojiKbn = _ruleList.Rows[blockNo][TBM_SAIBAN_RULE.UME_MOJI.ToString()].ToString();
 
                         chkRequired(colPsfSatueiMojiKbn, new string[]{
                             messagePrefix + DmsLanguage.GetText(LabelId.LabelId_Saiban_SatueiTaisyosyubetu)});

@@ -39,65 +39,65 @@ namespace DrawingManagement.Window
                 string keyFlg = ((DmsCheckbox)chkCtl).Checked ? "1" : "0";
 
                 DataRow retDataRow = retTable.NewRow();
-                retDataRow[TBM_SAIBAN_RULE.RULE_NO.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.RULE_NO.ToString()];
-                retDataRow[TBM_SAIBAN_RULE.KIND.ToString()] = code;
+                retDataRow[TBM_SAIBAN_RULE.LINE_NO.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.LINE_NO.ToString()];
+                retDataRow[TBM_SAIBAN_RULE.SET_TYPE.ToString()] = code;
                 // A code outside 0 to 3 matches no case, so the row is added with only RULE_NO and
                 // KIND set.
                 switch (code)
                 {
                     case "0":
-                        retDataRow[TBM_SAIBAN_RULE.SERIAL.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.SERIAL.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.OUT_CON.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.MOVE.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.FIX_LENG.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.FIX_ITEM.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.CON.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.GROUP.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.USER.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.USER_ITEM.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.KEY_SET.ToString()] = keyFlg;
+                        retDataRow[TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.FINALSTATIC.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.SERIALNO.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.START_NO.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ZOUBUN.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.UME_MOJI.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()] = keyFlg;
                         retDataRow["SaibanChangeList"] = new DataTable();
                         break;
                     case "1":
-                        retDataRow[TBM_SAIBAN_RULE.SERIAL.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.OUT_CON.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.OUT_CON.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.MOVE.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.FIX_LENG.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.FIX_ITEM.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.CON.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.GROUP.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.USER.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.USER_ITEM.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.KEY_SET.ToString()] = keyFlg;
+                        retDataRow[TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.SERIALNO.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.SERIALNO.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.START_NO.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ZOUBUN.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.UME_MOJI.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()] = keyFlg;
                         retDataRow["SaibanChangeList"] = new DataTable();
                         break;
                     case "2":
-                        retDataRow[TBM_SAIBAN_RULE.SERIAL.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.OUT_CON.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.MOVE.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.MOVE.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.FIX_LENG.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.FIX_ITEM.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.CON.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.GROUP.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.USER.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.USER_ITEM.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.KEY_SET.ToString()] = keyFlg;
+                        retDataRow[TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.SERIALNO.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.START_NO.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ZOUBUN.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.UME_MOJI.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()] = keyFlg;
                         // Only the numbered-counter kind keeps the block's change list from
                         // _ruleList. The other kinds get a new empty table, so comparisons never
                         // see their old entries.
                         retDataRow["SaibanChangeList"] = this._ruleList.Rows[i]["SaibanChangeList"];
                         break;
                     case "3":
-                        retDataRow[TBM_SAIBAN_RULE.SERIAL.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.OUT_CON.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.MOVE.ToString()] = "";
-                        retDataRow[TBM_SAIBAN_RULE.FIX_LENG.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.FIX_LENG.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.FIX_ITEM.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.FIX_ITEM.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.CON.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.CON.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.GROUP.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.GROUP.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.USER.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.USER.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.USER_ITEM.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.USER_ITEM.ToString()];
-                        retDataRow[TBM_SAIBAN_RULE.KEY_SET.ToString()] = keyFlg;
+                        retDataRow[TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.SERIALNO.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()] = "";
+                        retDataRow[TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.ATTRVALUE.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.START_NO.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.START_NO.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.MAX_VALUE.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.ZOUBUN.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.ZOUBUN.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.UME_MOJI.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.UME_MOJI.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()];
+                        retDataRow[TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()] = keyFlg;
                         retDataRow["SaibanChangeList"] = new DataTable();
                         break;
                 }
@@ -131,7 +131,7 @@ namespace DrawingManagement.Window
                 if (this.Cmb_UseBlockNum.SelectedIndex > 0) return true;
                 // Only the first block's KIND is checked for a new rule, and _ruleList must have
                 // at least one row here.
-                if (!string.IsNullOrWhiteSpace(this._ruleList.Rows[0][TBM_SAIBAN_RULE.KIND.ToString()].ToString())) return true;
+                if (!string.IsNullOrWhiteSpace(this._ruleList.Rows[0][TBM_SAIBAN_RULE.SET_TYPE.ToString()].ToString())) return true;
             }
             else
             {
@@ -185,37 +185,37 @@ namespace DrawingManagement.Window
                 foreach (DataRow dr in this._saibanRuleList.Rows)
                 {
                     //採番ブロックの種類で比較
-                    if (!dr[TBM_SAIBAN_RULE.KIND.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.KIND.ToString()].ToString()))
+                    if (!dr[TBM_SAIBAN_RULE.SET_TYPE.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.SET_TYPE.ToString()].ToString()))
                         return true;
                     //ブロック設定キーの比較
                     Control ctr1 = this.Lay_SaibanBlock.Controls[CTL_CHL_KEY_SET_NAME + (i + 1)];
                     // The checkbox maps to the stored flag as "1" for checked and "0" for
                     // unchecked, the same mapping used when building the rule rows.
-                    if (!dr[TBM_SAIBAN_RULE.KEY_SET.ToString()].ToString().Equals(((DmsCheckbox)ctr1).Checked ? "1" : "0"))
+                    if (!dr[TBM_SAIBAN_RULE.KEY_SET_JUDGE.ToString()].ToString().Equals(((DmsCheckbox)ctr1).Checked ? "1" : "0"))
                         return true;
 
                     //採番ブロックの種類毎に判定比較
-                    switch (this._ruleList.Rows[i][TBM_SAIBAN_RULE.KIND.ToString()].ToString())
+                    switch (this._ruleList.Rows[i][TBM_SAIBAN_RULE.SET_TYPE.ToString()].ToString())
                     {
                         //シリアル
                         case "0":
                             //シリアル長を比較
-                            if (!dr[TBM_SAIBAN_RULE.SERIAL.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.SERIAL.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.FINALSTATIC.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.FINALSTATIC.ToString()].ToString()))
                                 return true;
                             break;
                         //文字列変数
                         case "1":
                             //出力設定を比較
-                            if (!dr[TBM_SAIBAN_RULE.OUT_CON.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.OUT_CON.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.SERIALNO.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.SERIALNO.ToString()].ToString()))
                                 return true;
                             break;
                         //移動カウンタ(番号採番)
                         case "2":
                             //扱い(番号採番)を比較
-                            if (!dr[TBM_SAIBAN_RULE.MOVE.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.MOVE.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.ZOKUSEI_KOMOKU_ID.ToString()].ToString()))
                                 return true;
                             //固定桁カウンタの変更情報を比較
-                            DataRow[] drChange = this._saibanChangeList.Select(TBM_SAIBAN_CHANGE.RULE_NO.ToString() + " = " + (i + 1));
+                            DataRow[] drChange = this._saibanChangeList.Select(TBM_SAIBAN_CHANGE.LINE_NO.ToString() + " = " + (i + 1));
                             if (drChange.Length != 0)
                             {
                                 DataTable saibanChangeDt = (DataTable)drChange[0]["SaibanChangeList"];
@@ -226,9 +226,9 @@ namespace DrawingManagement.Window
                                 // entry exists for this block, nothing is compared.
                                 foreach (DataRow drSaibanChange in saibanChangeDt.Rows)
                                 {
-                                    DataRow[] drRuleChange = ruleChangeDt.Select(TBM_SAIBAN_CHANGE.PT_CHANGE.ToString() + " = '" + drSaibanChange[TBM_SAIBAN_CHANGE.PT_CHANGE.ToString()].ToString().Replace("'", "''") + "' and " +
-                                                                              TBM_SAIBAN_CHANGE.FIX_CHANGE_FROM.ToString() + " = '" + drSaibanChange[TBM_SAIBAN_CHANGE.FIX_CHANGE_FROM.ToString()].ToString().Replace("'", "''") + "' and " +
-                                                                              TBM_SAIBAN_CHANGE.FIX_CHANGE_TO.ToString() + " = '" + drSaibanChange[TBM_SAIBAN_CHANGE.FIX_CHANGE_TO.ToString()].ToString().Replace("'", "''") + "'");
+                                    DataRow[] drRuleChange = ruleChangeDt.Select(TBM_SAIBAN_CHANGE.BEFORE_STR.ToString() + " = '" + drSaibanChange[TBM_SAIBAN_CHANGE.BEFORE_STR.ToString()].ToString().Replace("'", "''") + "' and " +
+                                                                              TBM_SAIBAN_CHANGE.AFTER_STR.ToString() + " = '" + drSaibanChange[TBM_SAIBAN_CHANGE.AFTER_STR.ToString()].ToString().Replace("'", "''") + "' and " +
+                                                                              TBM_SAIBAN_CHANGE.REM.ToString() + " = '" + drSaibanChange[TBM_SAIBAN_CHANGE.REM.ToString()].ToString().Replace("'", "''") + "'");
                                     if (drRuleChange.Length == 0) return true;
                                 }
                             }
@@ -236,21 +236,21 @@ namespace DrawingManagement.Window
                         //移動カウンタ
                         case "3":
                             //固定桁長を比較
-                            if (!dr[TBM_SAIBAN_RULE.FIX_LENG.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.FIX_LENG.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.ATTRVALUE.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.ATTRVALUE.ToString()].ToString()))
                                 return true;
                             //開始値を比較
-                            if (!dr[TBM_SAIBAN_RULE.FIX_ITEM.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.FIX_ITEM.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.START_NO.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.START_NO.ToString()].ToString()))
                                 return true;
                             //移動値を比較
-                            if (!dr[TBM_SAIBAN_RULE.CON.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.CON.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.MAX_VALUE.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.MAX_VALUE.ToString()].ToString()))
                                 return true;
                             //属性グループを比較
-                            if (!dr[TBM_SAIBAN_RULE.GROUP.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.GROUP.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.ZOUBUN.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.ZOUBUN.ToString()].ToString()))
                                 return true;
                             //属性項目を比較
-                            if (!dr[TBM_SAIBAN_RULE.USER.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.USER.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.UME_MOJI.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.UME_MOJI.ToString()].ToString()))
                                 return true;
-                            if (!dr[TBM_SAIBAN_RULE.USER_ITEM.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.USER_ITEM.ToString()].ToString()))
+                            if (!dr[TBM_SAIBAN_RULE.CYCLE_FLG.ToString()].ToString().Equals(this._ruleList.Rows[i][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()].ToString()))
                                 return true;
                             break;
                     }

@@ -1079,7 +1079,7 @@ namespace DrawingManagement.Window
             Cmb_ZokuseiGroup.Name = "Cmb_ZokuseiGroup";
             Cmb_ZokuseiGroup.Size = new Size(169, 26);
             Cmb_ZokuseiGroup.TabIndex = 16;
-            Cmb_ZokuseiGroup.SelectedIndexChanged += Cmb_ZokuseiGroup_SelectedIndexChanged;
+            Cmb_ZokuseiGroup.SelectedValueChanged += B0126_Cmb_ZokuseiGroup_SelectedValueChanged;
             // 
             // Lbl_ZokuseiKomoku
             // 
@@ -1133,7 +1133,7 @@ namespace DrawingManagement.Window
             Cmb_UseZokuseiGroup.Name = "Cmb_UseZokuseiGroup";
             Cmb_UseZokuseiGroup.Size = new Size(178, 26);
             Cmb_UseZokuseiGroup.TabIndex = 12;
-            Cmb_UseZokuseiGroup.SelectedIndexChanged += Cmb_UseZokuseiGroup_SelectedIndexChanged;
+            Cmb_UseZokuseiGroup.SelectedValueChanged += B0122_Cmb_UseZokuseiGroup_SelectedValueChanged;
             // 
             // Lay_Footer
             // 

@@ -389,7 +389,7 @@ namespace DrawingManagement.Window
                     return;
                 }
                 // 使用属性グループの値を取得
-                String selectValue = Cmb_UseZokuseiGroup.SelectedValue.ToString();
+                String selectValue = Convert.ToString(Cmb_UseZokuseiGroup.SelectedValue);
                 // 使用属性グループが変更されていない場合、変更前と同じ選択肢の場合に何もしない
                 if (_bfUseZokuseiGroup.Equals(selectValue))
                 {
@@ -438,7 +438,7 @@ namespace DrawingManagement.Window
                             var cmb = Lay_SaibanBlock.Controls[CTL_CMB_KIND_NAME + i];
 
                             // 区分が一致しない場合、次処理へ
-                            if (!((DmsComboBox)cmb).SelectedValue.ToString().Equals("2"))
+                            if (!Convert.ToString(((DmsComboBox)cmb).SelectedValue).Equals("2"))
                             {
                                 continue;
                             }
@@ -466,7 +466,7 @@ namespace DrawingManagement.Window
             try
             {
                 // 属性グループの値を取得
-                string selectValue = Cmb_ZokuseiGroup.SelectedValue.ToString();
+                string selectValue = Convert.ToString(Cmb_ZokuseiGroup.SelectedValue);
 
                 // A blank group leaves the item combo empty.
                 if (string.IsNullOrWhiteSpace(selectValue))

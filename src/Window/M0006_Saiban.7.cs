@@ -108,29 +108,29 @@ namespace DrawingManagement.Window
                 Control cmbKind = Lay_SaibanBlock.Controls[CTL_CMB_KIND_NAME + blockNo];
                 Control lblSetVal = Lay_SaibanBlock.Controls[CTL_LBL_SET_VAL_NAME + blockNo];
                 Control chkKeySet = Lay_SaibanBlock.Controls[CTL_CHL_KEY_SET_NAME + blockNo];
-                string kind = ((DmsComboBox)cmbKind).SelectedValue.ToString();
+                string kind = Convert.ToString(((DmsComboBox)cmbKind).SelectedValue);
 
                 // If the user picks the kind the row already holds, the handler stops here. The
                 // label and checkbox keep their current state.
-                if (_ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SAIBAN_KIND.ToString()].ToString().Equals(kind))
+                if (_ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SET_TYPE.ToString()].ToString().Equals(kind))
                 {
                     return;
                 }
                 // The new kind is stored in the row before the label is refreshed. The label then
                 // shows the value already saved for that kind, and it is not cleared.
-                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SAIBAN_KIND.ToString()] = kind;
+                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SET_TYPE.ToString()] = kind;
 
                 string keta = null;
                 switch (kind)
                 {
                     case "0":
                         // 定数
-                        ((DmsLabel)lblSetVal).Text = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.CONST_VALUE.ToString()].ToString();
+                        ((DmsLabel)lblSetVal).Text = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.FINALSTATIC.ToString()].ToString();
                         break;
 
                     case "1":
                         // 日付書式
-                        ((DmsLabel)lblSetVal).Text = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.DATE_FORMAT.ToString()].ToString();
+                        ((DmsLabel)lblSetVal).Text = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SERIALNO.ToString()].ToString();
                         break;
 
                     case "2":
@@ -158,7 +158,7 @@ namespace DrawingManagement.Window
 
                     case "3":
                         // 採番値
-                        keta = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.KETA.ToString()].ToString();
+                        keta = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.ATTRVALUE.ToString()].ToString();
                         // If no digit count is set, the label stays blank rather than showing the
                         // unit text alone. Otherwise the label is the count followed by the unit
                         // text.
@@ -232,14 +232,14 @@ namespace DrawingManagement.Window
                             // edit state matches this screen.
                             constForm.noEditFlg = _noChildEditFlg;
                             constForm.startStopId = Lbl_StartStop.LabelTypeId;
-                            constForm.contValue = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.CONST_VALUE.ToString()].ToString();
+                            constForm.contValue = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.FINALSTATIC.ToString()].ToString();
                             constForm.ShowDialog(this);
                             // Only an okFlg of "1" writes the dialog's result back to the label
                             // and the row. Any other value leaves both unchanged.
                             if (constForm.okFlg.Equals("1"))
                             {
                                 ((DmsLabel)lblSetVal).Text = constForm.contValue;
-                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.CONST_VALUE.ToString()] = constForm.contValue;
+                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.FINALSTATIC.ToString()] = constForm.contValue;
                             }
                             // A form shown with ShowDialog is not disposed when it closes, so it
                             // is disposed here after its values have been read.
@@ -264,7 +264,7 @@ namespace DrawingManagement.Window
                             if (dateForm.okFlg.Equals("1"))
                             {
                                 ((DmsLabel)lblSetVal).Text = dateForm.format;
-                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.DATE_FORMAT.ToString()] = dateForm.format;
+                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SERIALNO.ToString()] = dateForm.format;
                             }
                             dateForm.Dispose();
                             dateForm = null;
@@ -311,22 +311,22 @@ namespace DrawingManagement.Window
                             // All six running-number settings are passed in as strings, and on OK
                             // all six are written back together. Leaving one out would leave that
                             // row field holding its old value.
-                            saibanForm.keta = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.KETA.ToString()].ToString();
-                            saibanForm.initVal = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.INIT_VALUE.ToString()].ToString();
+                            saibanForm.keta = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.ATTRVALUE.ToString()].ToString();
+                            saibanForm.initVal = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.START_NO.ToString()].ToString();
                             saibanForm.maxVal = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.MAX_VALUE.ToString()].ToString();
-                            saibanForm.addVal = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.ADD_VALUE.ToString()].ToString();
+                            saibanForm.addVal = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.ZOUBUN.ToString()].ToString();
                             saibanForm.cycleFlg = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()].ToString();
-                            saibanForm.suppressChar = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SUPPRESS_CHAR.ToString()].ToString();
+                            saibanForm.suppressChar = _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.UME_MOJI.ToString()].ToString();
                             saibanForm.ShowDialog(this);
                             if (saibanForm.okFlg.Equals("1"))
                             {
                                 ((DmsLabel)lblSetVal).Text = saibanForm.keta + DmsLanguage.GetText(LabelId.Keta);
-                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.KETA.ToString()] = saibanForm.keta;
-                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.INIT_VALUE.ToString()] = saibanForm.initVal;
+                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.ATTRVALUE.ToString()] = saibanForm.keta;
+                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.START_NO.ToString()] = saibanForm.initVal;
                                 _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.MAX_VALUE.ToString()] = saibanForm.maxVal;
-                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.ADD_VALUE.ToString()] = saibanForm.addVal;
+                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.ZOUBUN.ToString()] = saibanForm.addVal;
                                 _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.CYCLE_FLG.ToString()] = saibanForm.cycleFlg;
-                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.SUPPRESS_CHAR.ToString()] = saibanForm.suppressChar;
+                                _ruleList.Rows[blockNo - 1][TBM_SAIBAN_RULE.UME_MOJI.ToString()] = saibanForm.suppressChar;
                             }
                             saibanForm.Dispose();
                             saibanForm = null;

@@ -93,7 +93,7 @@ namespace DrawingManagement.Window
                             DataTable changeList = (DataTable)_ruleList.Rows[i - 1]["SaibanChangeList"];
                             if (changeList.Rows.Count > 0)
                             {
-                                string changeVal = changeList.Rows[0][TBM_SAIBAN_CHANGE.CHANGE_VALUE.ToString()].ToString();
+                                string changeVal = changeList.Rows[0][TBM_SAIBAN_CHANGE.AFTER_STR.ToString()].ToString();
                                 firstNo += changeVal;
                                 secondNo += changeVal;
                                 thirdNo += changeVal;
@@ -104,7 +104,7 @@ namespace DrawingManagement.Window
                         // 0001, 0003, 0005. PadLeft never truncates, so a value longer than keta
                         // is shown in full.
                         case "3":       // 連番
-                            string keta = _ruleList.Rows[i - 1][TBM_SAIBAN_RULE.KETA.ToString()].ToString();
+                            string keta = _ruleList.Rows[i - 1][TBM_SAIBAN_RULE.ATTRVALUE.ToString()].ToString();
                             string startNo = _ruleList.Rows[i - 1][TBM_SAIBAN_RULE.START_NO.ToString()].ToString();
                             string increment = _ruleList.Rows[i - 1][TBM_SAIBAN_RULE.ZOUBUN.ToString()].ToString();
                             // An empty pad character, or a non-numeric keta, start or increment,

@@ -18,101 +18,31 @@ namespace DrawingManagement.Window
     /// </summary>
     public partial class M0006_Saiban : DmsBaseForm
     {
-        /// <summary>採番ルールが見つからない時のメッセージID</summary>
-        private const string MSG_NOT_FOUND = "E0010";
-
         /// <summary>
-        /// 選択中の採番ルールをサーバーから読み込んで表示する。
-        /// 前の採番ルールの排他を解除し、読み込んだ採番ルールの排他を取得する。未選択は新規入力の状態にする。
+        /// 選択中の採番ルールをサーバーから読み込んで表示する (採番ルール変更時の処理 B0102 で読み込む)。
+        /// 未選択は新規入力の状態にする。
         /// </summary>
-        /// <param name="showMessage">読み込めなかった時にメッセージを表示するか</param>
-        private async Task dispAllData(bool showMessage = true)
+        /// <param name="reload">表示中の採番ルールも読み直すか (false: 採番ルールコンボボックスの変更)</param>
+        private Task dispAllData(bool reload = true)
         {
             bool noEvent = _noEventFlg;
-            _noEventFlg = true;
-            try
+            if (reload || _bfSaibanRuleId == null)
             {
-                resetErroColor();
-                string currentId = Convert.ToString(Cmb_SaibanRule.SelectedValue);
-
-                // 前の採番ルールの排他を解除
-                if (!string.IsNullOrEmpty(_bfHaitaRuleId))
-                {
-                    await HaitaRelese(HAITA.採番ルールテーブル, new string[] { _bfHaitaRuleId }, false);
-                    _bfHaitaRuleId = "";
-                }
-
-                // 新規
-                if (string.IsNullOrWhiteSpace(currentId))
-                {
-                    _bfSaibanRuleId = "";
-                    clearData();
-                    setEnabledControl(true);
-                    return;
-                }
-
-                using (DmsWebRequest request = new DmsWebRequest(this))
-                {
-                    request.WebAPI = WebAPIDefine.SaibanRuleWebAPI;
-                    request.ProcId = ProcDefine.SaibanRuleProc;
-                    request.SetParams(nameof(REQ_PARAMS.ProcType), "Rule");
-                    request.SetParams(nameof(TBM_SAIBAN.SAIBAN_RULE_ID), currentId);
-
-                    bool success = await request.DoPostAsync(true);
-                    if (!success && request.ResponseCode == eResponseCode.R000)
-                    {
-                        return;
-                    }
-                    // 採番ルールが無い
-                    if (MSG_NOT_FOUND.Equals(request.ResMessageId))
-                    {
-                        if (showMessage)
-                        {
-                            DMSMessageBox.ShowMessage(request.ResMessageId, request.ResMessageArgs);
-                        }
-                        _bfSaibanRuleId = "";
-                        clearData();
-                        setDispReadOnly();
-                        return;
-                    }
-                    if (!success || !DmsMessage.IsCanContinu(request.ResMessageId))
-                    {
-                        if (showMessage && !string.IsNullOrWhiteSpace(request.ResMessageId))
-                        {
-                            DMSMessageBox.ShowMessage(request.ResMessageId, request.ResMessageArgs);
-                        }
-                        return;
-                    }
-
-                    // データの保持
-                    _saibanList = request.DeserializeObject<DataTable>(nameof(REQ_PARAMS.SaibanList));
-                    _saibanRuleList = request.DeserializeObject<DataTable>(nameof(REQ_PARAMS.SaibanRuleList));
-                    _saibanChangeList = request.DeserializeObject<DataTable>(nameof(REQ_PARAMS.SaibanChangeList));
-                    _outZokuseiKomokuList = request.DeserializeObject<DataTable>(nameof(REQ_PARAMS.OutZokuseiKoumokuList));
-                    _setZokuseiKomokuList = request.DeserializeObject<DataTable>(nameof(REQ_PARAMS.SetZokuseiKomokuList));
-                    _setZokuseiSelectList = request.DeserializeObject<DataTable>(nameof(REQ_PARAMS.SetZokuseiSelectList));
-
-                    // 画面データの設定
-                    setSaerchData();
-                    _bfSaibanRuleId = currentId;
-                    Cmb_SaibanRule.setOldDataIndex();
-
-                    // 排他 (編集できる場合だけ解除の対象として保持)
-                    HaitaLock(HAITA.採番ルールテーブル, new string[] { currentId }, true);
-                    _bfHaitaRuleId = isHaitaEditable() ? currentId : "";
-
-                    setEnabledControl(false);
-                    dispKind();
-                }
+                // 表示中と違う採番ルールとして読み込ませる (保持データとの比較はしない)
+                _bfSaibanRuleId = "*";
+                _saibanList = null;
             }
-            catch (Exception ex)
+            _bfHaitaRuleId = _bfHaitaRuleId ?? "";
+            // 画面で保持する採番ルール (B0101_Load の初期化)
+            if (_ruleList == null)
             {
-                ShowException(ex);
+                newSaibanRuleList();
             }
-            finally
-            {
-                _noEventFlg = noEvent;
-            }
+            _noEventFlg = false;
+            B0102_Cmb_SaibanRule_SelectedValueChanged(Cmb_SaibanRule, EventArgs.Empty);
+            _noEventFlg = noEvent;
+            dispKind();
+            return Task.CompletedTask;
         }
 
         /// <summary>

@@ -213,7 +213,7 @@ namespace DrawingManagement.Window
             _noEventFlg = true;
 
             //処理選択
-            if(Btn_StartStop.Text == Btn_StartStop.getText("Btn_Start"))
+            if(Btn_StartStop.Text == Btn_StartStop.getText("Lbl220"))
             {
                 //差異なければそのまま開始
                 if (!chkChangeVal())
@@ -624,7 +624,7 @@ namespace DrawingManagement.Window
             _bfUseZokuseiGroup = Cmb_UseZokuseiGroup.Text;
 
             //属性選択コンボボックスの値を設定する
-            DataRow[] setRow = _setZokuseiSelectList.Select(TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID + "='" + Cmb_UseZokuseiGroup.SelectedValue.ToString() + "'" + " and " + "BLOCK_NUM" + "='" + Cmb_UseBlockNum.SelectedValue.ToString() + "'");
+            DataRow[] setRow = _setZokuseiSelectList == null || !hasBlockKey(_setZokuseiSelectList) ? new DataRow[0] : _setZokuseiSelectList.Select(TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID + "='" + Cmb_UseZokuseiGroup.SelectedValue.ToString() + "'" + " and " + "BLOCK_NUM" + "='" + Cmb_UseBlockNum.SelectedValue.ToString() + "'");
             if (setRow.Count() > 0)
             {
                 Control kbnCtl;

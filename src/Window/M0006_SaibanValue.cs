@@ -244,7 +244,7 @@ namespace DrawingManagement.Window
 				Btn_Ok.Enabled = false;
 				Btn_Cancel.Enabled = true;
 			}
-			else if (startStopId == LabelId.Saiban)
+			else if (startStopId == LabelId.Lbl7936)
 			{
 				//全てのコントロールを入力可にする
 				Txt_InitValue.Enabled = true;

@@ -40,7 +40,7 @@ namespace DrawingManagement.Window
             {"",TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_KAHI.ToString(),"","0" },
             {"",TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_JOTAI.ToString(),"","0" },
             {LabelId.LBL_BEFORE_ZOKUSEI_VALUE.ToString(),TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_TYPE_VALUE.ToString(),"150","1" },
-            {LabelId.LBL_AFTER_ZOKUSEI_VALUE.ToString(),TBM_SAIBAN_CHANGE.TBC_AFTER_SAIBAN.ToString(),"150","1" }
+            {LabelId.LBL_AFTER_ZOKUSEI_VALUE.ToString(),TBM_SAIBAN_CHANGE.AFTER_STR.ToString(),"150","1" }
         };
         /// <summary>
         /// 採番の置き換えを行う列位置
@@ -175,7 +175,7 @@ namespace DrawingManagement.Window
                         //選択した属性項目のデータテーブル
                         DataTable selectDataTable = sr.CopyToDataTable();
                         //置き換え後の採番列追加
-                        selectDataTable.Columns.Add(TBM_SAIBAN_CHANGE.TBC_AFTER_SAIBAN.ToString(), typeof(string));
+                        selectDataTable.Columns.Add(TBM_SAIBAN_CHANGE.AFTER_STR.ToString(), typeof(string));
                         // spreadに値をセット
                         this.Spr_ZokuseiValue.DataSource = selectDataTable;
 
@@ -189,12 +189,12 @@ namespace DrawingManagement.Window
                             // dialog is reopened. Quotes are doubled so that a value containing an
                             // apostrophe does not break the filter expression.
                             DataRow[] cRows = ((DataTable)this.Spr_ZokuseiValue.DataSource).Select(
-                                    TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_KAHI.ToString() + "='" + cr[TBM_SAIBAN_CHANGE.TBC_REPLACE_BEFORE_SAIBAN.ToString()].ToString().Replace("'", "''") + "' and  " +
-                                    TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_JOTAI.ToString() + "='" + cr[TBM_SAIBAN_CHANGE.TBC_REPLACE_AFTER_SAIBAN.ToString()].ToString().Replace("'", "''") + "'");
+                                    TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_KAHI.ToString() + "='" + cr[TBM_SAIBAN_CHANGE.BEFORE_STR.ToString()].ToString().Replace("'", "''") + "' and  " +
+                                    TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_JOTAI.ToString() + "='" + cr[TBM_SAIBAN_CHANGE.REM.ToString()].ToString().Replace("'", "''") + "'");
                             if (cRows.Length != 0)
                             {
                                 // If several rows match, only the first one gets the saved value.
-                                cRows[0][TBM_SAIBAN_CHANGE.TBC_AFTER_SAIBAN.ToString()] = cr[TBM_SAIBAN_CHANGE.TBC_AFTER_SAIBAN.ToString()];
+                                cRows[0][TBM_SAIBAN_CHANGE.AFTER_STR.ToString()] = cr[TBM_SAIBAN_CHANGE.AFTER_STR.ToString()];
                             }
                         }
 
@@ -250,9 +250,9 @@ namespace DrawingManagement.Window
                     // This is the reverse of the matching done on selection change: KAHI is stored
                     // as replace-before, JOTAI as replace-after, and the entered value is stored
                     // unchanged.
-                    val[TBM_SAIBAN_CHANGE.TBC_REPLACE_BEFORE_SAIBAN.ToString()] = row[TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_KAHI.ToString()];
-                    val[TBM_SAIBAN_CHANGE.TBC_REPLACE_AFTER_SAIBAN.ToString()] = row[TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_JOTAI.ToString()];
-                    val[TBM_SAIBAN_CHANGE.TBC_AFTER_SAIBAN.ToString()] = row[TBM_SAIBAN_CHANGE.TBC_AFTER_SAIBAN.ToString()];
+                    val[TBM_SAIBAN_CHANGE.BEFORE_STR.ToString()] = row[TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_KAHI.ToString()];
+                    val[TBM_SAIBAN_CHANGE.REM.ToString()] = row[TBM_ZOKUSEI_SELECT.TBM_ZOKUSEI_JOTAI.ToString()];
+                    val[TBM_SAIBAN_CHANGE.AFTER_STR.ToString()] = row[TBM_SAIBAN_CHANGE.AFTER_STR.ToString()];
                     changedValList.Rows.Add(val);
                 }
                 // The list is replaced only after every row has been copied. If an exception is
@@ -338,7 +338,7 @@ namespace DrawingManagement.Window
                     // 列の大きさを設定
                     sheet.SetColumnWidth(i, Int32.Parse(this.listConfAry[i, (int)listConfIdx.LIST_WIDTH]));
 
-                    if (this.listConfAry[i, (int)listConfIdx.LIST_BIND_ID] == TBM_SAIBAN_CHANGE.TBC_AFTER_SAIBAN.ToString())
+                    if (this.listConfAry[i, (int)listConfIdx.LIST_BIND_ID] == TBM_SAIBAN_CHANGE.AFTER_STR.ToString())
                     {
                         // With the current listConfAry this is 4, the after-value column.
                         this.changeValIdx = i;
@@ -394,7 +394,7 @@ namespace DrawingManagement.Window
             {
                 // Editing is allowed only when startStopId is LBL_PREFIX. Any other value opens
                 // the dialog read-only, with only Close enabled.
-                if (LabelId.LBL_PREFIX == this.startStopId)
+                if (LabelId.Lbl7936 == this.startStopId)
                 {
                     // 属性項目選択
                     Cmb_ZokuseiKomoku.Enabled = true;

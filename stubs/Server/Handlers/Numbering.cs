@@ -66,13 +66,6 @@ public static class Numbering
 
     // ---------------------------------------------------------------- numbering
 
-    /// <summary>A block's setting: the master's own column, else the column the rule screen sends.</summary>
-    static string Setting(JsonObject block, string column, string screenColumn)
-    {
-        var v = Store.Cell(block, column);
-        return v != "" ? v : Store.Cell(block, screenColumn);
-    }
-
     /// <summary>The next number of a rule for one row's attribute values (ZOKUSEI_KOMOKU_ID → value);
     /// null with the message id when the rule cannot give one. The serial block counts on from the last
     /// number used with the same other blocks (kept in saiban-last and found in the records).</summary>
@@ -90,21 +83,21 @@ public static class Numbering
             switch (Store.Cell(b, "KIND"))
             {
                 case "0":
-                    part = Setting(b, "CONST_VALUE", "SERIAL");
+                    part = Store.Cell(b, "CONST_VALUE");
                     break;
                 case "1":
-                    var format = Setting(b, "DATE_FORMAT", "OUT_CON");
+                    var format = Store.Cell(b, "DATE_FORMAT");
                     if (format == "") { error = E_RULE; return null; }
                     part = DateTime.Now.ToString(format, CultureInfo.InvariantCulture);
                     break;
                 case "2":
-                    var item = Setting(b, "ZOKUSEI_KOMOKU_ID", "MOVE");
+                    var item = Store.Cell(b, "ZOKUSEI_KOMOKU_ID");
                     values.TryGetValue(item, out part);
                     if (string.IsNullOrEmpty(part)) { error = E_NO_VALUE; return null; }
                     // 変換表があればその値に置き換える
                     foreach (var c in b["SaibanChangeList"] as JsonArray ?? new JsonArray())
                     {
-                        if (c is JsonObject co && Store.Cell(co, "BEFORE_VALUE") == part) { part = Store.Cell(co, "CHANGE_VALUE"); break; }
+                        if (c is JsonObject co && Store.Cell(co, "BEFORE_STR") == part && Store.Cell(co, "AFTER_STR") != "") { part = Store.Cell(co, "AFTER_STR"); break; }
                     }
                     break;
                 case "3":
@@ -119,11 +112,9 @@ public static class Numbering
         }
         if (serial == null) return prefix;
 
-        int Num(string column, string screenColumn, int dflt) =>
-            int.TryParse(Setting(serial, column, screenColumn), out var n) ? n : dflt;
-        int digits = Num("KETA", "FIX_LENG", 1), start = Num("START_NO", "FIX_ITEM", 1),
-            max = Num("MAX_VALUE", "CON", int.MaxValue), step = Num("ZOUBUN", "GROUP", 1);
-        var pad = Setting(serial, "UME_MOJI", "USER");
+        int Num(string column, int dflt) => int.TryParse(Store.Cell(serial, column), out var n) ? n : dflt;
+        int digits = Num("KETA", 1), start = Num("START_NO", 1), max = Num("MAX_VALUE", int.MaxValue), step = Num("ZOUBUN", 1);
+        var pad = Store.Cell(serial, "UME_MOJI");
         if (step < 1 || digits < 1) { error = E_RULE; return null; }
 
         var key = prefix + "\t" + suffix;
@@ -140,6 +131,8 @@ public static class Numbering
         }
         var next = last + step;
         if (next < start) next = start;
+        // 最大値を超えたら、循環する連番は開始値に戻る
+        if (next > max && Store.Cell(serial, "CYCLE_FLG") == "1") next = start;
         if (next > max) { error = E_RULE; return null; }
         if (lastRow == null)
         {
@@ -413,11 +406,7 @@ public static class Numbering
             var res = Response.Ok();
             res.Data["TableName"] = new JsonArray(new JsonObject
             { ["ZOKUSEI_GROUP_ID"] = groupId, ["ZOKUSEI_GROUP_NAME"] = Store.Cell(group, "ZOKUSEI_GROUP_NAME") });
-            res.Data["DM_OUT_ZOKUSEI_KOMOKU"] = Array(items.Select(i => (JsonNode)new JsonObject
-            {
-                ["ZOKUSEI_KOMOKU_ID"] = Store.Cell(i, "ZOKUSEI_KOMOKU_ID"), ["ZOKUSEI_KOMOKU_NAME"] = Store.Cell(i, "ZOKUSEI_KOMOKU_NAME"),
-                ["INPUT_TYPE"] = Store.Cell(i, "INPUT_TYPE"),
-            }));
+            res.Data["DM_OUT_ZOKUSEI_KOMOKU"] = OutItems(items);
             res.Data["DM_SETUBI_ZOKUSEI_KOMOKU"] = Array(items.Select((i, n) => (JsonNode)new JsonObject
             {
                 ["ZOKUSEI_GROUP_NAME"] = Store.Cell(group, "ZOKUSEI_GROUP_NAME"), ["ZOKUSEI_NAME"] = Store.Cell(i, "ZOKUSEI_KOMOKU_NAME"),
@@ -442,9 +431,35 @@ public static class Numbering
         return Response.Ok(data);
     }
 
+    /// <summary>Attribute items as the rule screen lists them (by group, in order; the value dialog's key TBM_ZOKUSEI_KOMOKU_ID).</summary>
+    static JsonArray OutItems(IEnumerable<JsonObject> items) =>
+        Array(items.Select(i => (JsonNode)new JsonObject
+        {
+            ["ZOKUSEI_GROUP_ID"] = Store.Cell(i, "ZOKUSEI_GROUP_ID"), ["ZOKUSEI_KOMOKU_ID"] = Store.Cell(i, "ZOKUSEI_KOMOKU_ID"),
+            ["TBM_ZOKUSEI_KOMOKU_ID"] = Store.Cell(i, "ZOKUSEI_KOMOKU_ID"), ["ZOKUSEI_KOMOKU_NAME"] = Store.Cell(i, "ZOKUSEI_KOMOKU_NAME"),
+            ["INPUT_TYPE"] = Store.Cell(i, "INPUT_TYPE"), ["DISP_ORDER"] = int.TryParse(Store.Cell(i, "SORT_NO"), out var n) ? n : 0,
+        }));
+
     static JsonArray SaibanIdList(Store store, string nameCol, string idCol) =>
         Array(Rules(store).Where(r => Store.Cell(r, "DEL_FLG") != "1").Select(r => (JsonNode)new JsonObject
         { [nameCol] = Store.Cell(r, "NAME"), [idCol] = Store.Cell(r, "SAIBAN_RULE_ID") }));
+
+    /// <summary>The rule screen's block columns (its _ruleList) and the master's column each one stands for.</summary>
+    static readonly (string Screen, string Master)[] BlockColumns =
+    {
+        ("SET_TYPE", "KIND"), ("FINALSTATIC", "CONST_VALUE"), ("SERIALNO", "DATE_FORMAT"), ("ZOKUSEI_KOMOKU_ID", "ZOKUSEI_KOMOKU_ID"),
+        ("ATTRVALUE", "KETA"), ("START_NO", "START_NO"), ("MAX_VALUE", "MAX_VALUE"), ("ZOUBUN", "ZOUBUN"),
+        ("UME_MOJI", "UME_MOJI"), ("CYCLE_FLG", "CYCLE_FLG"), ("KEY_SET_JUDGE", "KEY_SET"),
+    };
+
+    /// <summary>The screen shows a date block by its format's name (DateFormatList KUBUN_NAME); the master keeps the format.</summary>
+    static string DateFormatName(Store store, string format) =>
+        store.Table("saiban-kinds").Where(k => Store.Cell(k, "KUBUN_ID") == "DATE_FORMAT" && Store.Cell(k, "KOMOKU_VALUE") == format)
+            .Select(k => Store.Cell(k, "KOMOKU_NAME")).FirstOrDefault() ?? format;
+
+    static string DateFormatValue(Store store, string name) =>
+        store.Table("saiban-kinds").Where(k => Store.Cell(k, "KUBUN_ID") == "DATE_FORMAT" && Store.Cell(k, "KOMOKU_NAME") == name)
+            .Select(k => Store.Cell(k, "KOMOKU_VALUE")).FirstOrDefault() ?? name;
 
     /// <summary>The rule, its blocks and their conversions as the rule screen reads them.</summary>
     static void RuleTables(Store store, JsonObject rule, JsonObject data)
@@ -452,60 +467,54 @@ public static class Numbering
         var id = Store.Cell(rule, "SAIBAN_RULE_ID");
         data["SaibanList"] = new JsonArray(new JsonObject
         {
-            ["SAIBAN_RULE_ID"] = id, ["RULE_NAME"] = Store.Cell(rule, "NAME"), ["NAME"] = Store.Cell(rule, "NAME"),
-            ["RULE_HELP"] = Store.Cell(rule, "SETUMEI"), ["SETUMEI"] = Store.Cell(rule, "SETUMEI"),
+            ["SAIBAN_RULE_ID"] = id, ["RULE_NAME"] = Store.Cell(rule, "NAME"), ["RULE_HELP"] = Store.Cell(rule, "SETUMEI"),
             // 利用属性グループ = ZOKUSEIGROUP_ID、番号を書く属性グループ = D_ZOKUSEIGROUP_ID
-            ["ZOKUSEIGROUP_ID"] = Store.Cell(rule, "USE_ZOKUSEI_GROUP_ID"), ["ZOKUSEI_GROUP_ID"] = Store.Cell(rule, "ZOKUSEI_GROUP_ID"),
-            ["ZOKUSEI_KOMOKU_ID"] = Store.Cell(rule, "ZOKUSEI_KOUMOKU_ID"), ["ZOKUSEI_KOUMOKU_ID"] = Store.Cell(rule, "ZOKUSEI_KOUMOKU_ID"),
-            ["D_ZOKUSEIGROUP_ID"] = Store.Cell(rule, "ZOKUSEI_GROUP_ID"), ["USE_ZOKUSEI_GROUP_ID"] = Store.Cell(rule, "USE_ZOKUSEI_GROUP_ID"),
-            ["AVAILABLE_JUDGE"] = Store.Cell(rule, "SAIBAN_STATE") == "1" ? "0" : "1", ["SAIBAN_STATE"] = Store.Cell(rule, "SAIBAN_STATE"), ["DATE_UPDATE"] = Store.Cell(rule, "DATE_UPDATE"),
+            ["ZOKUSEIGROUP_ID"] = Store.Cell(rule, "USE_ZOKUSEI_GROUP_ID"), ["D_ZOKUSEIGROUP_ID"] = Store.Cell(rule, "ZOKUSEI_GROUP_ID"),
+            ["ZOKUSEI_KOMOKU_ID"] = Store.Cell(rule, "ZOKUSEI_KOUMOKU_ID"),
+            ["AVAILABLE_JUDGE"] = Store.Cell(rule, "SAIBAN_STATE") == "1" ? "0" : "1", ["SAIBAN_STATE"] = Store.Cell(rule, "SAIBAN_STATE"),
+            // 変更の有無を調べる列 (KEY_SET_FLG "1" = 編集できる)
+            ["KEY_SET_FLG"] = "1", ["RULE_SETSUMEI"] = Store.Cell(rule, "SETUMEI"), ["USE_ZOKU_GROUP"] = Store.Cell(rule, "USE_ZOKUSEI_GROUP_ID"),
+            ["KEY_ZOKU_GROUP"] = Store.Cell(rule, "ZOKUSEI_GROUP_ID"), ["KEY_ZOKU_KOMOKU"] = Store.Cell(rule, "ZOKUSEI_KOUMOKU_ID"),
+            ["DATE_UPDATE"] = Store.Cell(rule, "DATE_UPDATE"),
         });
         var blocks = new JsonArray();
         var changes = new JsonArray();
         foreach (var b in RuleBlocks(store, id))
         {
-            var row = (JsonObject)b.DeepClone();
-            row.Remove("SaibanChangeList");
-            row["LINE_NO"] = Store.Cell(b, "RULE_NO");
-            row["SET_TYPE"] = Store.Cell(b, "KIND");
-            // 画面の表示列: 固定文字 FINALSTATIC、日付書式 SERIALNO、連番の桁数 ATTRVALUE、キー KEY_SET_JUDGE
-            row["FINALSTATIC"] = Store.Cell(b, "CONST_VALUE");
-            row["SERIALNO"] = Store.Cell(b, "DATE_FORMAT");
-            row["ATTRVALUE"] = Store.Cell(b, "KETA");
-            row["KEY_SET_JUDGE"] = Store.Cell(b, "KEY_SET");
-            row["ATTRARRIMG"] = Store.Cell(b, "ZOKUSEI_KOMOKU_ID");
-            row["EXCHANGE_JUDGE"] = b["SaibanChangeList"] is JsonArray { Count: > 0 } ? "1" : "0";
+            var row = new JsonObject { ["LINE_NO"] = Store.Cell(b, "RULE_NO") };
+            foreach (var (screen, master) in BlockColumns) row[screen] = Store.Cell(b, master);
+            row["SERIALNO"] = Store.Cell(b, "DATE_FORMAT") == "" ? "" : DateFormatName(store, Store.Cell(b, "DATE_FORMAT"));
+            var list = b["SaibanChangeList"] as JsonArray ?? new JsonArray();
+            row["ATTRARRIMG"] = "";
+            row["EXCHANGE_JUDGE"] = list.Count > 0 ? "1" : "0";
             row["INSERT_USER_ACCOUNT"] = Store.Cell(rule, "INSERT_USER_ACCOUNT");
             row["INSERT_DATETIME"] = Store.Cell(rule, "DATE_UPDATE");
             row["SYSTEM_UPDATE_DATETIME"] = Store.Cell(rule, "DATE_UPDATE");
             blocks.Add(row);
-            foreach (var c in (b["SaibanChangeList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
-            {
-                var cr = (JsonObject)c.DeepClone();
-                cr["LINE_NO"] = Store.Cell(b, "RULE_NO");
-                changes.Add(cr);
-            }
+            // 変換表はブロック (LINE_NO) ごとに一つの表
+            if (list.Count > 0) changes.Add(new JsonObject { ["LINE_NO"] = Store.Cell(b, "RULE_NO"), ["SaibanChangeList"] = list.DeepClone() });
         }
         data["SaibanRuleList"] = blocks;
         data["SaibanChangeList"] = changes;
     }
 
-    /// <summary>The blocks sent by the rule screen (SaibanRuleList) in the master's form.</summary>
-    static List<JsonObject> ReadBlocks(Request req, string ruleId)
+    /// <summary>The blocks sent by the rule screen (SaibanRuleList: its _ruleList columns, a date block by
+    /// its format's name, the conversions BEFORE_STR → AFTER_STR) in the master's form.</summary>
+    static List<JsonObject> ReadBlocks(Store store, Request req, string ruleId)
     {
         var list = new List<JsonObject>();
         foreach (var b in (req.Params["SaibanRuleList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
         {
-            var row = new JsonObject
+            var row = new JsonObject { ["SAIBAN_RULE_ID"] = ruleId, ["RULE_NO"] = Store.Cell(b, "LINE_NO") };
+            foreach (var (screen, master) in BlockColumns) row[master] = Store.Cell(b, screen);
+            row["DATE_FORMAT"] = DateFormatValue(store, Store.Cell(b, "SERIALNO"));
+            var changes = new JsonArray();
+            foreach (var c in (b["SaibanChangeList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
             {
-                ["SAIBAN_RULE_ID"] = ruleId, ["RULE_NO"] = Store.Cell(b, "RULE_NO"), ["KIND"] = Store.Cell(b, "KIND"),
-                ["CONST_VALUE"] = Setting(b, "CONST_VALUE", "SERIAL"), ["DATE_FORMAT"] = Setting(b, "DATE_FORMAT", "OUT_CON"),
-                ["ZOKUSEI_KOMOKU_ID"] = Setting(b, "ZOKUSEI_KOMOKU_ID", "MOVE"), ["KETA"] = Setting(b, "KETA", "FIX_LENG"),
-                ["START_NO"] = Setting(b, "START_NO", "FIX_ITEM"), ["MAX_VALUE"] = Setting(b, "MAX_VALUE", "CON"),
-                ["ZOUBUN"] = Setting(b, "ZOUBUN", "GROUP"), ["UME_MOJI"] = Setting(b, "UME_MOJI", "USER"),
-                ["KEY_SET"] = Store.Cell(b, "KEY_SET"),
-            };
-            if (b["SaibanChangeList"] is JsonArray changes) row["SaibanChangeList"] = changes.DeepClone();
+                if (Store.Cell(c, "AFTER_STR") == "") continue;
+                changes.Add(new JsonObject { ["BEFORE_STR"] = Store.Cell(c, "BEFORE_STR"), ["AFTER_STR"] = Store.Cell(c, "AFTER_STR"), ["REM"] = Store.Cell(c, "REM") });
+            }
+            row["SaibanChangeList"] = changes;
             list.Add(row);
         }
         return list;
@@ -514,7 +523,7 @@ public static class Numbering
     /// <summary>A block list's first mistake as a message id, or null.</summary>
     static string CheckBlocks(List<JsonObject> blocks)
     {
-        if (blocks.Count == 0 || blocks.Count(b => Store.Cell(b, "KIND") == "3") > 1) return E_RULE;
+        if (blocks.Count == 0 || blocks.Count(b => Store.Cell(b, "KIND") == "3") != 1) return E_RULE;
         foreach (var b in blocks)
         {
             switch (Store.Cell(b, "KIND"))
@@ -559,7 +568,8 @@ public static class Numbering
             current = Rule(store, id);
             if (current == null) return Response.Message("E0003", req.ProcName ?? "", id);
             // 他の人が先に更新していれば受け付けない
-            if ((req.Param("Sysdate") ?? "") != "" && string.CompareOrdinal(req.Param("Sysdate"), Store.Cell(current, "DATE_UPDATE")) < 0)
+            if ((req.Param("Sysdate") ?? "") != "" && string.CompareOrdinal(req.Param("Sysdate"), Store.Cell(current, "DATE_UPDATE")) < 0
+                && Store.Cell(current, "UPDATE_USER_ID") != req.UserId)
                 return Response.Message("E0003", req.ProcName ?? "", Store.Cell(current, "NAME"));
         }
         else if (type != "Regist") return Response.Fail("E0210");
@@ -573,11 +583,16 @@ public static class Numbering
             var next = rules.Select(r => int.TryParse(Store.Cell(r, "SAIBAN_RULE_ID").TrimStart('R'), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
             id = "R" + next.ToString("D4");
         }
-        var blocks = ReadBlocks(req, id);
+        var blocks = ReadBlocks(store, req, id);
         if (CheckBlocks(blocks) is string bad) return Response.Message(bad);
         if (current == null)
         {
-            current = new JsonObject { ["SAIBAN_RULE_ID"] = id, ["SYUBETU_FLG"] = req.Param("SYUBETU_FLG") ?? "0", ["SAIBAN_STATE"] = "0", ["DEL_FLG"] = "0" };
+            // 新しい採番ルールは未使用 (SAIBAN_STATE "1") で登録し、開始で使用中にする
+            current = new JsonObject
+            {
+                ["SAIBAN_RULE_ID"] = id, ["SYUBETU_FLG"] = req.Param("SYUBETU_FLG") ?? "0", ["SAIBAN_STATE"] = "1", ["DEL_FLG"] = "0",
+                ["INSERT_USER_ACCOUNT"] = req.UserId,
+            };
             rules.Add(current);
         }
         current["NAME"] = name;
@@ -586,6 +601,7 @@ public static class Numbering
         current["ZOKUSEI_KOUMOKU_ID"] = item;
         current["USE_ZOKUSEI_GROUP_ID"] = req.Param("USE_ZOKUSEI_GROUP_ID") ?? "";
         current["DATE_UPDATE"] = Now();
+        current["UPDATE_USER_ID"] = req.UserId;
         Blocks(store).RemoveAll(b => Store.Cell(b, "SAIBAN_RULE_ID") == id);
         Blocks(store).AddRange(blocks);
         var res = Response.Ok();
@@ -607,6 +623,7 @@ public static class Numbering
             if (rule == null) return Response.Message("E0010");
             rule["SAIBAN_STATE"] = type == "Stop" ? "1" : "0";
             rule["DATE_UPDATE"] = Now();
+            rule["UPDATE_USER_ID"] = req.UserId;
             return res;
         }
         string groupId;
@@ -618,12 +635,20 @@ public static class Numbering
             groupId = Store.Cell(rule, "USE_ZOKUSEI_GROUP_ID");
         }
         else groupId = req.Param("ZOKUSEI_GROUP_ID") ?? "";
-        var items = Items(store, groupId);
-        res.Data["OutZokuseiKoumokuList"] = Array(items.Select(i => (JsonNode)new JsonObject
-        { ["ZOKUSEI_KOMOKU_ID"] = Store.Cell(i, "ZOKUSEI_KOMOKU_ID"), ["ZOKUSEI_KOMOKU_NAME"] = Store.Cell(i, "ZOKUSEI_KOMOKU_NAME") }));
-        res.Data["SetZokuseiKomokuList"] = res.Data["OutZokuseiKoumokuList"].DeepClone();
+        // 出力属性項目 = 番号を書ける全属性グループの項目、設定属性項目・値 = 利用属性グループの項目と選択値
+        var all = store.Table("zokusei_groups").Where(g => Store.Cell(g, "DEL_FLG") != "1")
+            .SelectMany(g => Items(store, Store.Cell(g, "ZOKUSEI_GROUP_ID"))).ToList();
+        res.Data["OutZokuseiKoumokuList"] = OutItems(all);
+        res.Data["SetZokuseiKomokuList"] = OutItems(Items(store, groupId));
+        // 属性値の画面 (M0006_ZokuseiValue) の列: 置換前の値 TBM_ZOKUSEI_KAHI、選択ID TBM_ZOKUSEI_JOTAI
         res.Data["SetZokuseiSelectList"] = Array(store.Table("zokusei_select").Where(s => Store.Cell(s, "ZOKUSEI_GROUP_ID") == groupId)
-            .Select(s => s.DeepClone()));
+            .OrderBy(s => int.TryParse(Store.Cell(s, "SORT_NO"), out var n) ? n : 0)
+            .Select(s => (JsonNode)new JsonObject
+            {
+                ["ZOKUSEI_KOMOKU_ID"] = Store.Cell(s, "ZOKUSEI_KOMOKU_ID"), ["TBM_ZOKUSEI_KOMOKU_ID"] = Store.Cell(s, "ZOKUSEI_KOMOKU_ID"),
+                ["TBM_ZOKUSEI_JYOKEN"] = "", ["TBM_ZOKUSEI_KAHI"] = Store.Cell(s, "SELECT_VALUE"), ["TBM_ZOKUSEI_JOTAI"] = Store.Cell(s, "ZOKUSEI_SELECT_ID"),
+                ["TBM_ZOKUSEI_TYPE_VALUE"] = Store.Cell(s, "SELECT_VALUE"),
+            }));
         return res;
     }
 }
