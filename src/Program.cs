@@ -436,7 +436,7 @@ namespace DrawingManagement
         CredentialCache cc = new CredentialCache();
         cc.Add(new Uri(SystemVariable.ThumbnailUri), "Digest", new NetworkCredential(SystemVariable.ThumbnailUserId, SystemVariable.ThumbnailPassword));
 
-        SystemVariable.ThumbnailClient = new HttpClient(new HttpClientHandler() { Credentials = cc });
+        SystemVariable.ThumbnailClient = new HttpClient(new WebRequestHandler() { Credentials = cc });
 
         if (0 < _httpTimeout) {
           DmsHttpClient.GetInstance().setTimeout(_httpTimeout);

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Reflection;
 using System.Windows.Forms;
 using DrawingManagement.Form;
@@ -463,6 +465,479 @@ namespace DrawingManagement.Tests
                     call(main, "menuSendToWork_Click", null, EventArgs.Empty);
                     Assert.DoesNotContain("I0001", messages.Ids);
                     Assert.Equal(2, listed(WebAPIDefine.GetTodoRirekiData, "T0002", "TEMP").Count(id => id == "DR0000106" || id == "DR0000107"));
+                }
+            });
+        }
+
+        /// <summary>Files on disk with unique names (as the user picks them in the file manager), each with its own text.</summary>
+        private static List<string> files(string tag, params string[] names)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dm-drop-" + tag);
+            Directory.CreateDirectory(dir);
+            var paths = new List<string>();
+            foreach (string name in names)
+            {
+                string path = Path.Combine(dir, name + tag + ".dxf");
+                File.WriteAllText(path, "0\nSECTION\n2\nENTITIES\n999\n" + name + tag + "\n0\nENDSEC\n0\nEOF\n");
+                paths.Add(path);
+            }
+            return paths;
+        }
+
+        /// <summary>
+        /// A drag over a tree's node and the drop there, as the form receives them: DragOver at the node's
+        /// place on the screen (it remembers the node), then DragDrop. Returns the effect DragOver allowed.
+        /// </summary>
+        private static DragDropEffects drop(object form, string tree, DmsNodeItem target, IDataObject data)
+        {
+            UcCommonTree control = form.Get<UcCommonTree>(tree);
+            target.EnsureVisible();
+            Application.DoEvents();
+            var at = control.PointToScreen(new System.Drawing.Point(target.Bounds.Left + 4, target.Bounds.Top + target.Bounds.Height / 2));
+            var over = new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None);
+            call(form, tree + "_DragOver", control, over);
+            call(form, tree + "_DragDrop", control, new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, over.Effect));
+            Application.DoEvents();
+            return over.Effect;
+        }
+
+        /// <summary>What a folder now lists on the server: RECORD_ID, FILE_NAME, FILE_SIZE of each row.</summary>
+        private static DataTable rows(string webApi, string folderId, string folderType)
+        {
+            using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+            {
+                req.WebAPI = webApi;
+                req.SetParams("Folder_Id", folderId);
+                req.SetParams("Folder_Type", folderType);
+                Assert.True(req.DoPostAsync(false, "").Result);
+                return req.DeserializeObject<DataTable>("ResultList");
+            }
+        }
+
+        /// <summary>Records of the user's own, made by uploading files into the editing folder T0102 (admin's),
+        /// as the editing-folder drop does; their record ids.</summary>
+        private static List<string> ownRecords(string tag, params string[] names)
+        {
+            List<string> paths = files(tag, names);
+            using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+            {
+                req.WebAPI = WebAPIDefine.FileUpload;
+                req.ProcId = ProcDefine.編集中の図面に追加;
+                req.SetParams("Folder", new DmsNodeItem { FOLDER_ID = "T0102", FOLDER_TYPE = DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE.編集中 }.getData());
+                Assert.True(req.FileuploadAsync(paths, false).Result);
+                Assert.Empty(req.DeserializeObject<List<DrawingManagementCommon.Files.DmsRecordFile>>("ErrorFiles"));
+            }
+            DataTable table = rows(WebAPIDefine.GetTodoRirekiData, "T0102", "TEMP");
+            return paths.Select(p => table.Select("FILE_NAME = '" + Path.GetFileName(p) + "'").Single()["RECORD_ID"].ToString()).ToList();
+        }
+
+        [Fact]
+        public void FilesDroppedOnAnImportFolderBecomeItsRecords()
+        {
+            Ui.Run(() =>
+            {
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+                List<string> paths = files(tag, "ベース", "カバー");
+                string missing = Path.Combine(Path.GetTempPath(), "dm-none-" + tag + ".dxf");
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    DmsNodeItem import = node(main, "Tree_Temp", "T0101");
+                    var effect = drop(main, "Tree_Temp", import, new DataObject(DataFormats.FileDrop, new[] { paths[0], missing, paths[1] }));
+                    Assert.Equal(DragDropEffects.All, effect);
+                    // the file that is not there is named and left out; the others are registered
+                    Assert.Equal(new[] { "E0099", "I0001" }, messages.Ids);
+                    DataTable held = rows(WebAPIDefine.GetTodoRirekiData, "T0101", "TEMP");
+                    foreach (string path in paths)
+                    {
+                        DataRow row = held.Select("FILE_NAME = '" + Path.GetFileName(path) + "'").Single();
+                        Assert.Equal(new FileInfo(path).Length.ToString(), row["FILE_SIZE"].ToString());
+                    }
+
+                    // the same file again: the folder already holds that name
+                    messages.Ids.Clear();
+                    drop(main, "Tree_Temp", import, new DataObject(DataFormats.FileDrop, new[] { paths[0] }));
+                    Assert.Equal(new[] { "E0003" }, messages.Ids);
+                    Assert.Contains(Path.GetFileName(paths[0]), messages.Texts.Last());
+                    Assert.Single(rows(WebAPIDefine.GetTodoRirekiData, "T0101", "TEMP").Select("FILE_NAME = '" + Path.GetFileName(paths[0]) + "'"));
+                }
+            });
+        }
+
+        [Fact]
+        public void RecordsDraggedFromTheListOntoAnImportFolderAreRegisteredThere()
+        {
+            Ui.Run(() =>
+            {
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    List<string> ids = ownRecords(tag, "ブロック", "ピン");
+                    click(main, "Tree_Temp", "T0102");
+                    select(main, ids.ToArray());
+                    // the list hands over the chosen record ids when it starts the drag
+                    var effect = drop(main, "Tree_Temp", node(main, "Tree_Temp", "T0101"), new DataObject(new List<string>(ids)));
+                    Assert.Equal(DragDropEffects.All, effect);
+                    Assert.Equal(new[] { "I0001" }, messages.Ids);
+                    var held = listed(WebAPIDefine.GetTodoRirekiData, "T0101", "TEMP");
+                    Assert.Contains(ids[0], held);
+                    Assert.Contains(ids[1], held);
+
+                    // a work folder is no import folder: the drop is refused while hovering and nothing happens
+                    messages.Ids.Clear();
+                    Assert.Equal(DragDropEffects.None, drop(main, "Tree_Temp", node(main, "Tree_Temp", "T0001"), new DataObject(new List<string>(ids))));
+                    Assert.Empty(messages.Ids);
+                    Assert.DoesNotContain(ids[0], listed(WebAPIDefine.GetTodoRirekiData, "T0001", "TEMP"));
+                }
+            });
+        }
+
+        [Fact]
+        public void FilesDroppedOnTheEditingFolderListAreAddedToIt()
+        {
+            Ui.Run(() =>
+            {
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+                List<string> paths = files(tag, "フレーム", "ステー");
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    click(main, "Tree_Temp", "T0102");
+                    var spread = main.Get<FarPoint.Win.Spread.FpSpread>("sprResult");
+                    // a folder among the files is not sent
+                    var data = new DataObject(DataFormats.FileDrop, new[] { paths[0], Path.GetDirectoryName(paths[0]), paths[1] });
+                    var over = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                    call(main, "sprResult_DragOver", spread, over);
+                    Assert.Equal(DragDropEffects.All, over.Effect);
+                    call(main, "sprResult_DragDrop", spread, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, over.Effect));
+                    Assert.Equal(new[] { "I0001" }, messages.Ids);
+                    // the list of the editing folder is read again and shows them
+                    Ui.Pump(() => paths.All(p => list(main).Select("FILE_NAME = '" + Path.GetFileName(p) + "'").Length == 1));
+                    foreach (string path in paths)
+                    {
+                        Assert.Single(list(main).Select("FILE_NAME = '" + Path.GetFileName(path) + "'"));
+                        Assert.Single(rows(WebAPIDefine.GetTodoRirekiData, "T0102", "TEMP").Select("FILE_NAME = '" + Path.GetFileName(path) + "'"));
+                    }
+
+                    // dropped twice: the name is already there
+                    messages.Ids.Clear();
+                    call(main, "sprResult_DragDrop", spread, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { paths[1] }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+                    Assert.Equal(new[] { "E0003" }, messages.Ids);
+                    Assert.Single(rows(WebAPIDefine.GetTodoRirekiData, "T0102", "TEMP").Select("FILE_NAME = '" + Path.GetFileName(paths[1]) + "'"));
+                }
+            });
+        }
+
+        [Fact]
+        public void RecordsDroppedOnAMyFolderLinkAreLinkedIntoIt()
+        {
+            Ui.Run(() =>
+            {
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    List<string> ids = ownRecords(tag, "ハンドル", "ノブ");
+                    click(main, "Tree_Temp", "T0102");
+                    select(main, ids.ToArray());
+                    main.Get<TabControl>("tabs2").SelectedTab = main.Get<TabPage>("tabCommon");
+                    Application.DoEvents();
+                    var effect = drop(main, "Tree_Common", node(main, "Tree_Common", "C0101"), new DataObject(new List<string>(ids)));
+                    Assert.Equal(DragDropEffects.All, effect);
+                    Assert.Equal(new[] { "I0001" }, messages.Ids);
+                    var held = listed(WebAPIDefine.GetCommonData, "C0101", "COMMON");
+                    Assert.Contains(ids[0], held);
+                    Assert.Contains(ids[1], held);
+
+                    // dropped there again: each record is already linked, nothing is added
+                    messages.Ids.Clear();
+                    drop(main, "Tree_Common", node(main, "Tree_Common", "C0101"), new DataObject(new List<string>(ids)));
+                    Assert.Equal(new[] { "E0003" }, messages.Ids);
+                    Assert.Equal(2, listed(WebAPIDefine.GetCommonData, "C0101", "COMMON").Count(id => ids.Contains(id)));
+
+                    // a shared folder that is no my-folder link takes no drop
+                    messages.Ids.Clear();
+                    Assert.Equal(DragDropEffects.None, drop(main, "Tree_Common", node(main, "Tree_Common", "C0001"), new DataObject(new List<string>(ids))));
+                    Assert.Empty(messages.Ids);
+                    Assert.DoesNotContain(ids[0], listed(WebAPIDefine.GetCommonData, "C0001", "COMMON"));
+                }
+            });
+        }
+
+        /// <summary>
+        /// The thumbnail settings the program's start-up makes (Program.cs): the display limit, the image address
+        /// of the server and the Digest credentials DOWNLOAD_OPTIONS hands out (another password when one is given).
+        /// </summary>
+        private static void thumbnailClient(string password = null)
+        {
+            using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+            {
+                req.WebAPI = WebAPIDefine.DOWNLOAD_OPTIONS;
+                Assert.True(req.DoPostAsync(false, "").Result);
+                SystemVariable.ThumbnailDisplayLimitCount = (int)req.ResJson["systems"][TBM_SYSTEM.THUMBNAIL_DISPLAY_LIMIT_COUNT.ToString()];
+                SystemVariable.ThumbnailUserId = req.ResJson["thumbnailcertification"]["USERID"].ToString();
+                SystemVariable.ThumbnailPassword = password ?? req.ResJson["thumbnailcertification"]["PASSWORD"].ToString();
+            }
+            SystemVariable.ThumbnailUri = "http://" + Properties.Settings.Default.WebAPI_Server + "/img/";
+            CredentialCache cc = new CredentialCache();
+            cc.Add(new Uri(SystemVariable.ThumbnailUri), "Digest", new NetworkCredential(SystemVariable.ThumbnailUserId, SystemVariable.ThumbnailPassword));
+            // Mono 6.8's own HttpClientHandler (SocketsHttpHandler) fails on the Digest answer (InvalidProgramException
+            // in AuthenticationHelper.ComputeHash); the HttpWebRequest-based handler answers it
+            var handler = (HttpClientHandler)Activator.CreateInstance(Type.GetType("System.Net.Http.WebRequestHandler, System.Net.Http.WebRequest, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", true));
+            handler.Credentials = cc;
+            SystemVariable.ThumbnailClient = new HttpClient(handler);
+        }
+
+        /// <summary>A pixel near the corner of the image a record has in one of the image views.</summary>
+        private static System.Drawing.Color corner(G0002_Main main, string view, string images, string recordId)
+        {
+            ListViewItem item = main.Get<ListView>(view).Items.Cast<ListViewItem>().First(i => i.SubItems.Count > 1 && i.SubItems[1].Text == recordId);
+            using (var image = new System.Drawing.Bitmap(main.Get<ImageList>(images).Images[item.ImageIndex]))
+            {
+                return image.GetPixel(2, 2);
+            }
+        }
+
+        /// <summary>The colour a pixel leans to ("red", "green", "blue"; "" for grey, white or black), as the
+        /// image lists keep their images in fewer colours.</summary>
+        private static string tint(System.Drawing.Color c)
+        {
+            return c.R > c.G + 40 && c.R > c.B + 40 ? "red" : c.G > c.R + 40 && c.G > c.B + 40 ? "green" : c.B > c.R + 40 && c.B > c.G + 40 ? "blue" : "";
+        }
+
+        /// <summary>Switches the list to an image mode and waits for its thumbnails.</summary>
+        private static void showImages(G0002_Main main, string menu)
+        {
+            call(main, menu, null, EventArgs.Empty);
+            Ui.Pump(() => main.Get<string>("thumbnailDataTime") == main.Get<string>("dataGetTime"));
+        }
+
+        [Fact]
+        public void ImageModesShowTheThumbnailsTheServerServes()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                {
+                    thumbnailClient();
+                    click(main, "Tree_System", "S0002");
+                    showImages(main, "menuImageL_Click");
+                    var large = main.Get<ListView>("listViewL");
+                    var results = main.Get<Control>("Pnl_Result").Controls;
+                    Assert.Equal(0, results.GetChildIndex(large));
+                    Assert.Equal(list(main).Rows.Count, large.Items.Count);
+                    Assert.Contains("フレーム組立図", large.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    // the seed thumbnails of the two records: a blue and a red one
+                    Assert.Equal("blue", tint(corner(main, "listViewL", "prvtImageListL", "DR0000001")));
+                    Assert.Equal("red", tint(corner(main, "listViewL", "prvtImageListL", "DR0000002")));
+
+                    // small images: the same thumbnails in the small view
+                    call(main, "menuImageS_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, results.GetChildIndex(main.Get<ListView>("listViewS")));
+                    Assert.Equal("blue", tint(corner(main, "listViewS", "prvtImageListS", "DR0000001")));
+                    Assert.Equal(CheckState.Checked, main.Get<ToolStripMenuItem>("menuImageS").CheckState);
+
+                    // another folder is shown in the image mode the user chose
+                    click(main, "Tree_System", "S0003");
+                    Ui.Pump(() => main.Get<string>("thumbnailDataTime") == main.Get<string>("dataGetTime"));
+                    Assert.Equal("green", tint(corner(main, "listViewS", "prvtImageListS", "DR0000003")));
+
+                    // back to the list
+                    call(main, "menuList_Click", null, EventArgs.Empty);
+                    Assert.Equal(0, results.GetChildIndex(main.Get<Control>("sprResult")));
+                    Assert.Equal(CheckState.Checked, main.Get<ToolStripMenuItem>("menuList").CheckState);
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
+        public void WithoutTheThumbnailPasswordTheImagesShowTheErrorImage()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                {
+                    thumbnailClient("wrong");
+                    click(main, "Tree_System", "S0002");
+                    showImages(main, "menuImageM_Click");
+                    Assert.Equal(list(main).Rows.Count, main.Get<ListView>("listViewM").Items.Count);
+                    Assert.Equal("", tint(corner(main, "listViewM", "prvtImageListM", "DR0000001")));
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
+        public void GivesTheLinkUrlsOfARecord()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                {
+                    Assert.Equal("dms://record/DR0000002", call(main, "getNewFileInformation", "DR0000002", true));
+                    Assert.Equal("dms://document/DWG-0002", call(main, "getNewFileInformation", "DR0000002", false));
+                    // a record not numbered yet has no document-number URL
+                    Assert.Equal("", call(main, "getNewFileInformation", "DR0000003", false));
+                    // a record that is not there: no URL
+                    Assert.Equal("", call(main, "getNewFileInformation", "DR9999999", true));
+                }
+            });
+        }
+
+        /// <summary>A search folder of the user's own, made as the search tree makes one (AddFolder under the user's root).</summary>
+        private static string searchFolder(string name)
+        {
+            using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+            {
+                req.WebAPI = CustomWebAPI.AddFolder;
+                req.SetParams("Folder", new DmsNodeItem { FOLDER_ID = "", PFOLDER_ID = "0", FOLDER_NAME = name, FOLDER_OWNER = UserInfo.GetInstance().UserId,
+                    FOLDER_TYPE = DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE.SEARCH_FOLDER }.getData());
+                Assert.True(req.DoPostAsync(false, "").Result);
+                Assert.Equal("", req.ResMessageId);
+                return req.DeserializeObject<string>("NewFolder_Id");
+            }
+        }
+
+        [Fact]
+        public void OpensTheMailNoticeSettingOfASearchFolderOnlyWhileTheFolderIsThere()
+        {
+            Ui.Run(() =>
+            {
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+                Start.Login("admin");
+                string gone = searchFolder("通知" + tag);
+                using (var messages = new MessageWatch())
+                using (var watch = new FormWatch())
+                using (var main = open("admin"))
+                {
+                    var opened = new List<string>();
+                    watch.On<G0020_MailNoticeSetting>(d =>
+                    {
+                        opened.Add(d.prmFolderId);
+                        d.Close();
+                    });
+                    call(main, "Tree_OpenMailNoticeSetting", node(main, "Tree_Search", "F0001"), EventArgs.Empty);
+                    Ui.Pump(() => opened.Count > 0);
+                    Assert.Equal(new[] { "F0001" }, opened);
+
+                    // the other folder is deleted meanwhile (from another window): the server says so, nothing opens
+                    DmsNodeItem stale = node(main, "Tree_Search", gone);
+                    using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+                    {
+                        req.WebAPI = WebAPIDefine.FolderDelete;
+                        req.SetParams("Folder", stale.getData());
+                        Assert.True(req.DoPostAsync(false, "").Result);
+                    }
+                    call(main, "Tree_OpenMailNoticeSetting", stale, EventArgs.Empty);
+                    Ui.Pump(() => messages.Ids.Count > 0, 2000);
+                    Assert.Equal(new[] { "E0112" }, messages.Ids);
+                    Assert.Single(opened);
+                }
+            });
+        }
+
+        /// <summary>The temporary search-result folder a search of the user makes (SearchByToroku); its id.</summary>
+        private static string searchResult(string user)
+        {
+            using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+            {
+                req.UserId = user;
+                req.WebAPI = WebAPIDefine.SearchByToroku;
+                req.ProcId = ProcDefine.SearchByToroku;
+                req.SetParams("F_105", "G0001");
+                req.SetParams("F_101", "");
+                req.SetParams("BEF_PFOLDER_ID", "");
+                req.SetParams("COPY_FLG", "0");
+                Assert.True(req.DoPostAsync(false, "").Result);
+                return req.DeserializeObject<List<DmsNode>>("ResultFolder")[0].FOLDER_ID;
+            }
+        }
+
+        /// <summary>The message the server answers a list call of a search folder with, for a user.</summary>
+        private static string listAnswer(string user, string folderId)
+        {
+            using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+            {
+                req.UserId = user;
+                req.WebAPI = WebAPIDefine.GetFilterData;
+                req.SetParams("Folder_Id", folderId);
+                req.SetParams("Folder_Type", "FILTER_ITEM");
+                Assert.True(req.DoPostAsync(false, "").Result);
+                return req.ResMessageId;
+            }
+        }
+
+        [Fact]
+        public void ClosingTheMainWindowClearsTheUsersTemporarySearchResults()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch(DialogResult.Yes))
+                {
+                    G0002_Main main = open("admin");
+                    string mine = searchResult("admin");
+                    string theirs = searchResult("user1");
+                    Assert.Equal("", listAnswer("admin", mine));
+                    main.Close();
+                    Ui.Pump(() => listAnswer("admin", mine) == "E0009");
+                    Assert.True(main.IsDisposed || !main.Visible);
+                    Assert.Equal("E0009", listAnswer("admin", mine));
+                    // another user's results stay
+                    Assert.Equal("", listAnswer("user1", theirs));
+                    main.Dispose();
+                }
+            });
+        }
+
+        /// <summary>The text of a node under one of the to-do tree's roots (null when there is none).</summary>
+        private static string todo(G0002_Main main, DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE root, string folderId)
+        {
+            return main.Get<UcCommonTree>("Tree_Todo").TreeControl.Nodes.OfType<DmsNodeItem>().Where(n => n.FOLDER_TYPE == root)
+                .SelectMany(n => n.Nodes.OfType<DmsNodeItem>()).Where(n => n.FOLDER_ID == folderId).Select(n => n.Text).FirstOrDefault();
+        }
+
+        [Fact]
+        public void TheTimerReadsTheToDoTreeAgainInTheBackground()
+        {
+            Ui.Run(() =>
+            {
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+                int interval = SystemVariable.ApprovalRequestUpdateInterval;
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    try
+                    {
+                        var checkout = DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE.TODO_CHECKOUT_FILE;
+                        // a site that updates the approval list every minute
+                        SystemVariable.ApprovalRequestUpdateInterval = 1;
+                        string before = todo(main, checkout, "T0102");
+                        // drawings added to the editing folder elsewhere (another window): checked out by the user
+                        ownRecords(tag, "アーム", "レバー");
+                        int held = rows(WebAPIDefine.GetTodoRirekiData, "T0102", "TEMP").Rows.Cast<DataRow>().Count();
+
+                        // the first tick after the user's own reading is left out
+                        call(main, "timer_Tick", null, EventArgs.Empty);
+                        Assert.Equal(before, todo(main, checkout, "T0102"));
+                        // the next one reads the trees again
+                        call(main, "timer_Tick", null, EventArgs.Empty);
+                        Assert.Equal("編集中 (" + held + ")", todo(main, checkout, "T0102"));
+
+                        // no update interval: the timer stops
+                        SystemVariable.ApprovalRequestUpdateInterval = 0;
+                        call(main, "timer_Tick", null, EventArgs.Empty);
+                        Assert.False(main.Get<System.Windows.Forms.Timer>("timer").Enabled);
+                        Assert.Empty(messages.Ids);
+                    }
+                    finally
+                    {
+                        SystemVariable.ApprovalRequestUpdateInterval = interval;
+                    }
                 }
             });
         }

@@ -100,6 +100,8 @@ namespace DrawingManagement.Window
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_TEMP_FOLDER:
                             case DmsCommonConstValue.FOLDER_TYPE.TEMP:
+                            case DmsCommonConstValue.FOLDER_TYPE.CheckIn:
+                            case DmsCommonConstValue.FOLDER_TYPE.編集中:
                                 req.WebAPI = WebAPIDefine.H0153;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_TemporaryHierarchy));
                                 break;
@@ -135,6 +137,7 @@ namespace DrawingManagement.Window
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_COMMON_FOLDER:
                             case DmsCommonConstValue.FOLDER_TYPE.COMMON:
+                            case DmsCommonConstValue.FOLDER_TYPE.FolderLink_MyFolder:
                                 req.WebAPI = WebAPIDefine.H0156;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_Common_Hierarchy));
                                 break;
@@ -339,6 +342,7 @@ namespace DrawingManagement.Window
                     isCommonSelect = false;      
                     break;
                 case DmsCommonConstValue.FOLDER_TYPE.TYPE_FILTER:
+                case DmsCommonConstValue.FOLDER_TYPE.FILTER_ITEM:
                     isSystemFolderSelect = false;
                     isFilterSelect = true;
                     isTodoSelect = false;

@@ -150,6 +150,8 @@ namespace DrawingManagement.Window
                             webRequest.SetParams("FolderName", node.FOLDER_NAME);
                             break;
                         case FOLDER_TYPE.TEMP:
+                        case FOLDER_TYPE.CheckIn:
+                        case FOLDER_TYPE.編集中:
                             webRequest.WebAPI = WebAPIDefine.GetTodoRirekiData;
                             webRequest.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.LBLID301));
                             break;
@@ -183,6 +185,7 @@ namespace DrawingManagement.Window
                             webRequest.SetParams("FolderName", string.Format("{0} > {1}", f, node.Name));
                             break;
                         case FOLDER_TYPE.COMMON:
+                        case FOLDER_TYPE.FolderLink_MyFolder:
                             webRequest.WebAPI = WebAPIDefine.GetCommonData;
                             webRequest.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.LBLID84));//資料集
                             break;

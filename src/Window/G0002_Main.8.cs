@@ -114,6 +114,9 @@ namespace DrawingManagement.Window
                     return;
                 }
 
+                // 設定保存と終了時のクリア要求
+                Main_FormClosingAsync(sender, e);
+
                 // 開いているエクセルを閉じる処理.
                 await CloseExcelForCheckout();
             }

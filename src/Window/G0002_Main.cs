@@ -191,6 +191,10 @@ namespace DrawingManagement.Window
                     listViewS.LargeImageList = prvtImageListS;
                     listViewS.SmallImageList = prvtImageListS;
                     listViewS.View = System.Windows.Forms.View.LargeIcon;
+                    // 画像は追加した時点でイメージリストに取り込む（追加後に元の画像を破棄するため）
+                    _ = prvtImageListL.Handle;
+                    _ = prvtImageListM.Handle;
+                    _ = prvtImageListS.Handle;
 
                     //ちらつき低減
                     listViewL.GetType().InvokeMember(

@@ -50,4 +50,7 @@ app.MapPost("/api/{webApi}", async (string webApi, HttpRequest http) =>
     }
 });
 
+// record thumbnails (Digest-protected JPEGs, server-api.md §17.2)
+app.MapGet("/img/{**path}", (string path, HttpRequest http) => Server.Handlers.Thumbnails.Get(path, http, store));
+
 app.Run();

@@ -10,12 +10,13 @@ public static class MainWindow
         map.Add("GetSearchTree", GetSearchTree);
     }
 
-    /// <summary>The folder rows of one tree the user may see, without the TREE column.</summary>
+    /// <summary>The folder rows of one tree the user may see (own ones, and with ownOnly false the shared ones
+    /// too), without the TREE column.</summary>
     static JsonArray Tree(Store store, string tree, string userId, bool ownOnly)
     {
         var list = new JsonArray();
         foreach (var row in store.Folders.Where(f => Store.Cell(f, "TREE") == tree
-                     && (!ownOnly || Store.Cell(f, "FOLDER_OWNER") == userId))
+                     && (Store.Cell(f, "FOLDER_OWNER") == userId || !ownOnly && Store.Cell(f, "FOLDER_OWNER") == ""))
                      .OrderBy(f => Store.Cell(f, "SORT_NO")))
         {
             var node = (JsonObject)row.DeepClone();
@@ -27,8 +28,8 @@ public static class MainWindow
     }
 
     /// <summary>Params FOLDER_TYPE (tree asked for; every tree is answered), GetSearchInit.
-    /// Data: the folder trees and the to-do lists (no record is in a to-do state yet: they hold the
-    /// records in those states once records exist).</summary>
+    /// Data: the folder trees and the to-do lists (checkOutList: the folders of the user's checked-out
+    /// records; the approval lists stay empty here).</summary>
     static Response GetSearchTree(Request req, Store store)
     {
         var data = Trees(store, req.UserId);
@@ -49,8 +50,32 @@ public static class MainWindow
             ["tempFileTreeList"] = Tree(store, "temp", userId, true),
             ["commonFileTreeList"] = Tree(store, "common", userId, false),
         };
-        foreach (var todo in new[] { "noFileDataList", "checkOutList", "waitAppliList", "approvalReqList", "onRequestList", "approvedList" })
+        foreach (var todo in new[] { "noFileDataList", "waitAppliList", "approvalReqList", "onRequestList", "approvedList" })
             data[todo] = new JsonArray();
+        data["checkOutList"] = CheckedOut(store, userId);
         return data;
+    }
+
+    /// <summary>The to-do list of the records the user has checked out: one node per folder holding them
+    /// ("name (count)"), listed as that folder.</summary>
+    static JsonArray CheckedOut(Store store, string userId)
+    {
+        var list = new JsonArray();
+        var held = store.Table("records").Where(r => Store.Cell(r, "DEL_FLG") != "1" && Store.Cell(r, "CHECKOUT_USER_ID") == userId && userId != "")
+            .GroupBy(r => Store.Cell(r, "FOLDER_ID")).OrderBy(g => g.Key);
+        var sort = 0;
+        foreach (var group in held)
+        {
+            var folder = store.Folders.FirstOrDefault(f => Store.Cell(f, "FOLDER_ID") == group.Key);
+            if (folder == null) continue;
+            var name = Store.Cell(folder, "FOLDER_NAME") + " (" + group.Count() + ")";
+            list.Add(new JsonObject
+            {
+                ["FOLDER_ID"] = group.Key, ["PFOLDER_ID"] = "0", ["FOLDER_TYPE"] = "TODO_ITEM", ["FOLDER_NAME"] = name, ["Name"] = name,
+                ["FOLDER_OWNER"] = userId, ["ZOKUSEI_GROUP_ID"] = Store.Cell(folder, "ZOKUSEI_GROUP_ID"), ["SECURITY"] = Store.Cell(folder, "SECURITY"),
+                ["SORT_NO"] = (++sort).ToString(), ["FOLDER_LEVEL"] = "1",
+            });
+        }
+        return list;
     }
 }

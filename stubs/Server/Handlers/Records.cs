@@ -23,6 +23,8 @@ public static class Records
         map.Add("RemoveFilesFromTemp", RemoveFromFolder);
         map.Add("RecordToMyFolder", RecordToFolder);
         map.Add("RecordImport", RecordToFolder);
+        map.Add("FileUpload/RegisterRecord", RegisterFiles);
+        map.Add("FileUpload/編集中の図面に追加", RegisterFiles);
         map.Add("CsvOutput", CsvOutput);
         map.Add("GetMailNoticeFolder", GetMailNoticeFolder);
         map.Add("TbwRecord_GET", RecordUrl);
@@ -52,7 +54,7 @@ public static class Records
         {
             var ids = store.Table("main-links").Where(l => Store.Cell(l, "FOLDER_ID") == id)
                 .Select(l => Store.Cell(l, "RECORD_ID")).ToHashSet();
-            return Alive(store).Where(r => ids.Contains(Store.Cell(r, "RECORD_ID"))).ToList();
+            return Alive(store).Where(r => ids.Contains(Store.Cell(r, "RECORD_ID")) || Store.Cell(r, "FOLDER_ID") == id).ToList();
         }
         if (tree is "commonSearch" or "userSearch" or "searchTemp")
         {
@@ -191,13 +193,17 @@ public static class Records
         }
         var list = new JsonArray();
         foreach (var column in columns) list.Add(column);
-        return Response.Ok(new JsonObject
+        var data = new JsonObject
         {
             ["DispPath"] = PathOf(store, folder, req.Param("RootFolderName")),
             ["ColumnList"] = list,
             ["ResultList"] = rows,
             ["LockedFolderFlg"] = Store.Cell(folder, "DOC_KIND_KBN") == "1" ? "1" : "0",
-        });
+        };
+        // a saved search folder's list also carries its conditions for the main window's condition panel
+        if (Store.Cell(folder, "TREE") is "commonSearch" or "userSearch")
+            foreach (var p in Search.ConditionData(store, Store.Cell(folder, "FOLDER_ID"), req.UserId, req.Language) ?? new JsonObject()) data[p.Key] = p.Value?.DeepClone();
+        return Response.Ok(data);
     }
 
     /// <summary>The folder sent as Params Folder (DmsNode.getData()).</summary>
@@ -333,12 +339,64 @@ public static class Records
         return Response.Ok(new JsonObject { ["ErrorList"] = Link(store, folder, Ids(req, "RecordIds"), req.Param("Folder_Before")) });
     }
 
-    /// <summary>Params Folder, RecordIds, Folder_Before: records dropped on a my-folder link or an import folder.</summary>
+    /// <summary>Params Folder, RecordIds, Folder_Before: records dropped on a my-folder link (RecordToMyFolder)
+    /// or an import folder (RecordImport); E0010 when the folder is gone or of another kind.</summary>
     static Response RecordToFolder(Request req, Store store)
     {
         var folder = Folder(store, Store.Cell(Sent(req), "FOLDER_ID"));
-        if (folder == null || !Visible(folder, req.UserId)) return Response.Message("E0010");
+        var kind = req.WebApi == "RecordToMyFolder" ? "FolderLink_MyFolder" : "CheckIn";
+        if (folder == null || !Visible(folder, req.UserId) || Store.Cell(folder, "FOLDER_TYPE") != kind) return Response.Message("E0010");
         return Response.Ok(new JsonObject { ["ErrorList"] = Link(store, folder, Ids(req, "RecordIds"), req.Param("Folder_Before")) });
+    }
+
+    /// <summary>The next free id "prefix + number" over the ids of a column (and the stored files), above
+    /// this area's own range (the other areas' seed records, added on first use, keep the numbers below it).</summary>
+    static string NextId(IEnumerable<string> ids, string prefix, int digits)
+    {
+        const long Range = 50000;
+        var next = ids.Where(i => i.StartsWith(prefix))
+            .Select(i => long.TryParse(i.Substring(prefix.Length), out var n) ? n : 0).Append(Range).Max() + 1;
+        return prefix + next.ToString("D" + digits);
+    }
+
+    /// <summary>ProcId RegisterRecord (an import folder, CheckIn) / 編集中の図面に追加 (an editing folder, 編集中):
+    /// Params Folder, the uploaded files. Each file becomes a record of that folder (its bytes stored under a
+    /// new FILE_ID; in the editing folder checked out by the user, as drawings still being edited); an empty file (E0099) or a file name the folder already holds (E0009) comes back in
+    /// ErrorFiles. E0010 when the folder is gone or of another kind.</summary>
+    static Response RegisterFiles(Request req, Store store)
+    {
+        var folder = Folder(store, Store.Cell(Sent(req), "FOLDER_ID"));
+        var kind = req.ProcId == "RegisterRecord" ? "CheckIn" : "編集中";
+        if (folder == null || !Visible(folder, req.UserId) || Store.Cell(folder, "FOLDER_TYPE") != kind) return Response.Message("E0010");
+        var folderId = Store.Cell(folder, "FOLDER_ID");
+        var records = store.Table("records");
+        var errors = new JsonArray();
+        foreach (var file in (IEnumerable<IFormFile>)req.Files ?? Array.Empty<IFormFile>())
+        {
+            if (file.Name == "request") continue;
+            var name = Path.GetFileName(file.FileName ?? "");
+            string error = file.Length == 0 ? "E0099"
+                : Alive(store).Any(r => Store.Cell(r, "FOLDER_ID") == folderId && Store.Cell(r, "FILE_NAME") == name) ? "E0009" : null;
+            if (error != null)
+            {
+                errors.Add(new JsonObject { ["RECORD_ID"] = "", ["RECORD_NAME"] = "", ["FILE_NAME"] = name, ["MessageId"] = error, ["ResMessageId"] = error, ["ResMessageArgs"] = new JsonArray(name) });
+                continue;
+            }
+            using var stream = new MemoryStream();
+            file.CopyTo(stream);
+            var fileId = NextId(records.Select(r => Store.Cell(r, "FILE_ID")).Concat(store.Contents.Keys), "F", 6);
+            store.Contents[fileId] = stream.ToArray();
+            var recordId = NextId(records.Select(r => Store.Cell(r, "RECORD_ID")), "DR", 7);
+            records.Add(new JsonObject
+            {
+                ["RECORD_ID"] = recordId, ["RECORD_NO"] = "0", ["KAITEI_NO"] = 0, ["RECORD_NAME"] = Path.GetFileNameWithoutExtension(name),
+                ["FOLDER_ID"] = folderId, ["ZOKUSEI_GROUP_ID"] = Store.Cell(folder, "ZOKUSEI_GROUP_ID"), ["OWNER"] = req.UserId, ["STATUS"] = "0",
+                ["CHECKOUT_USER_ID"] = kind == "編集中" ? req.UserId : "", ["MACHINE_NAME"] = "", ["FILE_ID"] = fileId, ["FILE_NAME"] = name, ["DOC_KIND_KBN"] = Path.GetExtension(name),
+                ["FILE_SIZE"] = file.Length.ToString(), ["FILE_NO"] = "", ["PDF_STATUS"] = "0", ["DEL_FLG"] = "0", ["ATTR"] = new JsonObject(),
+            });
+            store.Log.LogInformation("registered {Record} from {File} in {Folder}", recordId, name, folderId);
+        }
+        return Response.Ok(new JsonObject { ["ErrorFiles"] = errors });
     }
 
     /// <summary>Params RecordIds, DelLinkFlg. Deletes (logically) the records the user owns (administrators:
@@ -410,11 +468,11 @@ public static class Records
         return new Response { FileBytes = bytes };
     }
 
-    /// <summary>Params FolderId: E0118 when the folder is gone or not the user's to see; else blank.</summary>
+    /// <summary>Params FolderId: E0112 when the folder is gone or not the user's to see; else blank.</summary>
     static Response GetMailNoticeFolder(Request req, Store store)
     {
         var folder = Folder(store, req.Param("FolderId"));
-        return folder == null || !Visible(folder, req.UserId) ? Response.Message("E0118") : Response.Ok();
+        return folder == null || !Visible(folder, req.UserId) ? Response.Message("E0112") : Response.Ok();
     }
 
     /// <summary>Params RECORD_ID: the record's link URLs (RECORD_ID_URL, DOCUMENT_NO_URL).</summary>
