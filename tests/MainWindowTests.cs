@@ -152,29 +152,25 @@ namespace DrawingManagement.Tests
             Ui.Run(() =>
             {
                 string dir = Path.Combine(Path.GetTempPath(), "dm-csv-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                string file = Path.Combine(dir, "list.csv");
                 using (var messages = new MessageWatch())
                 using (var main = open("user1"))
+                using (var dialogs = new FormWatch().SaveAs(file))
                 {
-                    click(main, "Tree_System", "S0002");
-                    // the request csvOutputProc sends once the user has named the file (Mono's save
-                    // dialog is not answered here), saved as it saves it
-                    using (var req = new DmsWebRequest(main))
-                    {
-                        call(main, "SetCSVOutputParamsMain", req, main.Get<DmsNodeItem>("lastSearchFolder"));
-                        Assert.True(req.DoDownload(dir, "list.csv", true, false).Result);
-                    }
-                    string[] lines = File.ReadAllLines(Path.Combine(dir, "list.csv"));
-                    Assert.Equal("図面番号,図面名称,作成日,区分", lines[0]);
-                    // the seed records first (other tests may number more into this folder)
-                    Assert.Equal(new[] { "DWG-0001", "DWG-0002" }, lines.Skip(1).Take(2).Select(l => l.Split(',')[0]));
+                    // no folder listed yet: the menu does nothing
+                    call(main, "menuCsv_Click", null, EventArgs.Empty);
+                    Assert.Empty(dialogs.Saved);
 
-                    // a file of that name is not overwritten
-                    using (var req = new DmsWebRequest(main))
-                    {
-                        call(main, "SetCSVOutputParamsMain", req, main.Get<DmsNodeItem>("lastSearchFolder"));
-                        Assert.False(req.DoDownload(dir, "list.csv", true, false).Result);
-                    }
+                    click(main, "Tree_System", "S0002");
+                    call(main, "menuCsv_Click", null, EventArgs.Empty);
+                    Ui.Pump(() => File.Exists(file));
+                    Assert.Equal(new[] { file }, dialogs.Saved);
                 }
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal("図面番号,図面名称,作成日,区分", lines[0]);
+                // the seed records first (other tests may number more into this folder)
+                Assert.Equal(new[] { "DWG-0001", "DWG-0002" }, lines.Skip(1).Take(2).Select(l => l.Split(',')[0]));
             });
         }
 

@@ -132,19 +132,6 @@ namespace DrawingManagement.Tests
             });
         }
 
-        /// <summary>Answers Mono's save dialog (a form of CommonDialog) with the file name, then saves.</summary>
-        private static void answerSave(System.Windows.Forms.Form form, string file, List<string> saved)
-        {
-            if (form.GetType().Name != "DialogForm")
-            {
-                return;
-            }
-            var dialog = (FileDialog)form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            dialog.Get<ComboBox>("fileNameComboBox").Text = file;
-            dialog.Get<Button>("openSaveButton").PerformClick();
-            saved.Add(file);
-        }
-
         /// <summary>Right-clicks the approval list and chooses its CSV item.</summary>
         private static void csvThroughMenu(G0006_Shonin form)
         {
@@ -166,10 +153,9 @@ namespace DrawingManagement.Tests
                 string dir = Path.Combine(Path.GetTempPath(), "wf-csv-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 string file = Path.Combine(dir, "承認状況.csv");
-                var saved = new List<string>();
                 using (var messages = new MessageWatch())
                 using (var form = new G0006_Shonin())
-                using (var dialogs = new FormWatch().On<System.Windows.Forms.Form>(f => answerSave(f, file, saved)))
+                using (var dialogs = new FormWatch().SaveAs(file))
                 {
                     form.Show();
                     Application.DoEvents();
@@ -182,13 +168,13 @@ namespace DrawingManagement.Tests
                     // no status ticked: refused before the save dialog opens
                     csvThroughMenu(form);
                     Assert.Equal(new[] { "E0002" }, messages.Ids);
-                    Assert.Empty(saved);
+                    Assert.Empty(dialogs.Saved);
 
                     form.Get<CheckBox>("Chk_Approved").Checked = true;
                     form.Get<CheckBox>("Chk_Remanded").Checked = true;
                     csvThroughMenu(form);
                     pump(() => File.Exists(file), 5);
-                    Assert.Equal(new[] { file }, saved);
+                    Assert.Equal(new[] { file }, dialogs.Saved);
                 }
                 string[] lines = File.ReadAllLines(file);
                 Assert.Equal(3, lines.Length);

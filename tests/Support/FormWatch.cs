@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WinForm = System.Windows.Forms.Form;
 
@@ -28,6 +29,22 @@ namespace DrawingManagement.Tests.Support
         public FormWatch On<T>(Action<T> action) where T : WinForm
         {
             actions.Add(new KeyValuePair<Func<WinForm, bool>, Action<WinForm>>(f => f is T, f => action((T)f)));
+            return this;
+        }
+
+        /// <summary>Files named in save dialogs, in order.</summary>
+        public List<string> Saved { get; } = new List<string>();
+
+        /// <summary>Answers Mono's file dialogs (the form of a CommonDialog) with the file name, then saves.</summary>
+        public FormWatch SaveAs(string file)
+        {
+            actions.Add(new KeyValuePair<Func<WinForm, bool>, Action<WinForm>>(f => f.GetType().Name == "DialogForm", f =>
+            {
+                var dialog = (FileDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                dialog.Get<ComboBox>("fileNameComboBox").Text = file;
+                dialog.Get<Button>("openSaveButton").PerformClick();
+                Saved.Add(file);
+            }));
             return this;
         }
 
