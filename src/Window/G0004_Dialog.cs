@@ -952,6 +952,8 @@ namespace DrawingManagement.Window
             // This runs after the handler is reattached, so moving off Page_File fires
             // SelectedIndexChanged for the first tab. The common tab already has its sheet and
             // returns early; any other group tab gets its sheet built here.
+            // 挿入したページが選択位置に入っても表示・選択イベントが起きない (Mono) ため、ファイルタブから選び直す
+            this.Tab_Property.SelectedTab = this.Page_File;
             this.Tab_Property.SelectedIndex = 0;
             this.Tab_Property.Visible = true;
 

@@ -695,6 +695,8 @@ namespace DrawingManagement.Window
             setControl();
             // ここで表示をtrueにすることで上部の画像を表示する
             Tab_Property.Visible = true;
+            // 挿入したページが選択位置に入っても表示・選択イベントが起きない (Mono) ため、ファイルタブから選び直す
+            Tab_Property.SelectedTab = Page_File;
             Tab_Property.SelectedIndex = curTabIndex;
 
             swAll.Stop();

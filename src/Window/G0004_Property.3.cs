@@ -210,7 +210,7 @@ namespace DrawingManagement.Window
 
             //タブページを作成
             //共通フラグが"1"⇒ファイル選択タブの前に共通属性の埋め込みタブを作成
-            if ("1".Equals(row[nameof(TBM_ZOKUSEI_GROUP.COMMON_ZOKUSEI_GROUP_FLAG)]))
+            if ("1".Equals(row[nameof(COMMON.COMMON_FLG)]))
             {
                 // The tab goes in just before "Page_File". That insert must happen before
                 // createZokuseiTabSheet("Common"), which finds its panel by name. If there is no
@@ -491,7 +491,7 @@ namespace DrawingManagement.Window
             {
                 // The name and extension are concatenated without a separator, for example "A100"
                 // and ".dwg" give "A100.dwg".
-                row[COLUMNS.FILE_NAME_DISP.ToString()] = row[nameof(TBW_FILE.FILE_NAME)].ToString() + row[nameof(TBW_FILE.EXTENSTION)].ToString();
+                row[COLUMNS.FILE_NAME_DISP.ToString()] = row[nameof(TBW_FILE.FILE_NAME)].ToString() + row[nameof(TBW_FILE.DOC_KIND_KBN)].ToString();
             }
             setSpread(fileMainList, Spd_FileMain.ActiveSheet, LIST_TYPE.FILE_MAIN);
             #endregion
@@ -506,7 +506,7 @@ namespace DrawingManagement.Window
             // 表示用ファイル名を設定する
             foreach (DataRow row in fileRelatedList.Rows)
             {
-                row[COLUMNS.FILE_NAME_DISP.ToString()] = row[nameof(TBW_FILE.FILE_NAME)].ToString() + row[nameof(TBW_FILE.EXTENSTION)].ToString();
+                row[COLUMNS.FILE_NAME_DISP.ToString()] = row[nameof(TBW_FILE.FILE_NAME)].ToString() + row[nameof(TBW_FILE.DOC_KIND_KBN)].ToString();
             }
             setSpread(fileRelatedList, Spd_FileRelated.ActiveSheet, LIST_TYPE.FILE_RELATED);
 
@@ -678,14 +678,14 @@ namespace DrawingManagement.Window
                 {
                     // ?? only replaces null. DBNull.ToString() is empty, so the blank check below
                     // catches both.
-                    object obj = row[nameof(TBW_FILE.KUBUN_KOMOKU_ID)] ?? string.Empty;
+                    object obj = row[nameof(TBW_FILE.VALUE_KBN)] ?? string.Empty;
                     if (string.IsNullOrWhiteSpace(obj.ToString()))
                     {
                         if (valueKbnMainList.Rows.Count > 0)
                         {
                             // The first kubun row becomes the default, and only when that list has
                             // rows.
-                            row[nameof(TBW_FILE.KUBUN_KOMOKU_ID)] = valueKbnMainList.Rows[0]["KOMOKU_ID"].ToString();
+                            row[nameof(TBW_FILE.VALUE_KBN)] = valueKbnMainList.Rows[0]["KOMOKU_ID"].ToString();
                         }
                     }
                 }

@@ -153,8 +153,7 @@ namespace DrawingManagement.Window
                                 bool isConfirm = true;
                                 if (isConfirm)
                                 {
-                                    revisionDisp = newRevisionDisp;
-                                    setPropertyDisp(recordPageCurrent, revisionDisp);
+                                    setPropertyDisp(recordPageCurrent, newRevisionDisp);
                                 }
                             }
                         }
@@ -456,7 +455,7 @@ namespace DrawingManagement.Window
                 searchRireki(true);
                 // Toggling the update filter goes back to revision 0; the other filters keep the
                 // current revision.
-                int rirekiIndex = (System.Windows.Forms.CheckBox)sender == Chk_Update ? 0 : revisionDisp;
+                int rirekiIndex = sender == Chk_Update ? 0 : revisionDisp;
                 setPropertyDisp(recordPageCurrent, rirekiIndex);
                 RirekiRowHighLight();
             }
@@ -622,11 +621,10 @@ namespace DrawingManagement.Window
                         // row.
                         if (Shared.UtilSystem.GetRirekiIndex(newRevisionDisp) == 0)
                         {
-                            revisionDisp = newRevisionDisp;
                             bool isConfirm = true;
                             if (isConfirm)
                             {
-                                setPropertyDisp(recordPageCurrent, revisionDisp);
+                                setPropertyDisp(recordPageCurrent, newRevisionDisp);
                             }
                         }
                         else
@@ -674,11 +672,10 @@ namespace DrawingManagement.Window
                         // GetRirekiIndex loads the revision.
                         if (Shared.UtilSystem.GetRirekiIndex(newRevisionDisp) == 0)
                         {
-                            revisionDisp = newRevisionDisp;
                             bool isConfirm = true;
                             if (isConfirm)
                             {
-                                setPropertyDisp(recordPageCurrent, revisionDisp);
+                                setPropertyDisp(recordPageCurrent, newRevisionDisp);
                             }
                         }
                         else
@@ -869,7 +866,7 @@ namespace DrawingManagement.Window
                         DataRow groupRow = komokuList.Select(whereZokuGroup)[0];
                         DataRow komokuRow = ((DataTable)groupRow[COLUMNS.ZOKUSEI_KOMOKU_LIST.ToString()]).Select(whereZokuKomoku)[0];
                         string zokuSpreadText = sheet.Cells[renban, 1].Text;
-                        string nullable = komokuRow[TBW_ZOKUSEI.NULLABLE.ToString()].ToString();
+                        string nullable = "1".Equals(komokuRow[nameof(KomokuItem.MUST_INPUT_FLG)]) ? "0" : "1";
 
                         //入力可能タイプ(未入力の場合は文字列として判定)
                         string inputType = ConvertUtility.ToString(row["INPUT_TYPE"], "1");

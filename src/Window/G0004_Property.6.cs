@@ -81,6 +81,7 @@ namespace DrawingManagement.Window
         /// <param name="e"></param>
         private async void Tab_Property_SelectedIndexChanged(object sender, EventArgs e)
         {
+            changeSelectedTab();
             if (gamenMode != GAMEN.WRITE)
             {
                 return;
@@ -140,7 +141,7 @@ namespace DrawingManagement.Window
                 else
                 {
                     filter = string.Format("{0} = '{1}' and {2} = '{3}'",
-                                                         TBM_ZOKUSEI_GROUP.GROUP_ID_DISP, tabName, COMMON.DEL_FLG.ToString(), "0");
+                                                         TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID, tabName, COMMON.DEL_FLG.ToString(), "0");
                 }
                 DataRow[] zokuseiGroupRows = properties.Select(filter);
                 if (zokuseiGroupRows.Length == 0)

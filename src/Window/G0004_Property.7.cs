@@ -471,7 +471,7 @@ namespace DrawingManagement.Window
                     }
                     else
                     {
-                        bool isColReadOnly = "1".Equals(row[string.Format("{0}", TBM_ZOKUSEI_SET.COLUMN_READONLY)]);
+                        bool isColReadOnly = "1".Equals(row[string.Format("{0}", nameof(KomokuItem.INPUT_DISABLED_FLG))]);
                         bool isRowReadOnly = "1".Equals(row[string.Format("{0}", COLUMNS.IS_READ_ONLY_MODE)]);
                         // rowIdx must advance on every early continue as well, so that it stays in
                         // step with the sheet row of the DataRow.
@@ -486,7 +486,7 @@ namespace DrawingManagement.Window
                         // required check. Missing classes default to "1".
                         if ("4".Equals(komokuShubetu)) { rowIdx++; continue; }
 
-                        bool valRequ = "1".Equals(row[string.Format("{0}", TBM_ZOKUSEI_SET.IS_REQUIRED)]);
+                        bool valRequ = "1".Equals(row[string.Format("{0}", TBM_ZOKUSEI_SET.MUST_INPUT_FLG)]);
 
                         var cel = wkSheet.Cells[rowIdx, 1];
                         var val = cel.Text;

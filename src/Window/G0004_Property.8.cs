@@ -57,18 +57,18 @@ namespace DrawingManagement.Window
                 
                 foreach (DataRow subRow in componentList.Rows)
                 {
-                    string formatId = subRow[TBM_ZOKUSEI_KOMOKU.FORMAT_ID.ToString()].ToString();
+                    string formatId = subRow[TBM_ZOKUSEI_KOMOKU.INPUT_TYPE.ToString()].ToString();
                     string komokuName = subRow[COLUMNS.ZOKUSEI_KOMOKU_NAME.ToString()].ToString();
                     string komokuDispName = string.IsNullOrWhiteSpace(recordName) ? "" : recordName + " - ";
                     komokuDispName = komokuDispName + grpName + " : " + komokuName;
                     // This always holds true or false, so the (bool) casts below cannot fail.
-                    bool? isMust = "1".Equals(subRow[TBM_ZOKUSEI_SET.MUST_FLG.ToString()]);
-                    bool linkColumn = "1".Equals(subRow[TBM_ZOKUSEI_SET.LINK_COLUMN.ToString()]);
-                    string zokuseiId = subRow[TBW_ZOKUSEI.ZOKUSEI_ID.ToString()].ToString();
-                    string value = subRow[TBW_ZOKUSEI.COLUMN_VALUE.ToString()].ToString();
+                    bool? isMust = "1".Equals(subRow[TBM_ZOKUSEI_SET.MUST_INPUT_FLG.ToString()]);
+                    bool linkColumn = "1".Equals(subRow[TBM_ZOKUSEI_SET.SELECT_ONLY_FLG.ToString()]);
+                    string zokuseiId = subRow[TBW_ZOKUSEI.ZOKUSEI_SELECT_ID.ToString()].ToString();
+                    string value = subRow[TBW_ZOKUSEI.ZOKUSEI_VALUE.ToString()].ToString();
                     // LENGTH_MAX is parsed for every item, whatever its format, so it must hold an
                     // integer on every row.
-                    int maxLen = int.Parse(subRow[TBM_ZOKUSEI_KOMOKU.LENGTH_MAX.ToString()].ToString());
+                    int maxLen = int.Parse(subRow[nameof(KomokuItem.LENGTH)].ToString());
 
                     // 共通項目は採番ルール（採番ID設定済み）以外チェックしない
                     if ("1".Equals(subRow[TBM_ZOKUSEI_SET.COMMON_FLG.ToString()]))
@@ -87,7 +87,7 @@ namespace DrawingManagement.Window
                     if (string.IsNullOrWhiteSpace(value))
                     {
                         value = String.Empty;
-                        subRow[TBW_ZOKUSEI.COLUMN_VALUE.ToString()] = value;
+                        subRow[TBW_ZOKUSEI.ZOKUSEI_VALUE.ToString()] = value;
                     }
                     
                     // Every format except "1" is capped at 1024 bytes before its own checks.
@@ -145,7 +145,7 @@ namespace DrawingManagement.Window
                                 if (Decimal.TryParse(value, out decimal retD))
                                 {
                                     int intM = int.Parse(subRow[TBM_ZOKUSEI_KOMOKU.LENGTH_INT.ToString()].ToString());
-                                    int intP = int.Parse(subRow[TBM_ZOKUSEI_KOMOKU.LENGTH_POINT.ToString()].ToString());
+                                    int intP = int.Parse(subRow[nameof(KomokuItem.LENGTH_DEC)].ToString());
                                     // The allowed range comes from the digit counts. For example,
                                     // LENGTH_INT 3 and LENGTH_POINT 2 give "999.99", so values
                                     // from -999.99 to 999.99 pass. 0 and 2 give "0.99". 0 and 0
@@ -186,7 +186,7 @@ namespace DrawingManagement.Window
                             {
                                 // Any value other than "1", including empty, is stored as "0".
                                 // Only the row is updated, not the local value.
-                                subRow[TBW_ZOKUSEI.COLUMN_VALUE.ToString()] = "0";
+                                subRow[TBW_ZOKUSEI.ZOKUSEI_VALUE.ToString()] = "0";
                             }
                             break;
                         case "5":

@@ -31,6 +31,7 @@ namespace DrawingManagement.Window
             public Property()
             {
                 this.RECORD_ID = "";
+                this.RECORD_NO = "";
                 this.KAITEI_NO = "";
                 this.RECORD_NAME = "";
                 this.RECORD_NAME_MOD = "";
@@ -41,11 +42,14 @@ namespace DrawingManagement.Window
                 this.SAIBAN_USER_NAME = "";
                 this.CHECKIN_DATE = "";
                 this.CHECKIN_USER_NAME = "";
+                this.UPDATE_USER_ID = "";
+                this.UPDATE_DATE = "";
                 this.KOMOKU_LIST = new List<Komoku>();
                 this.KANREN_FILE_LIST = new List<KanrenFile>();
             }
 
             public string RECORD_ID { get; set; }
+            public string RECORD_NO { get; set; }
             public string KAITEI_NO { get; set; }
             public string RECORD_NAME { get; set; }
             public string RECORD_NAME_MOD { get; set; }
@@ -56,6 +60,8 @@ namespace DrawingManagement.Window
             public string SAIBAN_USER_NAME { get; set; }
             public string CHECKIN_DATE { get; set; }
             public string CHECKIN_USER_NAME { get; set; }
+            public string UPDATE_USER_ID { get; set; }
+            public string UPDATE_DATE { get; set; }
             public List<Komoku> KOMOKU_LIST { get; set; }
             public List<KanrenFile> KANREN_FILE_LIST { get; set; }
         }
@@ -111,6 +117,8 @@ namespace DrawingManagement.Window
                 this.SELECT_ONLY_FLG = "0";
                 this.EDITABLE_MODE = "0";
                 this.MEMO = "";
+                this.COMMON_FLG = "0";
+                this.KOMOKU_BUNRUI = "1";
                 this.SELECT_LIST = new List<ZokuseiSelect>();
                 this.SAIBAN_LIST = new List<Saiban>();
             }
@@ -132,6 +140,8 @@ namespace DrawingManagement.Window
             public string SELECT_ONLY_FLG { get; set; }
             public string EDITABLE_MODE { get; set; }
             public string MEMO { get; set; }
+            public string COMMON_FLG { get; set; }
+            public string KOMOKU_BUNRUI { get; set; }
             public List<ZokuseiSelect> SELECT_LIST { get; set; }
             public List<Saiban> SAIBAN_LIST { get; set; }
         }
@@ -164,6 +174,17 @@ namespace DrawingManagement.Window
                 this.MOD_FLG = "0";
                 this.SORT_KEY = 0;
                 this.FILE_NAME_DISP = "";
+                this.VALUE_KBN = "";
+                this.REVISE_CAUSE = "";
+                this.CREATED_AT = "";
+                this.UPDATED_AT = "";
+                this.KAKUSAKI_KBN = "0";
+                this.FILE_PATH = "";
+                this.RID_CNT = "0";
+                this.IMAGE_YOKO_POSITION = "";
+                this.SO_MO_MINPO_KBN = "";
+                this.KANRI_NO = "";
+                this.VOID_FLG = "0";
             }
 
             public string RECORD_ID { get; set; }
@@ -186,6 +207,17 @@ namespace DrawingManagement.Window
             public string MOD_FLG { get; set; }
             public string FILE_NAME_DISP { get; set; }
             public int SORT_KEY { get; set; }
+            public string VALUE_KBN { get; set; }
+            public string REVISE_CAUSE { get; set; }
+            public string CREATED_AT { get; set; }
+            public string UPDATED_AT { get; set; }
+            public string KAKUSAKI_KBN { get; set; }
+            public string FILE_PATH { get; set; }
+            public string RID_CNT { get; set; }
+            public string IMAGE_YOKO_POSITION { get; set; }
+            public string SO_MO_MINPO_KBN { get; set; }
+            public string KANRI_NO { get; set; }
+            public string VOID_FLG { get; set; }
         }
 
         protected class ZokuseiSelect
@@ -236,8 +268,8 @@ namespace DrawingManagement.Window
 
                 #region 画面初期化
                 // 画面初期化処理
-                initControl(false);
                 G0004_Property_LoadAfterInit(sender, e);
+                initControl(false);
                 #endregion
             }
             catch (Exception exc)

@@ -285,7 +285,7 @@ namespace DrawingManagement.Window
             this.Btn_AddZokuseiGroup.Name = "Btn_AddZokuseiGroup";
             this.Btn_AddZokuseiGroup.Size = new System.Drawing.Size(80, 28);
             this.Btn_AddZokuseiGroup.TabIndex = 2;
-            this.Btn_AddZokuseiGroup.Click += new System.EventHandler(this.Btn_AddZokuseiGroup_Click);
+            this.Btn_AddZokuseiGroup.Click += new System.EventHandler(this.Cmb_ZokuseiGroup_SelectedIndexChanged);
             // 
             // Btn_AddZokuseiGroupAll
             // 
@@ -295,7 +295,7 @@ namespace DrawingManagement.Window
             this.Btn_AddZokuseiGroupAll.Name = "Btn_AddZokuseiGroupAll";
             this.Btn_AddZokuseiGroupAll.Size = new System.Drawing.Size(80, 28);
             this.Btn_AddZokuseiGroupAll.TabIndex = 3;
-            this.Btn_AddZokuseiGroupAll.Click += new System.EventHandler(this.Btn_AddZokuseiGroupAll_Click);
+            this.Btn_AddZokuseiGroupAll.Click += new System.EventHandler(this.Btn_ZokuseiGroupThisRecord_Click);
             // 
             // Lbl_CheckOutUser
             // 

@@ -477,14 +477,15 @@ namespace DrawingManagement.Window
             Spd_FileMain_Sheet1.SelectionBackColor = Settings.NotActiveRowBackColor;
             Spd_FileRelated_Sheet1.SelectionBackColor = Settings.NotActiveRowBackColor;
 
-            // 想定外のエラー画面表示用処理
-            await ShowProcBeforeMessageAsync(null);
-
-            // The group combo and the tab handlers are detached at the end of load, after
-            // ShowProcBeforeMessageAsync has run. Selection changes made while the screen is being
-            // filled therefore do not fire them.
+            // The group combo and the tab handlers are detached before the screen is filled
+            // (setData attaches the tab handler again once its pages are built), so selection
+            // changes made while filling do not fire them. The group chosen in the combo is added
+            // by the add buttons.
             Cmb_ZokuseiGroup.SelectedIndexChanged -= Cmb_ZokuseiGroup_SelectedIndexChanged;
             Tab_Property.SelectedIndexChanged -= Tab_Property_SelectedIndexChanged;
+
+            // 想定外のエラー画面表示用処理
+            await ShowProcBeforeMessageAsync(null);
 
 
             // isShow is reset once loading is done, so a value set before load, such as by
