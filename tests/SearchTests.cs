@@ -37,8 +37,9 @@ namespace DrawingManagement.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Logs in as admin and opens the main window as the program does after the login.</summary>
-        private static void withMain(Action<G0002_Main, MessageWatch> body)
+        /// <summary>Logs in as admin, runs <paramref name="before"/> (seed a test's own data), then opens the main window
+        /// as the program does after the login.</summary>
+        private static void withMain(Action before, Action<G0002_Main, MessageWatch> body)
         {
             Ui.Run(() =>
             {
@@ -46,6 +47,7 @@ namespace DrawingManagement.Tests
                 using (var messages = new MessageWatch())
                 {
                     Assert.True(UserInfo.GetInstance().Authenticate("admin", "admin", "JPN", "Program"));
+                    before?.Invoke();
                     using (var main = new G0002_Main())
                     {
                         main.Show();
@@ -61,11 +63,75 @@ namespace DrawingManagement.Tests
             });
         }
 
-        /// <summary>Opens the condition window from the main window (openG0003) and returns it once loaded.</summary>
-        private static G0003_Search openSearch(G0002_Main main, DmsCommonConstValue.MODE mode, string folderId)
+        private static void withMain(Action<G0002_Main, MessageWatch> body)
         {
-            call(main, "openG0003", mode, folderId, "0", "admin");
-            return Application.OpenForms.OfType<G0003_Search>().Last(f => f.prmFolderId == folderId && f.Visible);
+            withMain(null, body);
+        }
+
+        /// <summary>The node of the main window's search tree that holds a folder (a root: "0" and its owner).</summary>
+        private static DmsNodeItem searchNode(G0002_Main main, string folderId, string owner = null)
+        {
+            return all(main.Get<UcCommonTree>("Tree_Search").TreeControl.Nodes)
+                .First(n => n.FOLDER_ID == folderId && (owner == null || n.FOLDER_OWNER == owner));
+        }
+
+        private static IEnumerable<DmsNodeItem> all(TreeNodeCollection nodes)
+        {
+            foreach (DmsNodeItem node in nodes.OfType<DmsNodeItem>())
+            {
+                yield return node;
+                foreach (DmsNodeItem child in all(node.Nodes))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        /// <summary>A click (clicks 1) or double click (2) on a node's label, through the handler the designer wires to it.</summary>
+        private static void click(G0002_Main main, DmsNodeItem node, int clicks = 1)
+        {
+            // the search tab chosen, the node's parent opened
+            main.Get<TabControl>("tabs1").SelectedTab = main.Get<TabPage>("tabFilter");
+            node.EnsureVisible();
+            Application.DoEvents();
+            node.TreeView.SelectedNode = node;
+            var at = new System.Drawing.Point(node.Bounds.Left + 2, node.Bounds.Top + node.Bounds.Height / 2);
+            var args = new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, clicks, at.X, at.Y);
+            call(main, clicks == 2 ? "Tree_Search_NodeMouseDoubleClick" : "Tree_System_NodeMouseClick", node.TreeView, args);
+        }
+
+        /// <summary>Opens a node's context menu and chooses one of its items (by name), as the user does.</summary>
+        private static void menu(DmsNodeItem node, string item)
+        {
+            ContextMenuStrip strip = node.ContextMenuStrip;
+            strip.Show(node.TreeView, new System.Drawing.Point(node.Bounds.Left, node.Bounds.Bottom));
+            Application.DoEvents();
+            ToolStripItem entry = strip.Items[item];
+            Assert.True(entry.Available, item + " is not offered");
+            strip.Close();
+            entry.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Opens the condition window on a saved search by a double click on it in the main window's search tree.</summary>
+        private static G0003_Search openSearch(G0002_Main main, string folderId)
+        {
+            click(main, searchNode(main, folderId), 2);
+            return Application.OpenForms.OfType<G0003_Search>().LastOrDefault(f => f.prmFolderId == folderId && f.Visible);
+        }
+
+        /// <summary>What the condition grid shows: item, condition kind, value per row.</summary>
+        private static List<string> shown(UcSearchCondition condition)
+        {
+            SheetView sheet = condition.Get<FpSpread>("Spr_Joken").ActiveSheet;
+            return Enumerable.Range(0, sheet.RowCount).Select(r => sheet.Cells[r, 0].Value + " " + sheet.Cells[r, 1].Value + " " + sheet.Cells[r, 2].Value).ToList();
+        }
+
+        /// <summary>The record ids the main window's result list shows.</summary>
+        private static List<string> listed(G0002_Main main)
+        {
+            var table = (DataTable)main.Get<FpSpread>("sprResult").DataSource;
+            return table.Rows.Cast<DataRow>().Select(r => r["RECORD_ID"].ToString()).ToList();
         }
 
         /// <summary>Adds a condition row: attribute item, condition kind, value (as the user picks them in the grid).</summary>
@@ -129,14 +195,117 @@ namespace DrawingManagement.Tests
             return req.DeserializeObject<List<DmsNode>>("ResultFolder")[0];
         }
 
+        /// <summary>Deletes a search folder on the server, as another session of the user does while this window shows it.</summary>
+        private static void deleteElsewhere(string folderId)
+        {
+            post(WebAPIDefine.FolderDelete, null, new Dictionary<string, object> { { "Folder", new DmsNode { FOLDER_ID = folderId } } });
+        }
+
         [Fact]
-        public void ConditionWindowSearchesOnAttributesAndOverwritesASavedCondition()
+        public void MainWindowPanelRunsANewSearchSavesItAndOverwritesIt()
         {
             withMain((main, messages) =>
             {
-                // a new search: two conditions, and once a condition without a value
-                G0003_Search search = openSearch(main, DmsCommonConstValue.MODE.Normal, "");
+                var condition = main.Get<UcSearchCondition>("Con_Search");
+                string name = unique("パネル");
+
+                // "new" on the own search root: the empty condition form in the panel
+                DmsNodeItem root = searchNode(main, "0", "admin");
+                click(main, root);
+                menu(root, "ContextMenu_AddNew");
+                Assert.Equal(DmsCommonConstValue.MODE.ADD, condition.prmDispMode);
+                Assert.Empty(shown(condition));
+                Assert.False(condition.Get<DmsButton>("Btn_Overwrite").Enabled);
+
+                // two conditions, once one without a value: refused before anything is sent
+                addRow(condition, "K004", "001", "組立図");
+                addRow(condition, "K002", "003", "");
+                condition.Get<DmsButton>("Btn_Search").PerformClick();
+                Assert.Equal(new[] { "E0001" }, messages.Ids);
+                Assert.Null(main.lastSearchFolder);
+
+                condition.Get<FpSpread>("Spr_Joken").ActiveSheet.Cells[1, 2].Value = "フレーム";
+                condition.Get<DmsButton>("Btn_Search").PerformClick();
+                Assert.Equal("SEARCH_INIT", main.lastSearchFolder.PFOLDER_ID);
+                Assert.Contains("DR0000001", listed(main));
+                Assert.DoesNotContain("DR0000002", listed(main));
+                Assert.Equal(new[] { "K004 001 組立図", "K002 003 フレーム" }, shown(condition));
+
+                // saved as a new search folder in the own root: it is listed and its conditions stay in the panel
+                messages.Ids.Clear();
+                using (new FormWatch().On<G0003_Regist>(dialog =>
+                {
+                    var tree = dialog.Get<UcCommonTree>("Tree_Search");
+                    tree.SelectedNode = tree.TreeControl.Nodes.Cast<DmsNodeItem>().Single(n => n.FOLDER_OWNER == "admin");
+                    dialog.Get<DmsTextBox>("Txt_SaveName").Text = name;
+                    dialog.Get<DmsButton>("Btn_Regist").PerformClick();
+                }))
+                {
+                    condition.Get<DmsButton>("Btn_SaveAsNew").PerformClick();
+                    Application.DoEvents();
+                }
+                Assert.Equal(new[] { "I0001" }, messages.Ids);
+                DmsNodeItem saved = all(main.Get<UcCommonTree>("Tree_Search").TreeControl.Nodes).Single(n => n.FOLDER_NAME == name);
+                Assert.Equal(saved.FOLDER_ID, main.lastSearchFolder.FOLDER_ID);
+                Assert.Equal(saved.FOLDER_ID, condition.prmFolderId);
+                Assert.Equal(new[] { "K004 001 組立図", "K002 003 フレーム" }, shown(condition));
+                Assert.Equal(new[] { "K004 001 組立図", "K002 003 フレーム" }, values(conditions(saved.FOLDER_ID)));
+
+                // "change" on it shows its conditions to edit; overwritten through the panel
+                menu(saved, "Action067");
+                Assert.Equal(DmsCommonConstValue.MODE.VIEW, condition.prmDispMode);
+                Assert.True(condition.Get<DmsButton>("Btn_Overwrite").Enabled);
+                condition.Get<FpSpread>("Spr_Joken").ActiveSheet.Cells[1, 2].Value = "組立";
+                addRow(condition, "K001", "004", "DWG");
+                messages.Ids.Clear();
+                condition.Get<DmsButton>("Btn_Overwrite").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(new[] { "I0001" }, messages.Ids);
+                Assert.Equal(new[] { "K004 001 組立図", "K002 003 組立", "K001 004 DWG" }, values(conditions(saved.FOLDER_ID)));
+                Assert.Equal(saved.FOLDER_ID, main.lastSearchFolder.FOLDER_ID);
+                Assert.Equal(new[] { "DR0000001" }, listed(main));
+            });
+        }
+
+        [Fact]
+        public void CopiedConditionsRunAsANewSearchAndLeaveTheSourceAlone()
+        {
+            DmsNode source = null;
+            withMain(() => source = savedFolder(unique("複写元"), "K004", "001", "部品図"), (main, messages) =>
+            {
+                var condition = main.Get<UcSearchCondition>("Con_Search");
+                DmsNodeItem node = searchNode(main, source.FOLDER_ID);
+                click(main, node);
+                menu(node, "Copy");
+                Assert.Equal(new[] { "K004 001 部品図" }, shown(condition));
+                Assert.Equal("", condition.prmFolderId);
+                Assert.Equal(source.FOLDER_ID, condition.prmCopyFolderId);
+                Assert.False(condition.Get<DmsButton>("Btn_Overwrite").Enabled);
+
+                addRow(condition, "K001", "004", "DWG");
+                condition.Get<DmsButton>("Btn_Search").PerformClick();
+                Assert.Equal("SEARCH_INIT", main.lastSearchFolder.PFOLDER_ID);
+                Assert.Equal("TEMP", main.lastSearchFolder.FOLDER_NAME);
+                Assert.Equal(new[] { "DR0000002" }, listed(main));
+                Assert.Equal(new[] { "K004 001 部品図", "K001 004 DWG" }, values(conditions(main.lastSearchFolder.FOLDER_ID)));
+                Assert.Equal(new[] { "K004 001 部品図" }, values(conditions(source.FOLDER_ID)));
+                Assert.Empty(messages.Ids);
+            });
+        }
+
+        [Fact]
+        public void ConditionWindowSearchesOnAttributesAndOverwritesASavedCondition()
+        {
+            DmsNode saved = null;
+            withMain(() => saved = savedFolder(unique("上書き"), "K001", "004", "DWG"), (main, messages) =>
+            {
+                // a double click on the saved search opens the condition window on it
+                G0003_Search search = openSearch(main, saved.FOLDER_ID);
                 var condition = search.Get<UcSearchCondition>("Con_Search");
+                Assert.Equal(new[] { "K001 004 DWG" }, shown(condition));
+                Assert.True(condition.Get<DmsButton>("Btn_Overwrite").Enabled);
+
+                // two more conditions, once one without a value
                 condition.SetGroupSelectValue("社内図面");
                 addRow(condition, "K004", "001", "組立図");
                 addRow(condition, "K002", "003", "");
@@ -145,42 +314,58 @@ namespace DrawingManagement.Tests
                 Assert.Equal(new[] { "E0001" }, messages.Ids);
                 Assert.Null(main.lastSearchFolder);
 
-                condition.Get<FpSpread>("Spr_Joken").ActiveSheet.Cells[1, 2].Value = "フレーム";
+                condition.Get<FpSpread>("Spr_Joken").ActiveSheet.Cells[2, 2].Value = "フレーム";
                 condition.Get<DmsButton>("Btn_Search").PerformClick();
                 Application.DoEvents();
                 Assert.Equal("SEARCH_INIT", main.lastSearchFolder.PFOLDER_ID);
-                Assert.Equal("TEMP", main.lastSearchFolder.FOLDER_NAME);
-                Assert.Equal(new[] { "K004 001 組立図", "K002 003 フレーム" }, values(conditions(main.lastSearchFolder.FOLDER_ID)));
-                search.Close();
+                Assert.Equal(saved.FOLDER_ID, main.lastSearchFolder.FOLDER_NAME);
+                Assert.Equal(new[] { "K001 004 DWG", "K004 001 組立図", "K002 003 フレーム" }, values(conditions(main.lastSearchFolder.FOLDER_ID)));
+                Assert.Equal(new[] { "K001 004 DWG" }, values(conditions(saved.FOLDER_ID)));
 
-                // overwrite a saved condition from the window opened on it
-                DmsNode saved = savedFolder(unique("上書き"), "K001", "004", "DWG");
-                search = openSearch(main, DmsCommonConstValue.MODE.Normal, saved.FOLDER_ID);
-                condition = search.Get<UcSearchCondition>("Con_Search");
-                Assert.True(condition.Get<DmsButton>("Btn_Overwrite").Enabled);
-                condition.Get<FpSpread>("Spr_Joken").ActiveSheet.Cells[0, 2].Value = "DWG-0002";
-                addRow(condition, "K004", "002", "組立図");
+                // overwrite the saved search from the window
+                condition.Get<FpSpread>("Spr_Joken").ActiveSheet.Cells[0, 2].Value = "DWG-0001";
                 messages.Ids.Clear();
                 condition.Get<DmsButton>("Btn_Overwrite").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(new[] { "I0001" }, messages.Ids);
                 Assert.False(search.Visible);
                 Assert.Equal(saved.FOLDER_ID, main.lastSearchFolder.FOLDER_ID);
-                Assert.Equal(new[] { "K001 004 DWG-0002", "K004 002 組立図" }, values(conditions(saved.FOLDER_ID)));
+                Assert.Equal(new[] { "K001 004 DWG-0001", "K004 001 組立図", "K002 003 フレーム" }, values(conditions(saved.FOLDER_ID)));
+                Assert.Equal(new[] { "DR0000001" }, listed(main));
+            });
+        }
+
+        [Fact]
+        public void ASecondDoubleClickBringsTheOpenConditionWindowForward()
+        {
+            DmsNode saved = null, other = null;
+            withMain(() =>
+            {
+                saved = savedFolder(unique("二度"), "K004", "001", "組立図");
+                other = savedFolder(unique("別"), "K004", "001", "部品図");
+            }, (main, messages) =>
+            {
+                G0003_Search first = openSearch(main, saved.FOLDER_ID);
+                Assert.NotNull(first);
+                click(main, searchNode(main, saved.FOLDER_ID), 2);
+                Application.DoEvents();
+                Assert.Single(Application.OpenForms.OfType<G0003_Search>(), f => f.Visible);
+                Assert.NotNull(openSearch(main, other.FOLDER_ID));
+                Assert.Equal(2, Application.OpenForms.OfType<G0003_Search>().Count(f => f.Visible));
             });
         }
 
         [Fact]
         public void SaveAsCreatesAndRenamesAFolderAndSavesTheSearchInIt()
         {
-            withMain((main, messages) =>
+            DmsNode source = null;
+            withMain(() => source = savedFolder(unique("元"), "K004", "001", "部品図"), (main, messages) =>
             {
                 string folderName = unique("保存先");
                 string renamed = unique("改名");
                 string searchName = unique("検索");
-                G0003_Search search = openSearch(main, DmsCommonConstValue.MODE.Normal, "");
+                G0003_Search search = openSearch(main, source.FOLDER_ID);
                 var condition = search.Get<UcSearchCondition>("Con_Search");
-                addRow(condition, "K004", "001", "部品図");
                 addRow(condition, "K001", "004", "DWG");
 
                 using (new FormWatch().On<G0003_Regist>(dialog =>
@@ -222,38 +407,42 @@ namespace DrawingManagement.Tests
                 Assert.Equal(folder.FOLDER_ID, stored.PFOLDER_ID);
                 Assert.Equal(stored.FOLDER_ID, main.lastSearchFolder.FOLDER_ID);
                 Assert.Equal(new[] { "K004 001 部品図", "K001 004 DWG" }, values(conditions(stored.FOLDER_ID)));
+                Assert.Equal(new[] { "K004 001 部品図" }, values(conditions(source.FOLDER_ID)));
             });
         }
 
         [Fact]
-        public void OverwritingAFolderThatIsGoneShowsE0112WithTheClientsWords()
+        public void OverwritingASearchDeletedMeanwhileShowsE0112WithTheClientsWords()
         {
-            withMain((main, messages) =>
+            DmsNode saved = null;
+            withMain(() => saved = savedFolder(unique("消える"), "K002", "003", "図"), (main, messages) =>
             {
                 var condition = main.Get<UcSearchCondition>("Con_Search");
-                DmsNode saved = savedFolder(unique("消える"), "K002", "003", "図");
-                main.Get<DmsButton>("Btn_ShowSearch").PerformClick();
-                call(main, "Tree_Search_Change", new DmsNodeItem(saved), EventArgs.Empty);
-                condition.prmFolderId = "F9999";
+                DmsNodeItem node = searchNode(main, saved.FOLDER_ID);
+                click(main, node);
+                menu(node, "Action067");
+                deleteElsewhere(saved.FOLDER_ID);
+                condition.Get<FpSpread>("Spr_Joken").ActiveSheet.Cells[0, 2].Value = "部品図";
+                messages.Ids.Clear();
                 condition.Get<DmsButton>("Btn_Overwrite").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(new[] { "E0112" }, messages.Ids);
                 Assert.Contains("フォルダ", messages.Texts[0]);
-                Assert.Equal(new[] { "K002 003 図" }, values(conditions(saved.FOLDER_ID)));
+                var req = post(WebAPIDefine.GetJokenData, ProcDefine.PROC1, new Dictionary<string, object> { { "PROPATY_GROUP_ID", saved.FOLDER_ID } });
+                Assert.Equal("E0112", req.ResMessageId);
             });
         }
 
         [Fact]
-        public void AnotherUsersPrivateSearchIsNotOpened()
+        public void ASearchDeletedMeanwhileIsNotOpenedInTheConditionWindow()
         {
-            withMain((main, messages) =>
+            DmsNode saved = null;
+            withMain(() => saved = savedFolder(unique("削除済"), "K004", "001", "組立図"), (main, messages) =>
             {
-                // F0003 is user1's own saved search: the condition window closes without showing it
-                G0003_Search search = null;
-                call(main, "openG0003", DmsCommonConstValue.MODE.Normal, "F0003", "0", "admin");
-                search = Application.OpenForms.OfType<G0003_Search>().LastOrDefault(f => f.prmFolderId == "F0003" && f.Visible);
-                Assert.Null(search);
-                var req = post(WebAPIDefine.GetJokenData, ProcDefine.PROC1, new Dictionary<string, object> { { "PROPATY_GROUP_ID", "F0003" } });
+                deleteElsewhere(saved.FOLDER_ID);
+                Assert.Null(openSearch(main, saved.FOLDER_ID));
+                Assert.Empty(Application.OpenForms.OfType<G0003_Search>().Where(f => f.Visible));
+                var req = post(WebAPIDefine.GetJokenData, ProcDefine.PROC1, new Dictionary<string, object> { { "PROPATY_GROUP_ID", saved.FOLDER_ID } });
                 Assert.Equal("E0112", req.ResMessageId);
             });
         }
@@ -266,7 +455,9 @@ namespace DrawingManagement.Tests
                 string name = unique("重複");
                 savedFolder(name, "K002", "003", "図");
                 var condition = main.Get<UcSearchCondition>("Con_Search");
-                call(main, "Tree_Search_AddNewly", new DmsNodeItem { FOLDER_ID = "0", FOLDER_OWNER = "admin" }, EventArgs.Empty);
+                DmsNodeItem root = searchNode(main, "0", "admin");
+                click(main, root);
+                menu(root, "ContextMenu_AddNew");
                 addRow(condition, "K002", "003", "部品");
                 using (new FormWatch().On<G0003_Regist>(dialog =>
                 {

@@ -489,7 +489,7 @@ namespace DrawingManagement.Window
             // windows.
             foreach (DmsBaseForm g in ChildWindows)
             {
-                if (g.GamenId == FormId.G0003)
+                if (g.GamenId == FormId.G0003_Search)
                 {
                     if (((G0003_Search)g).prmFolderId == folder_id &&
                         ((G0003_Search)g).prmPfolderId == parent_folder_id &&

@@ -32,6 +32,7 @@ namespace DrawingManagement.Window
         /// <summary>
         /// Only search folders react, and only when the double click hits the node's image or
         /// label, so double clicks on the expand glyph or on blank space do not switch the view.
+        /// A saved search opens in the condition window (G0003_Search).
         /// </summary>
         private void Tree_Search_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -51,12 +52,12 @@ namespace DrawingManagement.Window
                         return;
                     }
 
-                    if (node.FOLDER_TYPE == DmsCommonConstValue.FOLDER_TYPE.検索フォルダ)
+                    if (node.FOLDER_TYPE == DmsCommonConstValue.FOLDER_TYPE.FILTER_ITEM)
                     {
                         TreeViewHitTestInfo info = tree.HitTest(e.Location);
                         if (info.Location == TreeViewHitTestLocations.Image || info.Location == TreeViewHitTestLocations.Label)
                         {
-                            this.Tree_Search_Change(node, e);
+                            this.openG0003(DmsCommonConstValue.MODE.Normal, node.FOLDER_ID, node.PFOLDER_ID, node.FOLDER_OWNER);
                         }
                     }
                 }

@@ -651,7 +651,7 @@ namespace DrawingManagement.Window
                         this.SetLastFolder(node);
                         // The new folder is searched only after the tree refresh succeeds, so the
                         // node exists in the tree.
-                        if (this.refreshTree(CommonDefine.FOLDER_TYPE.検索フォルダ))
+                        if (this.refreshTree(CommonDefine.FOLDER_TYPE.FILTER))
                         {
                             // 作成された検索フォルダの情報で検索実行
                             search(node);
@@ -662,7 +662,7 @@ namespace DrawingManagement.Window
                 {
                     if (frm.IsFolderUpdated)
                     {
-                        this.refreshTree(CommonDefine.FOLDER_TYPE.検索フォルダ);
+                        this.refreshTree(CommonDefine.FOLDER_TYPE.FILTER);
                     }
                 }
             }
