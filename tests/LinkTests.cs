@@ -180,7 +180,7 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
-        public void Expansion_OpensTheLinksOfAFoundRecord()
+        public void ExpansionJob_ExpandsAllLevelsAtOnce()
         {
             Ui.Run(() =>
             {
@@ -190,23 +190,126 @@ namespace DrawingManagement.Tests
                 {
                     main.Show();
                     Application.DoEvents();
-                    G0009_SeiTenkai form = openExpansion(main, OUTLINE);
+                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
+                    {
+                        var all = new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" };
 
-                    string source = null;
-                    List<string> names = null;
-                    using (var watch = new FormWatch().On<G0011_Link>(d =>
-                    {
-                        source = d.Get<Label>("Lbl_SourceName").Text;
-                        names = shownNames(d);
-                        d.Close();
-                    }))
-                    {
-                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
-                        pumpUntil(() => source != null);
+                        // 子も孫も一度に入り、展開し終えた行は展開済みになる
+                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
+                        pumpUntil(() => acquired(form, 0));
+                        Assert.Equal(all, tree(form));
+                        Assert.True(acquired(form, 1));
+                        Assert.True(form.Get<FpSpread>("Spr_Result").Visible);
+
+                        // 展開済みの行にもう一度頼んでも、行は増えない
+                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
+                        pumpUntil(() => false, 500);
+                        Assert.Equal(all, tree(form));
+                        Assert.Equal(all.Length, sheet(form).RowCount);
+                        Assert.Empty(messages.Ids);
                     }
-                    Assert.Equal("A社 外形図", source);
-                    Assert.Equal(new[] { "フレーム組立図" }, names);
-                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ExpandAll_ReplacesTheRowsLoadedUnderACollapsedRecord()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                using (var messages = new MessageWatch())
+                using (var main = new G0002_Main())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
+                    {
+                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                        Assert.Equal(new[] { FRAME + ":0" }, tree(form));
+
+                        // 畳んだ行の下に読み込み済みの 2 行は入れ替わり、隠れた行は残らない
+                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
+                        pumpUntil(() => tree(form).Count == 4);
+                        Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" }, tree(form));
+                        Assert.Equal(4, sheet(form).RowCount);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void Expansion_OpensTheLinksOfFoundRecordsOnceEach()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                using (var messages = new MessageWatch())
+                using (var main = new G0002_Main())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
+                    {
+                        try
+                        {
+                            menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                            Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":1" }, tree(form));
+
+                            menu(form, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
+                            pumpUntil(() => linkWindows(main).Count == 1);
+                            G0011_Link outline = linkWindows(main).Single();
+                            Assert.Equal(OUTLINE, outline.pRecordId);
+                            Assert.Equal("A社 外形図", outline.Get<Label>("Lbl_SourceName").Text);
+                            Assert.Equal(new[] { "フレーム組立図" }, shownNames(outline));
+
+                            // 同じ図面をもう一度: 開いている画面が前に出るだけで、二つ目は開かない
+                            menu(form, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
+                            pumpUntil(() => false, 500);
+                            Assert.Same(outline, linkWindows(main).Single());
+
+                            menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
+                            pumpUntil(() => linkWindows(main).Count == 2);
+                            Assert.Equal(new[] { "A社 外形図", "ブラケット部品図" }, linkWindows(main).Select(w => w.Get<Label>("Lbl_SourceName").Text));
+                            Assert.Empty(messages.Ids);
+                        }
+                        finally
+                        {
+                            linkWindows(main).ForEach(w => w.Close());
+                        }
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void Expansion_OpensThePropertiesOfAFoundRecord()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                using (var messages = new MessageWatch())
+                using (var main = new G0002_Main())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
+                    {
+                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+
+                        string[] shown = null;
+                        using (var watch = new FormWatch().On<G0004_Property>(p =>
+                        {
+                            shown = p.RecordIds;
+                            p.Close();
+                        }))
+                        {
+                            menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.PROPERTIES);
+                            pumpUntil(() => shown != null);
+                        }
+                        Assert.Equal(new[] { BRACKET }, shown);
+                    }
                 }
             });
         }
@@ -234,10 +337,10 @@ namespace DrawingManagement.Tests
             Start.Login();
         }
 
-        /// <summary>Pumps the UI until the condition holds (or 10 s have passed).</summary>
-        private static void pumpUntil(Func<bool> done)
+        /// <summary>Pumps the UI until the condition holds (or the time, 10 s unless given, has passed).</summary>
+        private static void pumpUntil(Func<bool> done, int milliseconds = 10000)
         {
-            Ui.Pump(done);
+            Ui.Pump(done, milliseconds);
         }
 
         /// <summary>The record ids the server holds as links of a record (the dialog's own GET).</summary>
@@ -309,6 +412,18 @@ namespace DrawingManagement.Tests
                 }
             }
             return rows;
+        }
+
+        /// <summary>Whether a row's children have been loaded (the window's acquired column).</summary>
+        private static bool acquired(G0009_SeiTenkai form, int row)
+        {
+            return sheet(form).Cells[row, column(form, "intAcquiredColumn")].Text == "1";
+        }
+
+        /// <summary>The link windows open under the main window, in the order they opened.</summary>
+        private static List<G0011_Link> linkWindows(G0002_Main main)
+        {
+            return main.ChildWindows.OfType<G0011_Link>().Where(w => !w.IsDisposed).ToList();
         }
 
         /// <summary>A grid column the window found in the server's column list (its intXxxColumn).</summary>

@@ -793,7 +793,7 @@ namespace DrawingManagement.Window
             bool opened = false;
             foreach (DmsBaseForm child in this.ChildWindows)
             {
-                if (child.GamenId == DmsCommonConstValue.FormId.連携設定 && !child.IsDisposed)
+                if (child.GamenId == DmsCommonConstValue.FormId.G0011 && !child.IsDisposed)
                 {
                     if (((G0011_Link)child).pRecordId == recordId)
                     {

@@ -1320,7 +1320,7 @@ namespace DrawingManagement.Window
                 // 最前面に出す
                 foreach (DmsBaseForm childWindow in ownerForm.ChildWindows)
                 {
-                    if (childWindow.GamenId == FormId.LINK && !childWindow.IsDisposed)
+                    if (childWindow.GamenId == FormId.G0011 && !childWindow.IsDisposed)
                     {
                         if (((G0011_Link)childWindow).pRecordId == recordId)
                         {

@@ -432,7 +432,8 @@ namespace FarPoint.Win.Spread.CellType
 
         internal override string Format(object value)
         {
-            return string.IsNullOrEmpty(Caption) ? ValueText(value) : Caption;
+            // As Spread: the text is "" without a value, else True / False; the caption is only drawn.
+            return ValueText(value).Length == 0 ? string.Empty : IsChecked(value).ToString();
         }
 
         internal override object Parse(string text, object oldValue)
