@@ -8,6 +8,7 @@ using DrawingManagementCommon.Config;
 using DrawingManagementCommon.Data;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Lang;
+using DrawingManagementCommon.Print;
 using DrawingManagementCommon.Trans;
 using Newtonsoft.Json;
 using Stec.Common.Exception;
@@ -533,10 +534,16 @@ namespace DrawingManagementCommon.Files
         }
 
         /// <summary>
-        /// ファイルを関連付けられたプログラムで開く
+        /// ファイルを関連付けられたプログラムで開く (Windows 以外は xdg-open で開く)
         /// </summary>
-        internal static void OpenPath(string path)
+        public static void OpenPath(string path)
         {
+            string opener = Environment.OSVersion.Platform != PlatformID.Win32NT ? DmsPrint.findCommand("xdg-open") : null;
+            if (opener != null)
+            {
+                Process.Start(new ProcessStartInfo(opener, "\"" + path.Replace("\"", "\\\"") + "\"") { UseShellExecute = false });
+                return;
+            }
             Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
         }
 

@@ -106,7 +106,7 @@ namespace DrawingManagementCommon.Print
         /// <summary>
         /// PATH からコマンドを探す (無ければ null)
         /// </summary>
-        private static string findCommand(string name)
+        internal static string findCommand(string name)
         {
             string paths = Environment.GetEnvironmentVariable("PATH") ?? "";
             foreach (string dir in paths.Split(Path.PathSeparator))

@@ -370,7 +370,7 @@ namespace DrawingManagement.Common
                     string path = f.Hidden_PdfPath + Path.DirectorySeparatorChar + f.Hidden_PdfFileName;
 
                     // ブラウザで開く
-                    Process.Start(path);
+                    DmsRecordFile.OpenPath(path);
                 }
                 else
                 {

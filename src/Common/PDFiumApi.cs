@@ -55,6 +55,13 @@ namespace DrawingManagement.Common
         private static extern double FPDF_GetPageHeight64(IntPtr page);
         [DllImport("velmeren_pdfium64.dll", EntryPoint = "FPDF_RenderPage", CallingConvention = CallingConvention.Cdecl)]
         private static extern void FPDF_RenderPage64(IntPtr hDC, IntPtr page, int start_x, int start_y, int size_x, int size_y, int rotate, int flags);
+        // ビットマップへの描画 (FPDF_RenderPage の無い Linux 版でも使える)
+        [DllImport("velmeren_pdfium64.dll", EntryPoint = "FPDFBitmap_CreateEx", CallingConvention = CallingConvention.Cdecl)]
+        private static extern IntPtr FPDFBitmap_CreateEx64(int width, int height, int format, IntPtr first_scan, int stride);
+        [DllImport("velmeren_pdfium64.dll", EntryPoint = "FPDF_RenderPageBitmap", CallingConvention = CallingConvention.Cdecl)]
+        private static extern void FPDF_RenderPageBitmap64(IntPtr bitmap, IntPtr page, int start_x, int start_y, int size_x, int size_y, int rotate, int flags);
+        [DllImport("velmeren_pdfium64.dll", EntryPoint = "FPDFBitmap_Destroy", CallingConvention = CallingConvention.Cdecl)]
+        private static extern void FPDFBitmap_Destroy64(IntPtr bitmap);
 
         // For 32bit DLL
         // Initialize and Destroy
@@ -235,22 +242,22 @@ namespace DrawingManagement.Common
             //その差分を元に足りない部分を確保する
             rec.Inflate(Marume(pdfMarginW), Marume(pdfMarginH));
             //呼び出したサイズ分の空間を確保
-            Image img = new Bitmap(rec.Width, rec.Height);
+            Bitmap img = new Bitmap(rec.Width, rec.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics g = Graphics.FromImage(img);
             // FillRectangle uses rec, which has a negative origin after Inflate, so the fill is
             // clipped to the bitmap and the area outside the page stays white.
             g.FillRectangle(Brushes.White, rec);
-            // While the HDC is held, GDI+ calls on g must not be made; ReleaseHdc has to come
-            // before Dispose.
-            IntPtr dc = g.GetHdc();
+            g.Dispose();
 
             // The bitmap is rec.Width by rec.Height and rec.Left/Top are negative after Inflate,
             // so the page drawn at (Left,Top) with that size is shifted up and left by half the
             // enlargement.
-            FPDF_RenderPage(dc, pdfPage,rec.Left , rec.Top, rec.Width, rec.Height, 0, 0);
-           
-            g.ReleaseHdc();
-            g.Dispose();
+            // 画像のメモリ (BGRA) に直接描画する
+            var bits = img.LockBits(new Rectangle(0, 0, img.Width, img.Height), System.Drawing.Imaging.ImageLockMode.ReadWrite, img.PixelFormat);
+            IntPtr pdfBitmap = FPDFBitmap_CreateEx64(img.Width, img.Height, 4, bits.Scan0, bits.Stride);
+            FPDF_RenderPageBitmap64(pdfBitmap, pdfPage, rec.Left, rec.Top, rec.Width, rec.Height, 0, 0);
+            FPDFBitmap_Destroy64(pdfBitmap);
+            img.UnlockBits(bits);
             // The page is closed before its document and the library is destroyed last, the
             // reverse of the order they were opened in.
             ClosePage(ref pdfPage);

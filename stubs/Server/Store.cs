@@ -24,13 +24,20 @@ public class Store
     /// <summary>Other seeded tables, read from data/&lt;name&gt;.json on first use and kept in memory.</summary>
     readonly Dictionary<string, List<JsonObject>> tables = new();
 
-    /// <summary>The rows of the seeded table data/&lt;name&gt;.json (empty when the file is missing);
+    /// <summary>The rows of the seeded table data/&lt;name&gt;.json (empty when the file is missing; records also
+    /// take the rows of data/*-records.json);
     /// the list is the live state: handlers add, change and remove rows in it.</summary>
     public List<JsonObject> Table(string name)
     {
         if (!tables.TryGetValue(name, out var rows))
         {
             rows = Rows(ReadFile(name + ".json"));
+            if (name == "records")
+            {
+                // the screens' own seed records (data/<area>-records.json) join the shared ones
+                foreach (var f in Directory.GetFiles(DataDir, "*-records.json").OrderBy(f => f))
+                    rows.AddRange(Rows(JsonNode.Parse(File.ReadAllText(f))));
+            }
             tables[name] = rows;
         }
         return rows;

@@ -33,17 +33,7 @@ public static class Property
 
     static string Now() => DateTime.Now.ToString(TimeFormat, CultureInfo.InvariantCulture);
 
-    /// <summary>The records, with this area's own seed records (data/property-records.json) added once.</summary>
-    static List<JsonObject> Records(Store store)
-    {
-        var records = store.Table("records");
-        foreach (var seed in store.Table("property-records"))
-        {
-            var id = Store.Cell(seed, "RECORD_ID");
-            if (!records.Any(r => Store.Cell(r, "RECORD_ID") == id)) records.Add((JsonObject)seed.DeepClone());
-        }
-        return records;
-    }
+    static List<JsonObject> Records(Store store) => store.Table("records");
 
     static JsonObject Record(Store store, string id) =>
         Records(store).FirstOrDefault(r => Store.Cell(r, "RECORD_ID") == id && Store.Cell(r, "DEL_FLG") != "1");
