@@ -49,20 +49,6 @@ namespace DrawingManagement.Tests
             }
         }
 
-        /// <summary>Runs one of the form's own handlers (they are private or protected).</summary>
-        private static object call(object form, string method, params object[] args)
-        {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-            {
-                MethodInfo info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (info != null)
-                {
-                    return info.Invoke(form, args);
-                }
-            }
-            throw new MissingMethodException(form.GetType().Name, method);
-        }
-
         /// <summary>The server's current information of records (the commands' own first call).</summary>
         private static Dictionary<string, DmsRecordFile> info(params string[] recordIds)
         {
@@ -112,7 +98,7 @@ namespace DrawingManagement.Tests
             Application.DoEvents();
             DmsNodeItem item = all(main.Get<UcCommonTree>("Tree_System").TreeControl.Nodes).OfType<DmsNodeItem>().First(n => n.FOLDER_ID == FOLDER);
             item.TreeView.SelectedNode = item;
-            call(main, "Tree_System_NodeMouseClick", item.TreeView, new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, item.Bounds.Left + 2, item.Bounds.Top + 2));
+            main.Call("Tree_System_NodeMouseClick", item.TreeView, new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, item.Bounds.Left + 2, item.Bounds.Top + 2));
             Application.DoEvents();
             return main;
         }
@@ -128,13 +114,13 @@ namespace DrawingManagement.Tests
                 int row = table.Rows.IndexOf(table.Select("RECORD_ID = '" + id + "'")[0]);
                 spread.ActiveSheet.AddSelection(row, 0, 1, 1);
             }
-            call(main, "getSelectedRecordIds", true);
+            main.Call("getSelectedRecordIds", true);
         }
 
         /// <summary>A click on one of the main window's record commands.</summary>
         private static void menu(G0002_Main main, string handler)
         {
-            call(main, handler, null, EventArgs.Empty);
+            main.Call(handler, null, EventArgs.Empty);
             Ui.Pump(() => false, 300);
         }
 
@@ -398,7 +384,7 @@ namespace DrawingManagement.Tests
                         Assert.Equal("3 → 3", sheet.Cells[1, 4].Text);
                         // raise the revision of the first record only
                         sheet.Cells[0, 5].Value = true;
-                        call(d, "Spd_CountUpList_ButtonClicked", d.Get<FpSpread>("Spd_CountUpList"), new EditorNotifyEventArgs(null, null, 0, 5));
+                        d.Call("Spd_CountUpList_ButtonClicked", d.Get<FpSpread>("Spd_CountUpList"), new EditorNotifyEventArgs(null, null, 0, 5));
                         Assert.Equal("0 → 1", sheet.Cells[0, 4].Text);
                         d.Get<Button>("Btn_OK").PerformClick();
                     }))
@@ -472,8 +458,8 @@ namespace DrawingManagement.Tests
                         Assert.Equal(2, sheet.RowCount);
                         var spread = d.Get<FpSpread>("Spd_Security");
                         sheet.Cells[1, 2].Value = true;
-                        call(d, "Spd_Security_ButtonClicked", spread, new EditorNotifyEventArgs(null, null, 1, 2));
-                        call(d, "Spd_Security_ButtonClicked", spread, new EditorNotifyEventArgs(null, null, 1, 4));
+                        d.Call("Spd_Security_ButtonClicked", spread, new EditorNotifyEventArgs(null, null, 1, 2));
+                        d.Call("Spd_Security_ButtonClicked", spread, new EditorNotifyEventArgs(null, null, 1, 4));
                         d.Get<Button>("Btn_RegistAll").PerformClick();
                     }))
                     {

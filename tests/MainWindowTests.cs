@@ -48,20 +48,6 @@ namespace DrawingManagement.Tests
             return all(form.Get<UcCommonTree>(tree).TreeControl.Nodes).OfType<DmsNodeItem>().First(n => n.FOLDER_ID == folderId);
         }
 
-        /// <summary>Runs one of the form's own handlers (they are private or protected).</summary>
-        private static object call(object form, string method, params object[] args)
-        {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-            {
-                MethodInfo info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (info != null)
-                {
-                    return info.Invoke(form, args);
-                }
-            }
-            throw new MissingMethodException(form.GetType().Name, method);
-        }
-
         /// <summary>A click on a folder's label in its tree, as the user lists it.</summary>
         private static void click(G0002_Main main, string tree, string folderId)
         {
@@ -74,7 +60,7 @@ namespace DrawingManagement.Tests
             DmsNodeItem item = node(main, tree, folderId);
             item.TreeView.SelectedNode = item;
             var at = new System.Drawing.Point(item.Bounds.Left + 2, item.Bounds.Top + item.Bounds.Height / 2);
-            call(main, "Tree_System_NodeMouseClick", item.TreeView, new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, at.X, at.Y));
+            main.Call("Tree_System_NodeMouseClick", item.TreeView, new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, at.X, at.Y));
             Application.DoEvents();
         }
 
@@ -94,7 +80,7 @@ namespace DrawingManagement.Tests
                 int row = table.Rows.IndexOf(table.Select("RECORD_ID = '" + id + "'")[0]);
                 spread.ActiveSheet.AddSelection(row, 0, 1, 1);
             }
-            call(main, "getSelectedRecordIds", true);
+            main.Call("getSelectedRecordIds", true);
         }
 
         private static G0002_Main open(string user)
@@ -159,11 +145,11 @@ namespace DrawingManagement.Tests
                 using (var dialogs = new FormWatch().SaveAs(file))
                 {
                     // no folder listed yet: the menu does nothing
-                    call(main, "menuCsv_Click", null, EventArgs.Empty);
+                    main.Call("menuCsv_Click", null, EventArgs.Empty);
                     Assert.Empty(dialogs.Saved);
 
                     click(main, "Tree_System", "S0002");
-                    call(main, "menuCsv_Click", null, EventArgs.Empty);
+                    main.Call("menuCsv_Click", null, EventArgs.Empty);
                     Ui.Pump(() => File.Exists(file));
                     Assert.Equal(new[] { file }, dialogs.Saved);
                 }
@@ -184,7 +170,7 @@ namespace DrawingManagement.Tests
                 {
                     click(main, "Tree_System", "S0006");
                     Assert.True(list(main).Columns.Contains("G0001K004"));
-                    call(main, "menuSetDisp_Click", null, EventArgs.Empty);
+                    main.Call("menuSetDisp_Click", null, EventArgs.Empty);
                     Application.DoEvents();
                     // the settings window (its lock is taken in the background) is driven as it opens
                     G0013_DispCustom d = Application.OpenForms.OfType<G0013_DispCustom>().Single();
@@ -192,10 +178,10 @@ namespace DrawingManagement.Tests
                     Assert.Equal(4, order.ActiveSheet.RowCount);
                     // the second column (図面名称) moves up to the first place, the last one goes
                     order.ActiveSheet.SetActiveCell(1, 0);
-                    call(d, "Btn_Up_Click", null, EventArgs.Empty);
+                    d.Call("Btn_Up_Click", null, EventArgs.Empty);
                     order.ActiveSheet.SetActiveCell(order.ActiveSheet.RowCount - 1, 0);
-                    call(d, "Btn_Del_Click", null, EventArgs.Empty);
-                    call(d, "Btn_Regist_Click", null, EventArgs.Empty);
+                    d.Call("Btn_Del_Click", null, EventArgs.Empty);
+                    d.Call("Btn_Regist_Click", null, EventArgs.Empty);
                     Application.DoEvents();
                     // saved: the window closes
                     bool closed = !Application.OpenForms.OfType<G0013_DispCustom>().Any();
@@ -283,11 +269,11 @@ namespace DrawingManagement.Tests
                 {
                     click(main, "Tree_System", "S0002");
                     main.Get<TextBox>("Txt_Keyword").Text = "   ";
-                    call(main, "Btn_Keyword_Click", null, EventArgs.Empty);
+                    main.Call("Btn_Keyword_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "E0001" }, messages.Ids);
 
                     main.Get<TextBox>("Txt_Keyword").Text = "ブラケット";
-                    call(main, "Btn_Keyword_Click", null, EventArgs.Empty);
+                    main.Call("Btn_Keyword_Click", null, EventArgs.Empty);
                     Assert.Equal("DR0000002", Assert.Single(list(main).Rows.Cast<DataRow>())["RECORD_ID"]);
                 }
             });
@@ -307,9 +293,9 @@ namespace DrawingManagement.Tests
                     var added = new List<DmsNodeItem>();
                     foreach (string name in new[] { "図面A" + tag, "図面B" + tag, "図面A" + tag })
                     {
-                        call(main, "Tree_AddFolder", parent, EventArgs.Empty);
+                        main.Call("Tree_AddFolder", parent, EventArgs.Empty);
                         DmsNodeItem fresh = parent.Nodes.OfType<DmsNodeItem>().Last();
-                        call(main, "Tree_AfterLabelEdit", tree, new NodeLabelEditEventArgs(fresh, name));
+                        main.Call("Tree_AfterLabelEdit", tree, new NodeLabelEditEventArgs(fresh, name));
                         added.Add(fresh);
                     }
                     // the third name repeats a sibling's: refused before the server is asked
@@ -321,14 +307,14 @@ namespace DrawingManagement.Tests
                     Assert.Single(held, f => f.FOLDER_NAME == "図面B" + tag);
 
                     // rename the second one
-                    call(main, "Tree_AfterLabelEdit", tree, new NodeLabelEditEventArgs(added[1], "図面C" + tag));
+                    main.Call("Tree_AfterLabelEdit", tree, new NodeLabelEditEventArgs(added[1], "図面C" + tag));
                     held = folders("tempFileTreeList");
                     Assert.DoesNotContain(held, f => f.FOLDER_NAME == "図面B" + tag);
                     Assert.Equal(added[1].FOLDER_ID, held.Single(f => f.FOLDER_NAME == "図面C" + tag).FOLDER_ID);
 
                     // delete the first one
                     messages.Ids.Clear();
-                    call(main, "Tree_Search_DeleteFolder", added[0], EventArgs.Empty);
+                    main.Call("Tree_Search_DeleteFolder", added[0], EventArgs.Empty);
                     Assert.Equal(new[] { "I0003" }, messages.Ids);
                     held = folders("tempFileTreeList");
                     Assert.DoesNotContain(held, f => f.FOLDER_NAME == "図面A" + tag);
@@ -347,13 +333,13 @@ namespace DrawingManagement.Tests
                 {
                     click(main, "Tree_System", "S0006");
                     select(main, "DR0000101", "DR0000102");
-                    call(main, "menuDelete_Click", null, EventArgs.Empty);
+                    main.Call("menuDelete_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "Q0009" }, messages.Ids);
                     Assert.Contains("DR0000101", listed(WebAPIDefine.GetRefreshData, "S0006", "NAIGAI_ZU"));
 
                     messages.Answer = DialogResult.Yes;
                     messages.Ids.Clear();
-                    call(main, "menuDelete_Click", null, EventArgs.Empty);
+                    main.Call("menuDelete_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "Q0009", "I0001" }, messages.Ids);
                     var left = listed(WebAPIDefine.GetRefreshData, "S0006", "NAIGAI_ZU");
                     Assert.DoesNotContain("DR0000101", left);
@@ -372,7 +358,7 @@ namespace DrawingManagement.Tests
                 {
                     click(main, "Tree_System", "S0006");
                     select(main, "DR0000105");
-                    call(main, "menuDelete_Click", null, EventArgs.Empty);
+                    main.Call("menuDelete_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "Q0009", "Q0012", "I0001" }, messages.Ids);
                     Assert.DoesNotContain("DR0000105", listed(WebAPIDefine.GetRefreshData, "S0006", "NAIGAI_ZU"));
                     Assert.DoesNotContain("DR0000105", listed(WebAPIDefine.GetCommonData, "C0001", "COMMON"));
@@ -390,7 +376,7 @@ namespace DrawingManagement.Tests
                 {
                     click(main, "Tree_System", "S0006");
                     select(main, "DR0000106");
-                    call(main, "menuDelete_Click", null, EventArgs.Empty);
+                    main.Call("menuDelete_Click", null, EventArgs.Empty);
                     Assert.Equal("Q0009", messages.Ids.First());
                     Assert.DoesNotContain("I0001", messages.Ids);
                     Assert.Contains("DR0000106", listed(WebAPIDefine.GetRefreshData, "S0006", "NAIGAI_ZU"));
@@ -408,7 +394,7 @@ namespace DrawingManagement.Tests
                 {
                     click(main, "Tree_Temp", "T0001");
                     select(main, "DR0000103", "DR0000104");
-                    call(main, "menuDelFromWork_Click", null, EventArgs.Empty);
+                    main.Call("menuDelFromWork_Click", null, EventArgs.Empty);
                     Assert.Contains("I0005", messages.Ids);
                     var left = listed(WebAPIDefine.GetTodoRirekiData, "T0001", "TEMP");
                     Assert.DoesNotContain("DR0000103", left);
@@ -438,11 +424,11 @@ namespace DrawingManagement.Tests
                         {
                             // the tree's own root is no folder to send to
                             tree.TreeControl.SelectedNode = tree.TreeControl.Nodes[0];
-                            call(d, "Btn_Regist_Click", null, EventArgs.Empty);
+                            d.Call("Btn_Regist_Click", null, EventArgs.Empty);
                             wrongFirst = false;
                         }
                         tree.TreeControl.SelectedNode = node(d, "Tree_Temp", "T0002");
-                        call(d, "Btn_Regist_Click", null, EventArgs.Empty);
+                        d.Call("Btn_Regist_Click", null, EventArgs.Empty);
                         if (d.Visible)
                         {
                             d.Close();
@@ -450,7 +436,7 @@ namespace DrawingManagement.Tests
                     });
                     click(main, "Tree_System", "S0006");
                     select(main, "DR0000106", "DR0000107");
-                    call(main, "menuSendToWork_Click", null, EventArgs.Empty);
+                    main.Call("menuSendToWork_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "E0041", "I0001" }, messages.Ids);
                     var held = listed(WebAPIDefine.GetTodoRirekiData, "T0002", "TEMP");
                     Assert.Contains("DR0000106", held);
@@ -458,7 +444,7 @@ namespace DrawingManagement.Tests
 
                     // sent again: already there, the dialog stays and nothing is added
                     messages.Ids.Clear();
-                    call(main, "menuSendToWork_Click", null, EventArgs.Empty);
+                    main.Call("menuSendToWork_Click", null, EventArgs.Empty);
                     Assert.DoesNotContain("I0001", messages.Ids);
                     Assert.Equal(2, listed(WebAPIDefine.GetTodoRirekiData, "T0002", "TEMP").Count(id => id == "DR0000106" || id == "DR0000107"));
                 }
@@ -491,8 +477,8 @@ namespace DrawingManagement.Tests
             Application.DoEvents();
             var at = control.PointToScreen(new System.Drawing.Point(target.Bounds.Left + 4, target.Bounds.Top + target.Bounds.Height / 2));
             var over = new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.None);
-            call(form, tree + "_DragOver", control, over);
-            call(form, tree + "_DragDrop", control, new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, over.Effect));
+            form.Call(tree + "_DragOver", control, over);
+            form.Call(tree + "_DragDrop", control, new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.All, over.Effect));
             Application.DoEvents();
             return over.Effect;
         }
@@ -604,9 +590,9 @@ namespace DrawingManagement.Tests
                     // a folder among the files is not sent
                     var data = new DataObject(DataFormats.FileDrop, new[] { paths[0], Path.GetDirectoryName(paths[0]), paths[1] });
                     var over = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
-                    call(main, "sprResult_DragOver", spread, over);
+                    main.Call("sprResult_DragOver", spread, over);
                     Assert.Equal(DragDropEffects.All, over.Effect);
-                    call(main, "sprResult_DragDrop", spread, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, over.Effect));
+                    main.Call("sprResult_DragDrop", spread, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, over.Effect));
                     Assert.Equal(new[] { "I0001" }, messages.Ids);
                     // the list of the editing folder is read again and shows them
                     Ui.Pump(() => paths.All(p => list(main).Select("FILE_NAME = '" + Path.GetFileName(p) + "'").Length == 1));
@@ -618,7 +604,7 @@ namespace DrawingManagement.Tests
 
                     // dropped twice: the name is already there
                     messages.Ids.Clear();
-                    call(main, "sprResult_DragDrop", spread, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { paths[1] }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+                    main.Call("sprResult_DragDrop", spread, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { paths[1] }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
                     Assert.Equal(new[] { "E0003" }, messages.Ids);
                     Assert.Single(rows(WebAPIDefine.GetTodoRirekiData, "T0102", "TEMP").Select("FILE_NAME = '" + Path.GetFileName(paths[1]) + "'"));
                 }
@@ -705,7 +691,7 @@ namespace DrawingManagement.Tests
         /// <summary>Switches the list to an image mode and waits for its thumbnails.</summary>
         private static void showImages(G0002_Main main, string menu)
         {
-            call(main, menu, null, EventArgs.Empty);
+            main.Call(menu, null, EventArgs.Empty);
             Ui.Pump(() => main.Get<string>("thumbnailDataTime") == main.Get<string>("dataGetTime"));
         }
 
@@ -730,7 +716,7 @@ namespace DrawingManagement.Tests
                     Assert.Equal("red", tint(corner(main, "listViewL", "prvtImageListL", "DR0000002")));
 
                     // small images: the same thumbnails in the small view
-                    call(main, "menuImageS_Click", null, EventArgs.Empty);
+                    main.Call("menuImageS_Click", null, EventArgs.Empty);
                     Assert.Equal(0, results.GetChildIndex(main.Get<ListView>("listViewS")));
                     Assert.Equal("blue", tint(corner(main, "listViewS", "prvtImageListS", "DR0000001")));
                     Assert.Equal(CheckState.Checked, main.Get<ToolStripMenuItem>("menuImageS").CheckState);
@@ -741,7 +727,7 @@ namespace DrawingManagement.Tests
                     Assert.Equal("green", tint(corner(main, "listViewS", "prvtImageListS", "DR0000003")));
 
                     // back to the list
-                    call(main, "menuList_Click", null, EventArgs.Empty);
+                    main.Call("menuList_Click", null, EventArgs.Empty);
                     Assert.Equal(0, results.GetChildIndex(main.Get<Control>("sprResult")));
                     Assert.Equal(CheckState.Checked, main.Get<ToolStripMenuItem>("menuList").CheckState);
                     Assert.Empty(messages.Ids);
@@ -775,12 +761,12 @@ namespace DrawingManagement.Tests
                 using (var messages = new MessageWatch())
                 using (var main = open("user1"))
                 {
-                    Assert.Equal("dms://record/DR0000002", call(main, "getNewFileInformation", "DR0000002", true));
-                    Assert.Equal("dms://document/DWG-0002", call(main, "getNewFileInformation", "DR0000002", false));
+                    Assert.Equal("dms://record/DR0000002", main.Call("getNewFileInformation", "DR0000002", true));
+                    Assert.Equal("dms://document/DWG-0002", main.Call("getNewFileInformation", "DR0000002", false));
                     // a record not numbered yet has no document-number URL
-                    Assert.Equal("", call(main, "getNewFileInformation", "DR0000003", false));
+                    Assert.Equal("", main.Call("getNewFileInformation", "DR0000003", false));
                     // a record that is not there: no URL
-                    Assert.Equal("", call(main, "getNewFileInformation", "DR9999999", true));
+                    Assert.Equal("", main.Call("getNewFileInformation", "DR9999999", true));
                 }
             });
         }
@@ -817,7 +803,7 @@ namespace DrawingManagement.Tests
                         opened.Add(d.prmFolderId);
                         d.Close();
                     });
-                    call(main, "Tree_OpenMailNoticeSetting", node(main, "Tree_Search", "F0001"), EventArgs.Empty);
+                    main.Call("Tree_OpenMailNoticeSetting", node(main, "Tree_Search", "F0001"), EventArgs.Empty);
                     Ui.Pump(() => opened.Count > 0);
                     Assert.Equal(new[] { "F0001" }, opened);
 
@@ -829,7 +815,7 @@ namespace DrawingManagement.Tests
                         req.SetParams("Folder", stale.getData());
                         Assert.True(req.DoPostAsync(false, "").Result);
                     }
-                    call(main, "Tree_OpenMailNoticeSetting", stale, EventArgs.Empty);
+                    main.Call("Tree_OpenMailNoticeSetting", stale, EventArgs.Empty);
                     Ui.Pump(() => messages.Ids.Count > 0, 2000);
                     Assert.Equal(new[] { "E0112" }, messages.Ids);
                     Assert.Single(opened);
@@ -918,15 +904,15 @@ namespace DrawingManagement.Tests
                         int held = rows(WebAPIDefine.GetTodoRirekiData, "T0102", "TEMP").Rows.Cast<DataRow>().Count();
 
                         // the first tick after the user's own reading is left out
-                        call(main, "timer_Tick", null, EventArgs.Empty);
+                        main.Call("timer_Tick", null, EventArgs.Empty);
                         Assert.Equal(before, todo(main, checkout, "T0102"));
                         // the next one reads the trees again
-                        call(main, "timer_Tick", null, EventArgs.Empty);
+                        main.Call("timer_Tick", null, EventArgs.Empty);
                         Assert.Equal("編集中 (" + held + ")", todo(main, checkout, "T0102"));
 
                         // no update interval: the timer stops
                         SystemVariable.ApprovalRequestUpdateInterval = 0;
-                        call(main, "timer_Tick", null, EventArgs.Empty);
+                        main.Call("timer_Tick", null, EventArgs.Empty);
                         Assert.False(main.Get<System.Windows.Forms.Timer>("timer").Enabled);
                         Assert.Empty(messages.Ids);
                     }

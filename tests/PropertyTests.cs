@@ -25,20 +25,6 @@ namespace DrawingManagement.Tests
     /// </summary>
     public class PropertyTests
     {
-        /// <summary>Runs one of the form's own handlers (they are private or protected).</summary>
-        private static object call(object form, string method, params object[] args)
-        {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-            {
-                MethodInfo info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (info != null)
-                {
-                    return info.Invoke(form, args);
-                }
-            }
-            throw new MissingMethodException(form.GetType().Name, method);
-        }
-
         private static G0002_Main openMain()
         {
             Start.Init();
@@ -257,7 +243,7 @@ namespace DrawingManagement.Tests
 
                         // the first check-in: the record as it was then
                         rireki.ActiveSheet.SetActiveCell(0, 1);
-                        call(form, "Spd_Rireki_CellClick", rireki, new CellClickEventArgs(null, 0, 1, 0, 0, MouseButtons.Left, false, false, false));
+                        form.Call("Spd_Rireki_CellClick", rireki, new CellClickEventArgs(null, 0, 1, 0, 0, MouseButtons.Left, false, false, false));
                         Ui.Pump(() => false, 300);
                         Assert.Empty(messages.Ids);
                         Assert.Equal("プロパティ試験 台座 初版", attributes(form, "G0001").Cells[1, 1].Text);
@@ -406,10 +392,10 @@ namespace DrawingManagement.Tests
                     {
                         // the user drops the files on the main-file and the related-file lists
                         var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { mainPath }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
-                        call(form, "Spd_FileMain_DragEnter", form.Get<FpSpread>("Spd_FileMain"), drop);
-                        call(form, "Spd_FileMain_DragDrop", form.Get<FpSpread>("Spd_FileMain"), drop);
+                        form.Call("Spd_FileMain_DragEnter", form.Get<FpSpread>("Spd_FileMain"), drop);
+                        form.Call("Spd_FileMain_DragDrop", form.Get<FpSpread>("Spd_FileMain"), drop);
                         drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { relatedPath }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
-                        call(form, "Spd_FileRelated_DragDrop", form.Get<FpSpread>("Spd_FileRelated"), drop);
+                        form.Call("Spd_FileRelated_DragDrop", form.Get<FpSpread>("Spd_FileRelated"), drop);
                         Ui.Pump(() => false, 300);
                         Assert.Equal("bearing-r2.pdf", form.Get<FpSpread>("Spd_FileMain").ActiveSheet.Cells[0, 0].Text);
 

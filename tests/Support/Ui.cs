@@ -32,7 +32,24 @@ namespace DrawingManagement.Tests.Support
                 {
                     failure = ExceptionDispatchInfo.Capture(ex);
                 }
+                finally
+                {
+                    // forms a failed test left open would answer the next test's message boxes
+                    foreach (System.Windows.Forms.Form form in Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                    {
+                        try
+                        {
+                            form.Dispose();
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = failure ?? ExceptionDispatchInfo.Capture(ex);
+                        }
+                    }
+                }
             });
+            // a test stuck in a modal dialog must not keep the runner from ending
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(2)))
