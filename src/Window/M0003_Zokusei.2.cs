@@ -894,7 +894,7 @@ namespace DrawingManagement.Window
             Lst_Group.HeaderStyle = ColumnHeaderStyle.None;
             Lst_Group.HideSelection = false;
             ColumnHeader Col1_Zokusei = new ColumnHeader();
-            Col1_Zokusei.Name = TBM_ZOKUSEI_GROUP.SYSTEM_CLS_CD.ToString();
+            Col1_Zokusei.Name = TBM_ZOKUSEI_GROUP.GROUP_ID.ToString();
             // Width-0 columns are kept so their values can be read by column name as subitems
             // without being displayed.
             Col1_Zokusei.Width = 0;
@@ -909,7 +909,11 @@ namespace DrawingManagement.Window
             Col3_Zokusei.Name = TBM_ZOKUSEI_GROUP.GROUP_NO.ToString();
             Col3_Zokusei.Width = 0;
 
-            ColumnHeader[] colHeaderZokuseiRegTable = { Col1_Zokusei, Col2_Zokusei, Col3_Zokusei };
+            ColumnHeader Col4_Zokusei = new ColumnHeader();
+            Col4_Zokusei.Name = TBM_ZOKUSEI_GROUP.COMMON_FLG.ToString();
+            Col4_Zokusei.Width = 0;
+
+            ColumnHeader[] colHeaderZokuseiRegTable = { Col1_Zokusei, Col2_Zokusei, Col3_Zokusei, Col4_Zokusei };
             Lst_Group.Columns.AddRange(colHeaderZokuseiRegTable);
 
             // 選択項目
@@ -938,11 +942,11 @@ namespace DrawingManagement.Window
             Col8_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col9_TBM_ZOKUSEI_SET = new ColumnHeader();
-            Col9_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.SAIBAN_DISP_FLG.ToString();
+            Col9_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.SORT_KEY.ToString();
             Col9_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col10_TBM_ZOKUSEI_SET = new ColumnHeader();
-            Col10_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.NON_INPUT_FLG.ToString();
+            Col10_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_KOMOKU.SYSTEM_FIX_FLG.ToString();
             Col10_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col11_TBM_ZOKUSEI_SET = new ColumnHeader();
@@ -954,7 +958,7 @@ namespace DrawingManagement.Window
             Col10_TBM_ZOKUSEI_KOMOKU.Width = Lst_Selected.ClientSize.Width - new VScrollBar().Width;
 
             ColumnHeader Col11_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
-            Col11_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.KOMOKU_NO.ToString();
+            Col11_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.INPUT_TYPE.ToString();
             Col11_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
             ColumnHeader Col12_TBM_ZOKUSEI_SET = new ColumnHeader();
@@ -962,7 +966,7 @@ namespace DrawingManagement.Window
             Col12_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col13_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
-            Col13_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.KOMOKU_NAME_MULTI_LANGUAGE_ID.ToString();
+            Col13_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_SET.KOMOKU_ID.ToString();
             Col13_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
             ColumnHeader Col14_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
@@ -978,7 +982,7 @@ namespace DrawingManagement.Window
             Col16_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
             ColumnHeader Col17_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
-            Col17_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.EDIT_FLG.ToString();
+            Col17_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.LENGTH.ToString();
             Col17_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
 
@@ -1010,7 +1014,7 @@ namespace DrawingManagement.Window
             Lst_Selectable.HeaderStyle = ColumnHeaderStyle.None;
             Lst_Selectable.HideSelection = false;
             ColumnHeader Col1_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
-            Col1_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.SYSTEM_CLS_CD.ToString();
+            Col1_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_SET.KOMOKU_ID.ToString();
             Col1_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
             ColumnHeader Col3_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
@@ -1026,7 +1030,7 @@ namespace DrawingManagement.Window
             Col18_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
             ColumnHeader Col19_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
-            Col19_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.KOMOKU_NO.ToString();
+            Col19_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.INPUT_TYPE.ToString();
             Col19_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
             ColumnHeader[] colHeaderZokuseiSelectableItemTable

@@ -385,11 +385,12 @@ namespace DrawingManagement.Window
         /// </summary>
         protected virtual void clearGroupKaisoKomokuComboBoxSelectedValue()
         {
-            Cmb_Komoku1.SelectedValue = string.Empty;
-            Cmb_Komoku2.SelectedValue = string.Empty;
-            Cmb_Komoku3.SelectedValue = string.Empty;
-            Cmb_Komoku4.SelectedValue = string.Empty;
-            Cmb_Komoku5.SelectedValue = string.Empty;
+            // 項目コンボボックスは空の選択肢 (未選択 = "") にする (階層の項目は読込後に設定する)
+            clearTargetKaisoKomoku(Cmb_Group1);
+            clearTargetKaisoKomoku(Cmb_Group2);
+            clearTargetKaisoKomoku(Cmb_Group3);
+            clearTargetKaisoKomoku(Cmb_Group4);
+            clearTargetKaisoKomoku(Cmb_Group5);
         }
 
         /// <summary>コンボボックス データ解放</summary>
@@ -560,7 +561,8 @@ namespace DrawingManagement.Window
                 var grpArr = new List<string>();
                 grpArr.Add(row[$"{TBM_ZOKUSEI_GROUP.GROUP_ID}"].ToString());
                 grpArr.Add(row[$"{TBM_ZOKUSEI_GROUP_NAME.GROUP_NAME}"].ToString());
-                grpArr.Add(row[$"{TBM_ZOKUSEI_GROUP.KOKAI_FLAG}"].ToString());
+                grpArr.Add(row[$"{TBM_ZOKUSEI_GROUP.GROUP_NO}"].ToString());
+                grpArr.Add(row[$"{TBM_ZOKUSEI_GROUP.COMMON_FLG}"].ToString());
                 Lst_Group.Items.Add(new ListViewItem(grpArr.ToArray()));
             }
         }
@@ -582,6 +584,8 @@ namespace DrawingManagement.Window
                 grpArr.Add(foundRow[0][$"{TBM_ZOKUSEI_GROUP_NAME.GROUP_NAME}"].ToString());
                 // The columns follow setGroupListData: ID, name, then KOKAI_FLAG, which starts at
                 // "0" for a new group.
+                grpArr.Add("0");
+                // 新規グループの共通要求フラグは "0" (INSERT_GROUP で送る値)
                 grpArr.Add("0");
                 Lst_Group.Items.Add(new ListViewItem(grpArr.ToArray()));
             }

@@ -975,7 +975,7 @@ namespace DrawingManagement.Window {
             this.Lst_Selectable.Size = new System.Drawing.Size(265, 512);
             this.Lst_Selectable.TabIndex = 0;
             this.Lst_Selectable.UseCompatibleStateImageBehavior = false;
-            this.Lst_Selectable.SelectedIndexChanged += new System.EventHandler(this.Lst_Selectable_SelectedIndexChanged);
+            this.Lst_Selectable.SelectedIndexChanged += new System.EventHandler(this.Picture_MoveLeft_Click);
             // 
             // Lay_KomokuButtonArea
             // 
@@ -1020,7 +1020,7 @@ namespace DrawingManagement.Window {
             this.Btn_MoveLeft.Name = "Btn_MoveLeft";
             this.Btn_MoveLeft.Size = new System.Drawing.Size(42, 28);
             this.Btn_MoveLeft.TabIndex = 10;
-            this.Btn_MoveLeft.Click += new System.EventHandler(this.Btn_MoveLeft_Click);
+            this.Btn_MoveLeft.Click += new System.EventHandler(this.DoRequestCommandInsertZokuseiSet);
             // 
             // Btn_MoveRight
             // 
@@ -1188,7 +1188,7 @@ namespace DrawingManagement.Window {
             this.Cmb_Group1.Name = "Cmb_Group1";
             this.Cmb_Group1.Size = new System.Drawing.Size(141, 26);
             this.Cmb_Group1.TabIndex = 0;
-            this.Cmb_Group1.SelectedIndexChanged += new System.EventHandler(this.Cmb_Group_SelectedIndexChanged);
+            this.Cmb_Group1.SelectedIndexChanged += new System.EventHandler(this.Group_SelectedIndexChanged);
             // 
             // Cmb_Komoku1
             // 
@@ -1209,7 +1209,7 @@ namespace DrawingManagement.Window {
             this.Cmb_Group2.Name = "Cmb_Group2";
             this.Cmb_Group2.Size = new System.Drawing.Size(141, 26);
             this.Cmb_Group2.TabIndex = 2;
-            this.Cmb_Group2.SelectedIndexChanged += new System.EventHandler(this.Cmb_Group_SelectedIndexChanged);
+            this.Cmb_Group2.SelectedIndexChanged += new System.EventHandler(this.Group_SelectedIndexChanged);
             // 
             // Cmb_Komoku5
             // 
@@ -1230,7 +1230,7 @@ namespace DrawingManagement.Window {
             this.Cmb_Group3.Name = "Cmb_Group3";
             this.Cmb_Group3.Size = new System.Drawing.Size(141, 26);
             this.Cmb_Group3.TabIndex = 4;
-            this.Cmb_Group3.SelectedIndexChanged += new System.EventHandler(this.Cmb_Group_SelectedIndexChanged);
+            this.Cmb_Group3.SelectedIndexChanged += new System.EventHandler(this.Group_SelectedIndexChanged);
             // 
             // Cmb_Group4
             // 
@@ -1241,7 +1241,7 @@ namespace DrawingManagement.Window {
             this.Cmb_Group4.Name = "Cmb_Group4";
             this.Cmb_Group4.Size = new System.Drawing.Size(141, 26);
             this.Cmb_Group4.TabIndex = 6;
-            this.Cmb_Group4.SelectedIndexChanged += new System.EventHandler(this.Cmb_Group_SelectedIndexChanged);
+            this.Cmb_Group4.SelectedIndexChanged += new System.EventHandler(this.Group_SelectedIndexChanged);
             // 
             // Cmb_Komoku3
             // 
@@ -1262,7 +1262,7 @@ namespace DrawingManagement.Window {
             this.Cmb_Group5.Name = "Cmb_Group5";
             this.Cmb_Group5.Size = new System.Drawing.Size(141, 26);
             this.Cmb_Group5.TabIndex = 8;
-            this.Cmb_Group5.SelectedIndexChanged += new System.EventHandler(this.Cmb_Group_SelectedIndexChanged);
+            this.Cmb_Group5.SelectedIndexChanged += new System.EventHandler(this.Group_SelectedIndexChanged);
             // 
             // Cmb_Komoku2
             // 
@@ -1300,7 +1300,7 @@ namespace DrawingManagement.Window {
             this.Btn_Kaiso_Regist.Name = "Btn_Kaiso_Regist";
             this.Btn_Kaiso_Regist.Size = new System.Drawing.Size(80, 28);
             this.Btn_Kaiso_Regist.TabIndex = 11;
-            this.Btn_Kaiso_Regist.Click += new System.EventHandler(this.Btn_Kaiso_Regist_Click);
+            this.Btn_Kaiso_Regist.Click += new System.EventHandler(this.Btn_Kaiso_Insert_Click);
             // 
             // Lbl_ZokuseiKomoku
             // 

@@ -585,7 +585,7 @@ namespace DrawingManagement.Window
 
         protected string getGroup_GroupName()
         {
-            return Lst_Group.SelectedItems[0].SubItems[Lst_Group.Columns[TBM_ZOKUSEI_GROUP_NAME.ZOKUSEI_GROUP_NAME.ToString()].Index].Text;
+            return Lst_Group.SelectedItems[0].SubItems[Lst_Group.Columns[TBM_ZOKUSEI_GROUP_NAME.GROUP_NAME.ToString()].Index].Text;
         }
 
         protected string getSelected_KomokuId()

@@ -115,7 +115,7 @@ namespace DrawingManagement.Window
             //{項目名(表示名定義),項目ID,列幅,表示可否}
             {CON_LANGUAGE,CON_LANGUAGE,"0","0"},
             {LabelId.EditAttribute_ListHeader_Language.ToString(),CON_LABEL_KOMOKU_NAME,"80","1"},
-            {LabelId.EditAttribute_Common_AttributeName.ToString(),TBM_ZOKUSEI_GROUP_NAME.ZOKUSEI_GROUP_NAME.ToString(),"150","1"}
+            {LabelId.EditAttribute_Common_AttributeName.ToString(),TBM_ZOKUSEI_GROUP_NAME.GROUP_NAME.ToString(),"150","1"}
         };
 
         private System.ComponentModel.IContainer components = null;

@@ -128,13 +128,14 @@ namespace DrawingManagement.Window
                 // ユーザ
                 DataTable addUser = new DataTable();
                 addUser.Columns.Add(TBM_USER.USER_ID.ToString());
-                addUser.Columns.Add(TBM_USER.LOGIN_ID.ToString());
-                addUser.Columns.Add(TBM_USER.HASHED_PASSWORD.ToString());
-                addUser.Columns.Add(TBM_USER.MEMBER_ROLL_ID.ToString());
-                addUser.Columns.Add(TBM_USER.MANAGE_ROLL_ID.ToString());
-                addUser.Columns.Add(TBM_USER.EXPIRE_STATUS.ToString());
-                addUser.Columns.Add(TBM_USER.UNREGIST_STATUS.ToString());
-                addUser.Columns.Add(TBM_USER.ALERT_MAIL_ADRESS.ToString());
+                addUser.Columns.Add(TBM_USER.USER_NM.ToString());
+                addUser.Columns.Add(TBM_USER.PASSWORD.ToString());
+                addUser.Columns.Add(TBM_USER.ROLL_ID.ToString());
+                addUser.Columns.Add(TBM_USER.PERMISSION_ADM.ToString());
+                addUser.Columns.Add(TBM_USER.SSO_RELATION.ToString());
+                addUser.Columns.Add(TBM_USER.USER_NM_KANA.ToString());
+                addUser.Columns.Add(TBM_USER.EMAIL.ToString());
+                addUser.Columns.Add(COMMON.DEL_FLG.ToString());
                 addUser.Columns.Add(COMMON.UPDATE_INDEX.ToString());
 
                 // 削除されたユーザ情報
@@ -183,13 +184,14 @@ namespace DrawingManagement.Window
                     {
                         DataRow row = addUser.NewRow();
                         row[TBM_USER.USER_ID.ToString()] = dtmpRow[TBM_USER.USER_ID.ToString()];
-                        row[TBM_USER.LOGIN_ID.ToString()] = dtmpRow[TBM_USER.LOGIN_ID.ToString()];
-                        row[TBM_USER.HASHED_PASSWORD.ToString()] = dtmpRow[TBM_USER.HASHED_PASSWORD.ToString()];
-                        row[TBM_USER.MEMBER_ROLL_ID.ToString()] = dtmpRow[TBM_USER.MEMBER_ROLL_ID.ToString()];
-                        row[TBM_USER.MANAGE_ROLL_ID.ToString()] = dtmpRow[TBM_USER.MANAGE_ROLL_ID.ToString()];
-                        row[TBM_USER.EXPIRE_STATUS.ToString()] = dtmpRow[TBM_USER.EXPIRE_STATUS.ToString()];
-                        row[TBM_USER.UNREGIST_STATUS.ToString()] = dtmpRow[TBM_USER.UNREGIST_STATUS.ToString()];
-                        row[TBM_USER.ALERT_MAIL_ADRESS.ToString()] = dtmpRow[TBM_USER.ALERT_MAIL_ADRESS.ToString()];
+                        row[TBM_USER.USER_NM.ToString()] = dtmpRow[TBM_USER.USER_NM.ToString()];
+                        row[TBM_USER.PASSWORD.ToString()] = dtmpRow[TBM_USER.PASSWORD.ToString()];
+                        row[TBM_USER.ROLL_ID.ToString()] = dtmpRow[TBM_USER.ROLL_ID.ToString()];
+                        row[TBM_USER.PERMISSION_ADM.ToString()] = dtmpRow[TBM_USER.PERMISSION_ADM.ToString()];
+                        row[TBM_USER.SSO_RELATION.ToString()] = dtmpRow[TBM_USER.SSO_RELATION.ToString()];
+                        row[TBM_USER.USER_NM_KANA.ToString()] = dtmpRow[TBM_USER.USER_NM_KANA.ToString()];
+                        row[TBM_USER.EMAIL.ToString()] = dtmpRow[TBM_USER.EMAIL.ToString()];
+                        row[COMMON.DEL_FLG.ToString()] = dtmpRow[COMMON.DEL_FLG.ToString()];
                         // UPDATE_INDEX is copied unchanged from the grid row and is sent with each
                         // added user.
                         row[COMMON.UPDATE_INDEX.ToString()] = dtmpRow[COMMON.UPDATE_INDEX.ToString()];

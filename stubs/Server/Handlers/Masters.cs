@@ -291,6 +291,18 @@ public static class Attributes
         switch (req.Param("ProcType"))
         {
             case "LOAD_ZOKUSEI": return LoadGroups(req, store);
+            case "SEARCH_GROUP_SELECT": return GroupSelect(req, store);
+            case "SEARCH_KOMOKU_DETAIL": return SetDetail(req, store);
+            case "SEARCH_GROUP_KAISO": return Response.Ok(new JsonObject { ["KaisoKomokuData"] = KaisoItems(req, store, req.Param("ZOKUSEI_ID") ?? "") });
+            case "SEARCH_KAISO_PREVIEW": return KaisoPreview(req, store);
+            case "INSERT_KAISO": return KaisoSave(req, store);
+            case "INSERT_GROUP": return GroupSave(req, store, null);
+            case "UPDATE_GROUP_NAME": return GroupSave(req, store, req.Param("ZOKUSEI_ID") ?? "");
+            case "DELETE_GROUP": return GroupDelete(req, store);
+            case "INSERT_SET": return SetInsert(req, store);
+            case "UPDATE_SET": return SetUpdate(req, store);
+            case "DELETE_SET": return SetDelete(req, store);
+            case "INSERT_SELECT": return SelectInsert(req, store);
             case "REFLECTION_SYSTEM": return Reflect(req, store);
             case "LOAD_KOMOKU": return Response.Ok(KomokuLoad(req, store));
             case "SEARCH_KOMOKU": return KomokuDetail(req, store);
@@ -300,42 +312,426 @@ public static class Attributes
         return Response.Fail("E0210");
     }
 
-    /// <summary>LOAD_ZOKUSEI: GroupList, KaiteiNoList, ShoninFlgInfo and an empty per-language GroupName grid.</summary>
-    static Response LoadGroups(Request req, Store store)
+    /// <summary>The working copy of the attribute groups, their items, select values and hierarchies
+    /// (null until an edit starts from the live rows); REFLECTION_SYSTEM publishes it.</summary>
+    static Dictionary<string, List<JsonObject>> draft;
+
+    /// <summary>The tables of the working copy: groups, group items, select values, hierarchy levels.</summary>
+    static readonly string[] DraftTables = { "zokusei_groups", "zokusei_items", "zokusei_select", "master-kaiso" };
+
+    /// <summary>A table as the request reads and writes it: the working copy when IS_TEMP is "1".</summary>
+    static List<JsonObject> T(Request req, Store store, string name)
     {
+        if (req.Param("IS_TEMP") != "1") return store.Table(name);
+        draft ??= DraftTables.ToDictionary(t => t, t => store.Table(t).Select(r => (JsonObject)r.DeepClone()).ToList());
+        return draft[name];
+    }
+
+    static IEnumerable<JsonObject> GroupsOf(Request req, Store store) =>
+        T(req, store, "zokusei_groups").Where(g => Store.Cell(g, "DEL_FLG") != "1")
+            .OrderBy(g => int.TryParse(Store.Cell(g, "SORT_NO"), out var n) ? n : int.MaxValue);
+
+    /// <summary>A group's name in a language (NAME_&lt;lang&gt;, else its one name).</summary>
+    static string GroupName(JsonObject g, string lang)
+    {
+        var name = Store.Cell(g, "NAME_" + lang);
+        return name != "" ? name : Store.Cell(g, "ZOKUSEI_GROUP_NAME");
+    }
+
+    /// <summary>GroupList: GROUP_ID, GROUP_NAME (request language), KOKAI_FLAG, GROUP_NO, COMMON_FLG, SHONIN_FLG.</summary>
+    static JsonArray GroupList(Request req, Store store)
+    {
+        var lang = store.Lang(req.Language);
         var groups = new JsonArray();
-        foreach (var g in Groups(store))
+        foreach (var g in GroupsOf(req, store))
         {
             var id = Store.Cell(g, "ZOKUSEI_GROUP_ID");
             groups.Add(new JsonObject
             {
                 ["GROUP_ID"] = id,
                 ["ZOKUSEI_GROUP_ID"] = id,
-                ["GROUP_NAME"] = Store.Cell(g, "ZOKUSEI_GROUP_NAME"),
+                ["GROUP_NAME"] = GroupName(g, lang),
                 ["KOKAI_FLAG"] = "1",
                 ["GROUP_NO"] = Store.Cell(g, "SORT_NO"),
                 ["COMMON_FLG"] = "0",
                 ["SHONIN_FLG"] = Store.Cell(g, "SHONIN_FLG") == "1" ? "1" : "0",
             });
         }
+        return groups;
+    }
+
+    /// <summary>The per-language names grid (GROUP_NAME first: the form checks the grid's first column) of a group, or empty names.</summary>
+    static JsonArray GroupNameGrid(Store store, JsonObject g)
+    {
         var names = new JsonArray();
         foreach (var l in store.Languages)
-            names.Add(new JsonObject { ["LANGUAGE"] = Store.Cell(l, "KUBUN_VALUE"), ["KOMOKU_NAME"] = Store.Cell(l, "KUBUN_NAME"), ["ZOKUSEI_GROUP_NAME"] = "" });
+            names.Add(new JsonObject
+            {
+                ["GROUP_NAME"] = g == null ? "" : GroupName(g, Store.Cell(l, "KUBUN_VALUE")),
+                ["LANGUAGE"] = Store.Cell(l, "KUBUN_VALUE"),
+                ["KOMOKU_NAME"] = Store.Cell(l, "KUBUN_NAME"),
+            });
+        return names;
+    }
+
+    /// <summary>LOAD_ZOKUSEI: GroupList, KaiteiNoList, ShoninFlgInfo and an empty per-language GroupName grid.</summary>
+    static Response LoadGroups(Request req, Store store)
+    {
         var systems = store.Systems["systems"] as JsonObject;
         return Response.Ok(new JsonObject
         {
-            ["GroupList"] = groups,
+            ["GroupList"] = GroupList(req, store),
             ["KaiteiNoList"] = new JsonArray(),
             ["ShoninFlgInfo"] = new JsonObject { ["DISP_FLG"] = Store.Cell(systems, "WORKFLOW") == "1" ? "1" : "0" },
-            ["GroupName"] = names,
+            ["GroupName"] = GroupNameGrid(store, null),
         });
     }
 
-    /// <summary>REFLECTION_SYSTEM: the working copy becomes the live item master; the group items linked
-    /// to an item take its name (JPN), input type, format and length, and those of a removed item go.</summary>
+    /// <summary>The items of a group in their order.</summary>
+    static IEnumerable<JsonObject> ItemsOf(Request req, Store store, string groupId) =>
+        T(req, store, "zokusei_items").Where(i => Store.Cell(i, "ZOKUSEI_GROUP_ID") == groupId)
+            .OrderBy(i => int.TryParse(Store.Cell(i, "SORT_NO"), out var n) ? n : int.MaxValue);
+
+    /// <summary>An item's display name: the item master's name in the language, else the group item's own name.</summary>
+    static string ItemName(Request req, Store store, JsonObject item)
+    {
+        var k = Items(req, store).FirstOrDefault(x => Store.Cell(x, "ID") == Store.Cell(item, "KOMOKU_ID"));
+        return k != null ? Name(k, store.Lang(req.Language)) : Store.Cell(item, "ZOKUSEI_KOMOKU_NAME");
+    }
+
+    /// <summary>SelectedData (the group's items; KEI = name, NAME = input type, KUBUN_CODE = item id,
+    /// ORDER_CODE = position) and SelectableData (items of the item master not in the group).</summary>
+    static void SetLists(Request req, Store store, string groupId, JsonObject data)
+    {
+        var selected = new JsonArray();
+        var index = 0;
+        var items = ItemsOf(req, store, groupId).ToList();
+        foreach (var i in items)
+            selected.Add(new JsonObject
+            {
+                ["GROUP_ID"] = groupId,
+                ["ACCESS_FLG"] = Store.Cell(i, "INPUT_DISABLED_FLG") == "1" ? "1" : "0",
+                ["MUST"] = Store.Cell(i, "MUST_INPUT_FLG") == "1" ? "1" : "0",
+                ["SELECT_ONLY"] = Store.Cell(i, "SELECT_ONLY_FLG") == "1" ? "1" : "0",
+                ["DEFAULT_VALUE"] = Store.Cell(i, "INIT"),
+                ["ORDER_CODE"] = (index++).ToString(),
+                ["SYSTEM_FIX_FLG"] = Store.Cell(i, "SYSTEM_FIX_FLG"),
+                ["SAIBAN_DISP_FLAG"] = Store.Cell(i, "SAIBAN_DISP_FLG") == "1" ? "1" : "0",
+                ["KEI"] = ItemName(req, store, i),
+                ["NAME"] = Store.Cell(i, "INPUT_TYPE"),
+                ["NG_FLAG"] = Store.Cell(i, "EDITABLE_WITHOUT_CHECKOUT_FLG") == "1" ? "1" : "0",
+                ["KUBUN_CODE"] = Store.Cell(i, "KOMOKU_ID"),
+                ["SAIBAN_KB"] = "",
+                ["PDF_VIEW_FLG"] = "0",
+                ["MAX_LENGTH"] = Store.Cell(i, "LENGTH"),
+            });
+        var selectable = new JsonArray();
+        var lang = store.Lang(req.Language);
+        foreach (var k in Items(req, store).OrderBy(SortKey).Where(k => !items.Any(i => Store.Cell(i, "KOMOKU_ID") == Store.Cell(k, "ID"))))
+            selectable.Add(new JsonObject
+            {
+                ["ORDER_CODE"] = Store.Cell(k, "ID"),
+                ["KEI"] = Name(k, lang),
+                ["USE_FLG"] = InUse(store, Store.Cell(k, "ID")) ? "1" : "0",
+                ["SYSTEM_FIX_FLG"] = "0",
+                ["NAME"] = Store.Cell(k, "INPUT_TYPE"),
+            });
+        data["SelectedData"] = selected;
+        data["SelectableData"] = selectable;
+        data["KaisoKomokuData"] = KaisoItems(req, store, groupId);
+    }
+
+    /// <summary>The items of a group a hierarchy level can use (KOMOKU_NAME, KOMOKU_ID).</summary>
+    static JsonArray KaisoItems(Request req, Store store, string groupId)
+    {
+        var rows = new JsonArray();
+        foreach (var i in ItemsOf(req, store, groupId))
+            rows.Add(new JsonObject { ["KOMOKU_NAME"] = ItemName(req, store, i), ["KOMOKU_ID"] = Store.Cell(i, "KOMOKU_ID") });
+        return rows;
+    }
+
+    static JsonObject FindGroup(Request req, Store store, string id) =>
+        GroupsOf(req, store).FirstOrDefault(g => Store.Cell(g, "ZOKUSEI_GROUP_ID") == id);
+
+    static JsonObject FindItem(Request req, Store store, string groupId, string komokuId) =>
+        ItemsOf(req, store, groupId).FirstOrDefault(i => Store.Cell(i, "KOMOKU_ID") == komokuId);
+
+    /// <summary>SEARCH_GROUP_SELECT, Params ZOKUSEI_ID: GroupName, SelectedData, SelectableData, and the
+    /// group's stored hierarchy: KaisoGroupData (FOLDER_LEVEL, GROUP_ID, KOMOKU_ID) and per level the
+    /// items of that level's group (KaisoKomokuData1..5).</summary>
+    static Response GroupSelect(Request req, Store store)
+    {
+        var id = req.Param("ZOKUSEI_ID") ?? "";
+        var g = FindGroup(req, store, id);
+        if (g == null) return Response.Message("E0057");
+        var data = new JsonObject { ["GroupName"] = GroupNameGrid(store, g) };
+        SetLists(req, store, id, data);
+        var levels = new JsonArray();
+        foreach (var k in T(req, store, "master-kaiso").Where(k => Store.Cell(k, "OYA_ZOKUSEI_ID") == id))
+        {
+            levels.Add(new JsonObject { ["FOLDER_LEVEL"] = Store.Cell(k, "FOLDER_LEVEL"), ["GROUP_ID"] = Store.Cell(k, "GROUP_ID"), ["KOMOKU_ID"] = Store.Cell(k, "KOMOKU_ID") });
+            data["KaisoKomokuData" + Store.Cell(k, "FOLDER_LEVEL")] = KaisoItems(req, store, Store.Cell(k, "GROUP_ID"));
+        }
+        data["KaisoGroupData"] = levels;
+        return Response.Ok(data);
+    }
+
+    /// <summary>The select values of a group item in their order.</summary>
+    static IEnumerable<JsonObject> SelectsOf(Request req, Store store, JsonObject item) =>
+        T(req, store, "zokusei_select").Where(v => Store.Cell(v, "ZOKUSEI_GROUP_ID") == Store.Cell(item, "ZOKUSEI_GROUP_ID")
+                && Store.Cell(v, "ZOKUSEI_KOMOKU_ID") == Store.Cell(item, "ZOKUSEI_KOMOKU_ID"))
+            .OrderBy(v => int.TryParse(Store.Cell(v, "SORT_NO"), out var n) ? n : int.MaxValue);
+
+    /// <summary>SEARCH_KOMOKU_DETAIL, Params ZOKUSEI_ID, KOMOKU_ID: KomokuType (one row) and KomokuSelect
+    /// (SELECT_CODE, SELECT_NAME, ALTERNATE = order).</summary>
+    static Response SetDetail(Request req, Store store)
+    {
+        var item = FindItem(req, store, req.Param("ZOKUSEI_ID") ?? "", req.Param("KOMOKU_ID") ?? "");
+        if (item == null) return Response.Message("E0057");
+        var values = new JsonArray();
+        foreach (var v in SelectsOf(req, store, item))
+            values.Add(new JsonObject { ["SELECT_CODE"] = Store.Cell(v, "ZOKUSEI_SELECT_ID"), ["SELECT_NAME"] = Store.Cell(v, "SELECT_VALUE"), ["ALTERNATE"] = Store.Cell(v, "SORT_NO") });
+        return Response.Ok(new JsonObject
+        {
+            ["KomokuType"] = new JsonArray(new JsonObject
+            {
+                ["MUST"] = Store.Cell(item, "MUST_INPUT_FLG") == "1" ? "1" : "0",
+                ["SAIBAN_DISP_FLAG"] = Store.Cell(item, "SAIBAN_DISP_FLG") == "1" ? "1" : "0",
+                ["NAME"] = Store.Cell(item, "INPUT_TYPE"),
+                ["ACCESS_FLG"] = Store.Cell(item, "INPUT_DISABLED_FLG") == "1" ? "1" : "0",
+                ["DEFAULT_VALUE"] = Store.Cell(item, "INIT"),
+                ["SELECT_ONLY"] = Store.Cell(item, "SELECT_ONLY_FLG") == "1" ? "1" : "0",
+                ["ORDER_CODE"] = Store.Cell(item, "SORT_NO"),
+                ["SYSTEM_FIX_FLG"] = Store.Cell(item, "SYSTEM_FIX_FLG"),
+                ["NG_FLAG"] = Store.Cell(item, "EDITABLE_WITHOUT_CHECKOUT_FLG") == "1" ? "1" : "0",
+            }),
+            ["KomokuSelect"] = values,
+        });
+    }
+
+    /// <summary>INSERT_GROUP (SORT_KEY, SHONIN_FLG, ZokuseiGroupNameList) or UPDATE_GROUP_NAME (ZOKUSEI_ID,
+    /// ZokuseiGroupNameList, ZokuseiGroupList: ZOKUSEI_OPTION = approval flag). Every language needs a
+    /// name, and a name another group already has in that language is refused (E0022, the name).</summary>
+    static Response GroupSave(Request req, Store store, string id)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var groups = T(req, store, "zokusei_groups");
+        var g = id == null ? null : FindGroup(req, store, id);
+        if (id != null && g == null) return Response.Message("E0057");
+        var names = new Dictionary<string, string>();
+        foreach (var row in (req.Params["ZokuseiGroupNameList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
+            names[Store.Cell(row, "LANGUAGE")] = Store.Cell(row, "GROUP_NAME").Trim();
+        foreach (var l in store.Languages.Select(l => Store.Cell(l, "KUBUN_VALUE")))
+        {
+            if (!names.TryGetValue(l, out var name) || name == "") return Response.Message("E0001", "GROUP_NAME");
+            if (GroupsOf(req, store).Any(x => x != g && GroupName(x, l) == name)) return Response.Message("E0022", name);
+        }
+        if (g == null)
+        {
+            var next = groups.Select(x => int.TryParse(Store.Cell(x, "ZOKUSEI_GROUP_ID").TrimStart('G'), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
+            var sort = GroupsOf(req, store).Select(x => int.TryParse(Store.Cell(x, "SORT_NO"), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
+            g = new JsonObject { ["ZOKUSEI_GROUP_ID"] = "G" + next.ToString("D4"), ["SORT_NO"] = sort.ToString(), ["DEL_FLG"] = "0", ["UPDATE_INDEX"] = "0" };
+            g["SHONIN_FLG"] = req.Param("SHONIN_FLG") == "1" ? "1" : "0";
+            groups.Add(g);
+        }
+        else if ((req.Params["ZokuseiGroupList"] as JsonArray)?.OfType<JsonObject>().FirstOrDefault() is JsonObject option)
+        {
+            g["SHONIN_FLG"] = Store.Cell(option, "ZOKUSEI_OPTION") == "1" ? "1" : "0";
+        }
+        foreach (var pair in names) g["NAME_" + pair.Key] = pair.Value;
+        g["ZOKUSEI_GROUP_NAME"] = names.TryGetValue(Store.DefaultLanguage, out var main) ? main : names.Values.First();
+        g["UPDATE_INDEX"] = (int.TryParse(Store.Cell(g, "UPDATE_INDEX"), out var u) ? u + 1 : 1).ToString();
+        var res = Response.Message(Masters.I_DONE, req.ProcName ?? "");
+        res.Data["GROUP_ID"] = Store.Cell(g, "ZOKUSEI_GROUP_ID");
+        res.Data["GroupList"] = GroupList(req, store);
+        return res;
+    }
+
+    /// <summary>INSERT_SET: ZOKUSEI_ID, KOMOKU_ID (an item of the item master), NOT_INPUT, REQUIRED, ONLYSELECT,
+    /// INIT_VALUE, SAIBAN_DISP, EDITABLE_WITHOUT_CHECKOUT_FLG: the item joins the group at its end with
+    /// the master's name, input type, format and length. An item the group has is refused (E0029).
+    /// Answers SelectedData, SelectableData, KaisoKomokuData.</summary>
+    static Response SetInsert(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var groupId = req.Param("ZOKUSEI_ID") ?? "";
+        var komokuId = req.Param("KOMOKU_ID") ?? "";
+        var k = Items(req, store).FirstOrDefault(x => Store.Cell(x, "ID") == komokuId);
+        if (FindGroup(req, store, groupId) == null || k == null) return Response.Message("E0057");
+        var items = ItemsOf(req, store, groupId).ToList();
+        if (items.Any(i => Store.Cell(i, "KOMOKU_ID") == komokuId)) return Response.Message("E0029", Name(k, store.Lang(req.Language)));
+        var next = items.Select(i => int.TryParse(Store.Cell(i, "ZOKUSEI_KOMOKU_ID").TrimStart('K'), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
+        T(req, store, "zokusei_items").Add(new JsonObject
+        {
+            ["ZOKUSEI_GROUP_ID"] = groupId,
+            ["ZOKUSEI_KOMOKU_ID"] = "K" + next.ToString("D3"),
+            ["ZOKUSEI_KOMOKU_NAME"] = Store.Cell(k, Store.DefaultLanguage),
+            ["INPUT_TYPE"] = Store.Cell(k, "INPUT_TYPE"),
+            ["INPUT_FORM"] = Store.Cell(k, "FORM_NAME"),
+            ["LENGTH"] = int.TryParse(Store.Cell(k, "TEXT_LENGTH"), out var length) ? length : 0,
+            ["MUST_INPUT_FLG"] = req.Param("REQUIRED") == "1" ? "1" : "0",
+            ["SELECT_ONLY_FLG"] = req.Param("ONLYSELECT") == "1" ? "1" : "0",
+            ["SYSTEM_FIX_FLG"] = "0",
+            ["SAIBAN_DISP_FLG"] = req.Param("SAIBAN_DISP") == "1" ? "1" : "0",
+            ["INPUT_DISABLED_FLG"] = req.Param("NOT_INPUT") == "1" ? "1" : "0",
+            ["EDITABLE_WITHOUT_CHECKOUT_FLG"] = req.Param("EDITABLE_WITHOUT_CHECKOUT_FLG") == "1" ? "1" : "0",
+            ["COMMON_FLG"] = "0",
+            ["INIT"] = req.Param("INIT_VALUE") ?? "",
+            ["SORT_NO"] = (items.Count + 1).ToString(),
+            ["KOMOKU_ID"] = komokuId,
+        });
+        var res = Response.Message(Masters.I_DONE, req.ProcName ?? "");
+        SetLists(req, store, groupId, res.Data);
+        return res;
+    }
+
+    /// <summary>DELETE_GROUP: GROUP_ID. The group goes with its items, select values and the hierarchies
+    /// that use it; a group records are filed under stays (E0031).</summary>
+    static Response GroupDelete(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var id = req.Param("GROUP_ID") ?? "";
+        if (FindGroup(req, store, id) == null) return Response.Message("E0057");
+        if (store.Table("records").Any(r => Store.Cell(r, "ZOKUSEI_GROUP_ID") == id)) return Response.Message("E0031", "GROUP", "delete");
+        T(req, store, "zokusei_groups").RemoveAll(g => Store.Cell(g, "ZOKUSEI_GROUP_ID") == id);
+        T(req, store, "zokusei_items").RemoveAll(i => Store.Cell(i, "ZOKUSEI_GROUP_ID") == id);
+        T(req, store, "zokusei_select").RemoveAll(v => Store.Cell(v, "ZOKUSEI_GROUP_ID") == id);
+        T(req, store, "master-kaiso").RemoveAll(k => Store.Cell(k, "OYA_ZOKUSEI_ID") == id || Store.Cell(k, "GROUP_ID") == id);
+        return Response.Message(Masters.I_DONE, req.ProcName ?? "");
+    }
+
+    /// <summary>UPDATE_SET: the group item's flags (NOT_INPUT, REQUIRED, ONLYSELECT, INIT_VALUE, SAIBAN_DISP,
+    /// EDITABLE_WITHOUT_CHECKOUT_FLG). A numbering item stays required (E0031); a select-only item's
+    /// initial value must be one of its values (E0029). Answers KaisoKomokuData.</summary>
+    static Response SetUpdate(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var groupId = req.Param("ZOKUSEI_ID") ?? "";
+        var item = FindItem(req, store, groupId, req.Param("KOMOKU_ID") ?? "");
+        if (item == null) return Response.Message("E0057");
+        if (Store.Cell(item, "SYSTEM_FIX_FLG") == "1") return Response.Message("E0031", "KOMOKU", "change");
+        if (Store.Cell(item, "INPUT_TYPE") == "7" && req.Param("REQUIRED") != "1") return Response.Message("E0031", "REQUIRED", "change");
+        var init = req.Param("INIT_VALUE") ?? "";
+        if (req.Param("ONLYSELECT") == "1" && init != "" && !SelectsOf(req, store, item).Any(v => Store.Cell(v, "SELECT_VALUE") == init))
+            return Response.Message("E0029", init);
+        item["INPUT_DISABLED_FLG"] = req.Param("NOT_INPUT") == "1" ? "1" : "0";
+        item["MUST_INPUT_FLG"] = req.Param("REQUIRED") == "1" ? "1" : "0";
+        item["SELECT_ONLY_FLG"] = req.Param("ONLYSELECT") == "1" ? "1" : "0";
+        item["INIT"] = init;
+        item["SAIBAN_DISP_FLG"] = req.Param("SAIBAN_DISP") == "1" ? "1" : "0";
+        item["EDITABLE_WITHOUT_CHECKOUT_FLG"] = req.Param("EDITABLE_WITHOUT_CHECKOUT_FLG") == "1" ? "1" : "0";
+        var res = Response.Message(Masters.I_DONE, req.ProcName ?? "");
+        res.Data["KaisoKomokuData"] = KaisoItems(req, store, groupId);
+        return res;
+    }
+
+    /// <summary>DELETE_SET: takes the item out of the group with its select values and the hierarchy
+    /// levels that use it; a system item or a numbering item stays (E0031).</summary>
+    static Response SetDelete(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var groupId = req.Param("ZOKUSEI_ID") ?? "";
+        var item = FindItem(req, store, groupId, req.Param("KOMOKU_ID") ?? "");
+        if (item == null) return Response.Message("E0057");
+        if (Store.Cell(item, "SYSTEM_FIX_FLG") is "1" or "2" || Store.Cell(item, "INPUT_TYPE") == "7")
+            return Response.Message("E0031", "KOMOKU", "delete");
+        var values = SelectsOf(req, store, item).ToList();
+        T(req, store, "zokusei_select").RemoveAll(values.Contains);
+        T(req, store, "master-kaiso").RemoveAll(k => Store.Cell(k, "GROUP_ID") == groupId && Store.Cell(k, "KOMOKU_ID") == Store.Cell(item, "KOMOKU_ID"));
+        T(req, store, "zokusei_items").Remove(item);
+        var n = 1;
+        foreach (var i in ItemsOf(req, store, groupId)) i["SORT_NO"] = (n++).ToString();
+        var res = Response.Message(Masters.I_DONE, req.ProcName ?? "");
+        SetLists(req, store, groupId, res.Data);
+        return res;
+    }
+
+    /// <summary>INSERT_SELECT: ZOKUSEI_ID, KOMOKU_ID, SELECT_VALUE, SORT_KEY. Only a select item takes
+    /// values (E0031); an empty value (E0001) or one the item already has (E0027) is refused.
+    /// Answers KOMOKU_ID.</summary>
+    static Response SelectInsert(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var item = FindItem(req, store, req.Param("ZOKUSEI_ID") ?? "", req.Param("KOMOKU_ID") ?? "");
+        if (item == null) return Response.Message("E0057");
+        if (Store.Cell(item, "INPUT_TYPE") != "6") return Response.Message("E0031", "SELECT_VALUE", "add");
+        var value = (req.Param("SELECT_VALUE") ?? "").Trim();
+        if (value == "") return Response.Message("E0001", "SELECT_VALUE");
+        var values = SelectsOf(req, store, item).ToList();
+        if (values.Any(v => Store.Cell(v, "SELECT_VALUE") == value)) return Response.Message("E0027", value);
+        var next = T(req, store, "zokusei_select").Where(v => Store.Cell(v, "ZOKUSEI_GROUP_ID") == Store.Cell(item, "ZOKUSEI_GROUP_ID"))
+            .Select(v => int.TryParse(Store.Cell(v, "ZOKUSEI_SELECT_ID"), out var x) ? x : 0).DefaultIfEmpty(0).Max() + 1;
+        T(req, store, "zokusei_select").Add(new JsonObject
+        {
+            ["ZOKUSEI_GROUP_ID"] = Store.Cell(item, "ZOKUSEI_GROUP_ID"),
+            ["ZOKUSEI_KOMOKU_ID"] = Store.Cell(item, "ZOKUSEI_KOMOKU_ID"),
+            ["ZOKUSEI_SELECT_ID"] = next.ToString(),
+            ["SELECT_VALUE"] = value,
+            ["SORT_NO"] = (values.Count + 1).ToString(),
+        });
+        var res = Response.Message(Masters.I_DONE, req.ProcName ?? "");
+        res.Data["KOMOKU_ID"] = Store.Cell(item, "KOMOKU_ID");
+        return res;
+    }
+
+    /// <summary>INSERT_KAISO: OYA_ZOKUSEI_ID and per level GROUP1..5 / KOMOKU1..5 ("" = level not used):
+    /// the group's hierarchy is replaced. Each used level needs an item of its group (E0057), the
+    /// levels follow one another from level 1 (E0001), and an item is used once (E0027).</summary>
+    static Response KaisoSave(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var parent = req.Param("OYA_ZOKUSEI_ID") ?? "";
+        if (FindGroup(req, store, parent) == null) return Response.Message("E0057");
+        var levels = new List<JsonObject>();
+        for (var level = 1; level <= 5; level++)
+        {
+            var group = req.Param("GROUP" + level) ?? "";
+            var komoku = req.Param("KOMOKU" + level) ?? "";
+            if (group == "") continue;
+            if (levels.Count != level - 1) return Response.Message("E0001", "GROUP" + (levels.Count + 1));
+            if (FindItem(req, store, group, komoku) == null) return Response.Message("E0057");
+            if (levels.Any(l => Store.Cell(l, "GROUP_ID") == group && Store.Cell(l, "KOMOKU_ID") == komoku)) return Response.Message("E0027", komoku);
+            levels.Add(new JsonObject { ["OYA_ZOKUSEI_ID"] = parent, ["FOLDER_LEVEL"] = level.ToString(), ["GROUP_ID"] = group, ["KOMOKU_ID"] = komoku });
+        }
+        var table = T(req, store, "master-kaiso");
+        table.RemoveAll(k => Store.Cell(k, "OYA_ZOKUSEI_ID") == parent);
+        table.AddRange(levels);
+        return Response.Message(Masters.I_DONE, req.ProcName ?? "");
+    }
+
+    /// <summary>SEARCH_KAISO_PREVIEW, Params GROUP1..5 / KOMOKU1..5: per used level the select values of
+    /// that group's item (KaisoKomokuData1..5: SELECT_VALUE, KOMOKU_ID, SELECT_ID).</summary>
+    static Response KaisoPreview(Request req, Store store)
+    {
+        var data = new JsonObject();
+        for (var level = 1; level <= 5; level++)
+        {
+            var rows = new JsonArray();
+            var item = FindItem(req, store, req.Param("GROUP" + level) ?? "", req.Param("KOMOKU" + level) ?? "");
+            if (item != null)
+                foreach (var v in SelectsOf(req, store, item))
+                    rows.Add(new JsonObject { ["SELECT_VALUE"] = Store.Cell(v, "SELECT_VALUE"), ["KOMOKU_ID"] = Store.Cell(item, "KOMOKU_ID"), ["SELECT_ID"] = Store.Cell(v, "ZOKUSEI_SELECT_ID") });
+            data["KaisoKomokuData" + level] = rows;
+        }
+        return Response.Ok(data);
+    }
+
+    /// <summary>REFLECTION_SYSTEM: the working copies become live: the attribute groups, their items, select
+    /// values and hierarchies, then the item master; the group items linked to an item take its name
+    /// (JPN), input type, format and length, and those of a removed item go.</summary>
     static Response Reflect(Request req, Store store)
     {
         if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        if (draft != null)
+        {
+            foreach (var pair in draft)
+            {
+                var table = store.Table(pair.Key);
+                table.Clear();
+                table.AddRange(pair.Value);
+            }
+            draft = null;
+        }
         if (work != null)
         {
             var live = store.Table("master-komoku");
