@@ -294,8 +294,11 @@ namespace DrawingManagement.Tests
             return ((JArray)data["SelectedData"]).Select(i => (string)i["KEI"]).ToArray();
         }
 
-        [Fact]
-        public void ItemsJoinAndLeaveAGroup()
+        /// <summary>
+        /// Logs in and opens the attribute master on a group of the test's own (removed again afterwards,
+        /// with the live tables back to the seeds).
+        /// </summary>
+        private static void onTrialGroup(Action<M0003_Zokusei, MessageWatch, string, string> body)
         {
             Ui.Run(() =>
             {
@@ -308,158 +311,137 @@ namespace DrawingManagement.Tests
                     using (var form = openZokusei())
                     {
                         select(form.Get<ListView>("Lst_Group"), 1, trial);
-                        var selected = form.Get<ListView>("Lst_Selected");
-                        var selectable = form.Get<ListView>("Lst_Selectable");
-                        foreach (var name in new[] { "客先名", "図面番号" })
-                        {
-                            select(selectable, 1, name);
-                            form.Get<DmsButton>("Btn_MoveLeft").PerformClick();
-                            pump(() => texts(selected, 8).Contains(name));
-                            Assert.DoesNotContain(name, texts(selectable, 1));
-                        }
-
-                        // a numbering item stays in the group; 客先名 leaves it
-                        foreach (var name in new[] { "図面番号", "客先名" })
-                        {
-                            select(selected, 8, name);
-                            form.Get<DmsButton>("Btn_MoveRight").PerformClick();
-                            pump(() => false, 300);
-                        }
-                        Assert.Equal(new[] { "E0031" }, messages.Ids);
-                        Assert.Contains("図面番号", texts(selected, 8));
-                        Assert.DoesNotContain("客先名", texts(selected, 8));
-                        Assert.Contains("客先名", texts(selectable, 1));
-                        Assert.DoesNotContain(trial, zokuseiGroups(false));
-
-                        form.Get<DmsButton>("Btn_ReflectionSystem").PerformClick();
-                        pump(() => !form.Visible);
-                        Assert.False(form.Visible);
+                        body(form, messages, trial, id);
                     }
-                    var live = groupItems(id);
-                    Assert.Contains("図面番号", live);
-                    Assert.DoesNotContain("客先名", live);
                 }
                 finally
                 {
                     removeGroups(trial);
                 }
+            });
+        }
+
+        [Fact]
+        public void ItemsJoinAndLeaveAGroup()
+        {
+            onTrialGroup((form, messages, trial, id) =>
+            {
+                var selected = form.Get<ListView>("Lst_Selected");
+                var selectable = form.Get<ListView>("Lst_Selectable");
+                foreach (var name in new[] { "客先名", "図面番号" })
+                {
+                    select(selectable, 1, name);
+                    form.Get<DmsButton>("Btn_MoveLeft").PerformClick();
+                    pump(() => texts(selected, 8).Contains(name));
+                    Assert.DoesNotContain(name, texts(selectable, 1));
+                }
+
+                // a numbering item stays in the group; 客先名 leaves it
+                foreach (var name in new[] { "図面番号", "客先名" })
+                {
+                    select(selected, 8, name);
+                    form.Get<DmsButton>("Btn_MoveRight").PerformClick();
+                    pump(() => false, 300);
+                }
+                Assert.Equal(new[] { "E0031" }, messages.Ids);
+                Assert.Contains("図面番号", texts(selected, 8));
+                Assert.DoesNotContain("客先名", texts(selected, 8));
+                Assert.Contains("客先名", texts(selectable, 1));
+                Assert.DoesNotContain(trial, zokuseiGroups(false));
+
+                form.Get<DmsButton>("Btn_ReflectionSystem").PerformClick();
+                pump(() => !form.Visible);
+                Assert.False(form.Visible);
+                var live = groupItems(id);
+                Assert.Contains("図面番号", live);
+                Assert.DoesNotContain("客先名", live);
             });
         }
 
         [Fact]
         public void SelectValuesAndItemSettingsOfAGroupAreKept()
         {
-            Ui.Run(() =>
+            onTrialGroup((form, messages, trial, id) =>
             {
-                login();
-                string trial = "試験属性" + Guid.NewGuid().ToString("N").Substring(0, 6);
-                string id = trialGroup(trial);
-                try
-                {
-                    string value = "評価" + Guid.NewGuid().ToString("N").Substring(0, 6);
-                    using (var messages = new MessageWatch(DialogResult.OK))
-                    using (var form = openZokusei())
-                    {
-                        select(form.Get<ListView>("Lst_Group"), 1, trial);
-                        var items = form.Get<ListView>("Lst_Selected");
-                        var values = form.Get<ListView>("Lst_SelectValue");
-                        select(items, 8, "区分");
-                        Assert.Contains("試作", texts(values, 1));
-                        Assert.Contains("量産", texts(values, 1));
+                string value = "評価" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                var items = form.Get<ListView>("Lst_Selected");
+                var values = form.Get<ListView>("Lst_SelectValue");
+                select(items, 8, "区分");
+                Assert.Contains("試作", texts(values, 1));
+                Assert.Contains("量産", texts(values, 1));
 
-                        // a value the item already has is refused by the form; then two new values
-                        foreach (var name in new[] { "量産", value, value + "B" })
-                        {
-                            form.Get<DmsTextBox>("Txt_SelectValueName").Text = name;
-                            form.Get<DmsButton>("Btn_SelectValueNameAdd").PerformClick();
-                            pump(() => false, 300);
-                        }
-                        Assert.Equal(new[] { "E0027" }, messages.Ids);
-                        Assert.Contains(value, texts(values, 1));
-                        Assert.Contains(value + "B", texts(values, 1));
-
-                        // the text item becomes required
-                        select(items, 8, "図面名称");
-                        form.Get<DmsCheckbox>("Chk_Required").Checked = true;
-                        form.Get<DmsButton>("Btn_KomokuChange").PerformClick();
-                        pump(() => messages.Ids.Count > 1);
-                        Assert.Equal(new[] { "E0027", "I0001" }, messages.Ids);
-                        form.Get<DmsButton>("Btn_ReflectionSystem").PerformClick();
-                        pump(() => !form.Visible);
-                        Assert.False(form.Visible);
-                    }
-                    // reflected: the live system holds them
-                    var kubun = setDetail(id, "KM0004");
-                    var saved = ((JArray)kubun["KomokuSelect"]).Select(v => (string)v["SELECT_NAME"]).ToArray();
-                    Assert.Contains(value, saved);
-                    Assert.Contains(value + "B", saved);
-                    Assert.Equal(1, saved.Count(v => v == "量産"));
-                    Assert.Equal("1", (string)setDetail(id, "KM0002")["KomokuType"][0]["MUST"]);
-                }
-                finally
+                // a value the item already has is refused by the form; then two new values
+                foreach (var name in new[] { "量産", value, value + "B" })
                 {
-                    removeGroups(trial);
+                    form.Get<DmsTextBox>("Txt_SelectValueName").Text = name;
+                    form.Get<DmsButton>("Btn_SelectValueNameAdd").PerformClick();
+                    pump(() => false, 300);
                 }
+                Assert.Equal(new[] { "E0027" }, messages.Ids);
+                Assert.Contains(value, texts(values, 1));
+                Assert.Contains(value + "B", texts(values, 1));
+
+                // the text item becomes required
+                select(items, 8, "図面名称");
+                form.Get<DmsCheckbox>("Chk_Required").Checked = true;
+                form.Get<DmsButton>("Btn_KomokuChange").PerformClick();
+                pump(() => messages.Ids.Count > 1);
+                Assert.Equal(new[] { "E0027", "I0001" }, messages.Ids);
+                form.Get<DmsButton>("Btn_ReflectionSystem").PerformClick();
+                pump(() => !form.Visible);
+                Assert.False(form.Visible);
+                // reflected: the live system holds them
+                var kubun = setDetail(id, "KM0004");
+                var saved = ((JArray)kubun["KomokuSelect"]).Select(v => (string)v["SELECT_NAME"]).ToArray();
+                Assert.Contains(value, saved);
+                Assert.Contains(value + "B", saved);
+                Assert.Equal(1, saved.Count(v => v == "量産"));
+                Assert.Equal("1", (string)setDetail(id, "KM0002")["KomokuType"][0]["MUST"]);
             });
         }
 
         [Fact]
         public void TheHierarchyOfAGroupIsPreviewedAndKept()
         {
-            Ui.Run(() =>
+            onTrialGroup((form, messages, trial, id) =>
             {
-                login();
-                string trial = "試験属性" + Guid.NewGuid().ToString("N").Substring(0, 6);
-                string id = trialGroup(trial);
-                try
-                {
-                    using (var messages = new MessageWatch(DialogResult.OK))
-                    using (var form = openZokusei())
-                    {
-                        select(form.Get<ListView>("Lst_Group"), 1, trial);
-                        var tabs = form.Get<DmsTabControl>("Tab_ZokuseiKaiso");
-                        tabs.SelectedTab = form.Get<TabPage>("TabPage_Kaiso");
-                        Application.DoEvents();
-                        // the stored hierarchy: level 1 is the group's 区分
-                        Assert.Equal(id, form.Get<DmsComboBox>("Cmb_Group1").SelectedValue);
-                        Assert.Equal("KM0004", form.Get<DmsComboBox>("Cmb_Komoku1").SelectedValue);
+                var tabs = form.Get<DmsTabControl>("Tab_ZokuseiKaiso");
+                tabs.SelectedTab = form.Get<TabPage>("TabPage_Kaiso");
+                Application.DoEvents();
+                // the stored hierarchy: level 1 is the group's 区分
+                Assert.Equal(id, form.Get<DmsComboBox>("Cmb_Group1").SelectedValue);
+                Assert.Equal("KM0004", form.Get<DmsComboBox>("Cmb_Komoku1").SelectedValue);
 
-                        // level 2: the same item (区分 of 社内図面) is refused; then the group's 仕上げ
-                        form.Get<DmsComboBox>("Cmb_Group2").SelectedValue = "G0001";
-                        pump(() => false, 300);
-                        form.Get<DmsComboBox>("Cmb_Komoku2").SelectedValue = "KM0004";
-                        form.Get<DmsButton>("Btn_Kaiso_Preview").PerformClick();
-                        pump(() => messages.Ids.Count > 0);
-                        Assert.Equal(new[] { "E0027" }, messages.Ids);
-                        form.Get<DmsComboBox>("Cmb_Group2").SelectedValue = id;
-                        pump(() => false, 300);
-                        form.Get<DmsComboBox>("Cmb_Komoku2").SelectedValue = "KM0009";
-                        form.Get<DmsButton>("Btn_Kaiso_Preview").PerformClick();
-                        var tree = form.Get<DmsTreeView>("Tree_KaisoPreview");
-                        pump(() => tree.Nodes.Count > 0);
-                        Assert.Equal(trial, tree.Nodes[0].Text);
-                        var level1 = tree.Nodes[0].Nodes.Cast<TreeNode>().ToList();
-                        Assert.Contains("試作", level1.Select(n => n.Text));
-                        Assert.Contains("量産", level1.Select(n => n.Text));
-                        Assert.Equal(new[] { "塗装", "めっき" }, level1[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                // level 2: the same item (区分 of 社内図面) is refused; then the group's 仕上げ
+                form.Get<DmsComboBox>("Cmb_Group2").SelectedValue = "G0001";
+                pump(() => false, 300);
+                form.Get<DmsComboBox>("Cmb_Komoku2").SelectedValue = "KM0004";
+                form.Get<DmsButton>("Btn_Kaiso_Preview").PerformClick();
+                pump(() => messages.Ids.Count > 0);
+                Assert.Equal(new[] { "E0027" }, messages.Ids);
+                form.Get<DmsComboBox>("Cmb_Group2").SelectedValue = id;
+                pump(() => false, 300);
+                form.Get<DmsComboBox>("Cmb_Komoku2").SelectedValue = "KM0009";
+                form.Get<DmsButton>("Btn_Kaiso_Preview").PerformClick();
+                var tree = form.Get<DmsTreeView>("Tree_KaisoPreview");
+                pump(() => tree.Nodes.Count > 0);
+                Assert.Equal(trial, tree.Nodes[0].Text);
+                var level1 = tree.Nodes[0].Nodes.Cast<TreeNode>().ToList();
+                Assert.Contains("試作", level1.Select(n => n.Text));
+                Assert.Contains("量産", level1.Select(n => n.Text));
+                Assert.Equal(new[] { "塗装", "めっき" }, level1[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 
-                        // kept, then reflected to the live system
-                        form.Get<DmsButton>("Btn_Kaiso_Regist").PerformClick();
-                        pump(() => false, 300);
-                        form.Get<DmsButton>("Btn_ReflectionSystem").PerformClick();
-                        pump(() => !form.Visible);
-                        Assert.False(form.Visible);
-                        Assert.Equal(new[] { "E0027", "ReflectSystem" }, messages.Ids);
-                    }
-                    var levels = (JArray)post(CustomWebAPI.M0003_ZokuseiMaster, ProcDefine.DEFINE_ID_PROC_SEARCH, "ProcType", "SEARCH_GROUP_SELECT", "IS_TEMP", "0",
-                        "ZOKUSEI_ID", id, "COMMON_FLG", "0")["Data"]["KaisoGroupData"];
-                    Assert.Equal(new[] { "1:" + id + ":KM0004", "2:" + id + ":KM0009" },
-                        levels.Select(l => (string)l["FOLDER_LEVEL"] + ":" + (string)l["GROUP_ID"] + ":" + (string)l["KOMOKU_ID"]).ToArray());
-                }
-                finally
-                {
-                    removeGroups(trial);
-                }
+                // kept, then reflected to the live system
+                form.Get<DmsButton>("Btn_Kaiso_Regist").PerformClick();
+                pump(() => false, 300);
+                form.Get<DmsButton>("Btn_ReflectionSystem").PerformClick();
+                pump(() => !form.Visible);
+                Assert.False(form.Visible);
+                Assert.Equal(new[] { "E0027", "ReflectSystem" }, messages.Ids);
+                var levels = (JArray)post(CustomWebAPI.M0003_ZokuseiMaster, ProcDefine.DEFINE_ID_PROC_SEARCH, "ProcType", "SEARCH_GROUP_SELECT", "IS_TEMP", "0",
+                    "ZOKUSEI_ID", id, "COMMON_FLG", "0")["Data"]["KaisoGroupData"];
+                Assert.Equal(new[] { "1:" + id + ":KM0004", "2:" + id + ":KM0009" },
+                    levels.Select(l => (string)l["FOLDER_LEVEL"] + ":" + (string)l["GROUP_ID"] + ":" + (string)l["KOMOKU_ID"]).ToArray());
             });
         }
 

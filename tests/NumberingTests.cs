@@ -10,8 +10,10 @@ using DrawingManagement.Tests.Support;
 using DrawingManagement.Window;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
+using DrawingManagementCommon.Files;
 using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Trans;
+using DrawingManagementCommon.Window;
 using FarPoint.Win.Spread;
 using Xunit;
 
@@ -616,6 +618,75 @@ namespace DrawingManagement.Tests
                     Assert.NotEqual(edited, serverRuleNames()["R0003"]);
                 }
             });
+        }
+
+        /// <summary>The records' check-out state as the screen's open reads it (GetCurrentRecordInfoAPI).</summary>
+        private static Dictionary<string, DmsRecordFile> recordInfo(params string[] recordIds)
+        {
+            using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "G0005_SaibanToroku"))
+            {
+                req.WebAPI = CustomWebAPI.GetCurrentRecordInfoAPI;
+                req.ProcId = ProcDefine.IK0011;
+                req.SetParams("RecordIds", recordIds);
+                req.SetParams("CheckRealFlg", "1");
+                Assert.True(req.DoPostAsync(false, "").Result);
+                return req.DeserializeObject<List<DmsRecordFile>>("RecordsInfo").ToDictionary(r => r.RECORD_ID);
+            }
+        }
+
+        [Fact]
+        public void OpeningACheckOutOfAnotherPcWithALocalCopyMovesItToThisPcUnlessTheChoiceIsCancelled()
+        {
+            using (var commands = new Commands())
+            {
+                withSaiban("G0001", null, new[] { "DR0008501", "DR0008502" }, (form, messages) =>
+                {
+                    var before = recordInfo("DR0008501", "DR0008502");
+                    Assert.All(before.Values, r => Assert.Equal("OTHER-PC", r.MACHINE_NAME));
+                    // both have a copy edited on this PC
+                    var localPaths = new[] { before["DR0008501"], before["DR0008502"] }.Select(r =>
+                    {
+                        r.SetHiddenPath(false);
+                        string local = Path.Combine(r.Hidden_EditFilePath, r.Hidden_FileName);
+                        File.WriteAllText(local, "edited here " + r.RECORD_ID);
+                        return local;
+                    }).ToArray();
+
+                    // the user picks this PC's copy for the first row and cancels the choice for the second
+                    sheet(form).ClearSelection();
+                    sheet(form).AddSelection(0, 0, 2, 1);
+                    var choices = new List<string>();
+                    // the grid's context menu: open the original
+                    using (var dialogs = new FormWatch().On<SelectMainFileWindow>(d =>
+                    {
+                        choices.Add(d.Get<RadioButton>("rdoLocal").Checked ? "local" : "");
+                        d.Get<Button>(choices.Count == 1 ? "btnOk" : "btnCancel").PerformClick();
+                    }))
+                    {
+                        form.Call("openMainFile", null, EventArgs.Empty);
+                        Ui.Pump(() => dialogs.Seen.Count > 1);
+                    }
+                    Assert.Equal(new[] { "local", "local" }, choices);
+
+                    var after = recordInfo("DR0008501", "DR0008502");
+                    Assert.Equal(Environment.MachineName, after["DR0008501"].MACHINE_NAME);
+                    Assert.Equal("OTHER-PC", after["DR0008502"].MACHINE_NAME);
+                    Assert.Equal(new[] { localPaths[0] }, commands.Given("xdg-open"));
+                    Assert.Equal("edited here DR0008501", File.ReadAllText(localPaths[0]));
+                    // the moved row now carries its local copy for upload and check-in
+                    Assert.Equal(localPaths[0], cell(form, 0, "LOCAL_PATH"));
+                    Assert.Equal("", cell(form, 1, "LOCAL_PATH"));
+
+                    // opened again, the moved row hands its local copy straight to the opener
+                    sheet(form).ClearSelection();
+                    sheet(form).AddSelection(0, 0, 1, 1);
+                    form.Call("openMainFile", null, EventArgs.Empty);
+                    Ui.Pump(() => commands.Given("xdg-open").Length == 2, 3000);
+                    Assert.Equal(new[] { localPaths[0], localPaths[0] }, commands.Given("xdg-open"));
+                    Assert.Equal(2, choices.Count);
+                    Assert.Empty(messages.Ids);
+                });
+            }
         }
     }
 }

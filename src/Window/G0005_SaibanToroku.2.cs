@@ -46,7 +46,7 @@ namespace DrawingManagement.Window
             {
                 if (File.Exists(localPath))
                 {
-                    System.Diagnostics.Process.Start(localPath);
+                    DmsRecordFile.OpenPath(localPath);
 
                 }
                 else
@@ -57,7 +57,7 @@ namespace DrawingManagement.Window
             }
             else if (!string.IsNullOrWhiteSpace(fileId))
             {
-                string recordNo = wkSheet.Cells[rowIdx, colIdxList[TBW_FILE.RECORD_NO.ToString()]].Text;
+                string recordNo = wkSheet.Cells[rowIdx, colIdxList[TBW_RECORD.RECORD_ID.ToString()]].Text;
                 // Only the first returned record is used, because a single record number is
                 // requested.
                 List<DmsRecordFile> list = DmsCommand.GetInstance().GetCurrentInfo(this, new string[] { recordNo }, true);
