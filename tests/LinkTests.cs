@@ -28,6 +28,22 @@ namespace DrawingManagement.Tests
         private const string BRACKET = "DR0000002";
         private const string OUTLINE = "DR0000003";
 
+        /// <summary>Logs in and opens the main window as the program does, then runs the test's steps in it.</summary>
+        private static void withMain(Action<G0002_Main, MessageWatch> steps)
+        {
+            Ui.Run(() =>
+            {
+                login();
+                using (var messages = new MessageWatch())
+                using (var main = new G0002_Main())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    steps(main, messages);
+                }
+            });
+        }
+
         [Fact]
         public void LinkJob_AddsDroppedRecordsAndSavesThem()
         {
@@ -125,89 +141,68 @@ namespace DrawingManagement.Tests
         [Fact]
         public void ExpansionJob_ExpandsChildrenGenerationByGeneration()
         {
-            Ui.Run(() =>
+            withMain((main, messages) =>
             {
-                login();
-                using (var messages = new MessageWatch())
-                using (var main = new G0002_Main())
-                {
-                    main.Show();
-                    Application.DoEvents();
-                    G0009_SeiTenkai form = openExpansion(main, FRAME);
-                    Assert.Equal(new[] { FRAME + ":0" }, tree(form));
+                G0009_SeiTenkai form = openExpansion(main, FRAME);
+                Assert.Equal(new[] { FRAME + ":0" }, tree(form));
 
-                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
-                    Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":1" }, tree(form));
+                menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":1" }, tree(form));
 
-                    // 子の子 (BRACKET の下の OUTLINE が 2 階層目に入る)
-                    menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
-                    Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" }, tree(form));
-                    Assert.Empty(messages.Ids);
-                    form.Close();
-                }
+                // 子の子 (BRACKET の下の OUTLINE が 2 階層目に入る)
+                menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" }, tree(form));
+                Assert.Empty(messages.Ids);
+                form.Close();
             });
         }
 
         [Fact]
         public void ReverseExpansionJob_ExpandsParentsGenerationByGeneration()
         {
-            Ui.Run(() =>
+            withMain((main, messages) =>
             {
-                login();
-                using (var messages = new MessageWatch())
-                using (var main = new G0002_Main())
-                {
-                    main.Show();
-                    Application.DoEvents();
-                    G0009_SeiTenkai down = openExpansion(main, OUTLINE);
-                    Assert.Equal(new[] { OUTLINE + ":0" }, tree(down));
+                G0009_SeiTenkai down = openExpansion(main, OUTLINE);
+                Assert.Equal(new[] { OUTLINE + ":0" }, tree(down));
 
-                    // 正展開の画面から逆展開を開く
-                    menu(down, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.GYAKUTENKAI);
-                    pumpUntil(() => main.ChildWindows.OfType<G0010_GyakuTenkai>().Any());
-                    G0010_GyakuTenkai up = main.ChildWindows.OfType<G0010_GyakuTenkai>().Single();
-                    Assert.Equal(OUTLINE, up.pRecordId);
+                // 正展開の画面から逆展開を開く
+                menu(down, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.GYAKUTENKAI);
+                pumpUntil(() => main.ChildWindows.OfType<G0010_GyakuTenkai>().Any());
+                G0010_GyakuTenkai up = main.ChildWindows.OfType<G0010_GyakuTenkai>().Single();
+                Assert.Equal(OUTLINE, up.pRecordId);
 
-                    menu(up, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
-                    Assert.Equal(new[] { OUTLINE + ":0", FRAME + ":1", BRACKET + ":1" }, tree(up));
-                    menu(up, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
-                    Assert.Equal(new[] { OUTLINE + ":0", FRAME + ":1", BRACKET + ":1", FRAME + ":2" }, tree(up));
-                    Assert.Empty(messages.Ids);
-                    up.Close();
-                    down.Close();
-                }
+                menu(up, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                Assert.Equal(new[] { OUTLINE + ":0", FRAME + ":1", BRACKET + ":1" }, tree(up));
+                menu(up, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                Assert.Equal(new[] { OUTLINE + ":0", FRAME + ":1", BRACKET + ":1", FRAME + ":2" }, tree(up));
+                Assert.Empty(messages.Ids);
+                up.Close();
+                down.Close();
             });
         }
 
         [Fact]
         public void ExpansionJob_ExpandsAllLevelsAtOnce()
         {
-            Ui.Run(() =>
+            withMain((main, messages) =>
             {
-                login();
-                using (var messages = new MessageWatch())
-                using (var main = new G0002_Main())
+                using (G0009_SeiTenkai form = openExpansion(main, FRAME))
                 {
-                    main.Show();
-                    Application.DoEvents();
-                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
-                    {
-                        var all = new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" };
+                    var all = new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" };
 
-                        // 子も孫も一度に入り、展開し終えた行は展開済みになる
-                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
-                        pumpUntil(() => acquired(form, 0));
-                        Assert.Equal(all, tree(form));
-                        Assert.True(acquired(form, 1));
-                        Assert.True(form.Get<FpSpread>("Spr_Result").Visible);
+                    // 子も孫も一度に入り、展開し終えた行は展開済みになる
+                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
+                    pumpUntil(() => acquired(form, 0));
+                    Assert.Equal(all, tree(form));
+                    Assert.True(acquired(form, 1));
+                    Assert.True(form.Get<FpSpread>("Spr_Result").Visible);
 
-                        // 展開済みの行にもう一度頼んでも、行は増えない
-                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
-                        pumpUntil(() => false, 500);
-                        Assert.Equal(all, tree(form));
-                        Assert.Equal(all.Length, sheet(form).RowCount);
-                        Assert.Empty(messages.Ids);
-                    }
+                    // 展開済みの行にもう一度頼んでも、行は増えない
+                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
+                    pumpUntil(() => false, 500);
+                    Assert.Equal(all, tree(form));
+                    Assert.Equal(all.Length, sheet(form).RowCount);
+                    Assert.Empty(messages.Ids);
                 }
             });
         }
@@ -215,26 +210,19 @@ namespace DrawingManagement.Tests
         [Fact]
         public void ExpandAll_ReplacesTheRowsLoadedUnderACollapsedRecord()
         {
-            Ui.Run(() =>
+            withMain((main, messages) =>
             {
-                login();
-                using (var messages = new MessageWatch())
-                using (var main = new G0002_Main())
+                using (G0009_SeiTenkai form = openExpansion(main, FRAME))
                 {
-                    main.Show();
-                    Application.DoEvents();
-                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
-                    {
-                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
-                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
-                        Assert.Equal(new[] { FRAME + ":0" }, tree(form));
+                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                    Assert.Equal(new[] { FRAME + ":0" }, tree(form));
 
-                        // 畳んだ行の下に読み込み済みの 2 行は入れ替わり、隠れた行は残らない
-                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
-                        pumpUntil(() => tree(form).Count == 4);
-                        Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" }, tree(form));
-                        Assert.Equal(4, sheet(form).RowCount);
-                    }
+                    // 畳んだ行の下に読み込み済みの 2 行は入れ替わり、隠れた行は残らない
+                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI);
+                    pumpUntil(() => tree(form).Count == 4);
+                    Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":2", OUTLINE + ":1" }, tree(form));
+                    Assert.Equal(4, sheet(form).RowCount);
                 }
             });
         }
@@ -242,42 +230,35 @@ namespace DrawingManagement.Tests
         [Fact]
         public void Expansion_OpensTheLinksOfFoundRecordsOnceEach()
         {
-            Ui.Run(() =>
+            withMain((main, messages) =>
             {
-                login();
-                using (var messages = new MessageWatch())
-                using (var main = new G0002_Main())
+                using (G0009_SeiTenkai form = openExpansion(main, FRAME))
                 {
-                    main.Show();
-                    Application.DoEvents();
-                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
+                    try
                     {
-                        try
-                        {
-                            menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
-                            Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":1" }, tree(form));
+                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                        Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":1" }, tree(form));
 
-                            menu(form, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
-                            pumpUntil(() => linkWindows(main).Count == 1);
-                            G0011_Link outline = linkWindows(main).Single();
-                            Assert.Equal(OUTLINE, outline.pRecordId);
-                            Assert.Equal("A社 外形図", outline.Get<Label>("Lbl_SourceName").Text);
-                            Assert.Equal(new[] { "フレーム組立図" }, shownNames(outline));
+                        menu(form, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
+                        pumpUntil(() => linkWindows(main).Count == 1);
+                        G0011_Link outline = linkWindows(main).Single();
+                        Assert.Equal(OUTLINE, outline.pRecordId);
+                        Assert.Equal("A社 外形図", outline.Get<Label>("Lbl_SourceName").Text);
+                        Assert.Equal(new[] { "フレーム組立図" }, shownNames(outline));
 
-                            // 同じ図面をもう一度: 開いている画面が前に出るだけで、二つ目は開かない
-                            menu(form, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
-                            pumpUntil(() => false, 500);
-                            Assert.Same(outline, linkWindows(main).Single());
+                        // 同じ図面をもう一度: 開いている画面が前に出るだけで、二つ目は開かない
+                        menu(form, 2, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
+                        pumpUntil(() => false, 500);
+                        Assert.Same(outline, linkWindows(main).Single());
 
-                            menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
-                            pumpUntil(() => linkWindows(main).Count == 2);
-                            Assert.Equal(new[] { "A社 外形図", "ブラケット部品図" }, linkWindows(main).Select(w => w.Get<Label>("Lbl_SourceName").Text));
-                            Assert.Empty(messages.Ids);
-                        }
-                        finally
-                        {
-                            linkWindows(main).ForEach(w => w.Close());
-                        }
+                        menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.LINK);
+                        pumpUntil(() => linkWindows(main).Count == 2);
+                        Assert.Equal(new[] { "A社 外形図", "ブラケット部品図" }, linkWindows(main).Select(w => w.Get<Label>("Lbl_SourceName").Text));
+                        Assert.Empty(messages.Ids);
+                    }
+                    finally
+                    {
+                        linkWindows(main).ForEach(w => w.Close());
                     }
                 }
             });
@@ -286,30 +267,23 @@ namespace DrawingManagement.Tests
         [Fact]
         public void Expansion_OpensThePropertiesOfAFoundRecord()
         {
-            Ui.Run(() =>
+            withMain((main, messages) =>
             {
-                login();
-                using (var messages = new MessageWatch())
-                using (var main = new G0002_Main())
+                using (G0009_SeiTenkai form = openExpansion(main, FRAME))
                 {
-                    main.Show();
-                    Application.DoEvents();
-                    using (G0009_SeiTenkai form = openExpansion(main, FRAME))
-                    {
-                        menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
 
-                        string[] shown = null;
-                        using (var watch = new FormWatch().On<G0004_Property>(p =>
-                        {
-                            shown = p.RecordIds;
-                            p.Close();
-                        }))
-                        {
-                            menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.PROPERTIES);
-                            pumpUntil(() => shown != null);
-                        }
-                        Assert.Equal(new[] { BRACKET }, shown);
+                    string[] shown = null;
+                    using (var watch = new FormWatch().On<G0004_Property>(p =>
+                    {
+                        shown = p.RecordIds;
+                        p.Close();
+                    }))
+                    {
+                        menu(form, 1, G0009_SeiTenkai.SPR_CONTEXT_MENU.PROPERTIES);
+                        pumpUntil(() => shown != null);
                     }
+                    Assert.Equal(new[] { BRACKET }, shown);
                 }
             });
         }
@@ -317,18 +291,11 @@ namespace DrawingManagement.Tests
         [Fact]
         public void Expansion_ClosesForARecordTheServerDoesNotHold()
         {
-            Ui.Run(() =>
+            withMain((main, messages) =>
             {
-                login();
-                using (var messages = new MessageWatch())
-                using (var main = new G0002_Main())
-                {
-                    main.Show();
-                    Application.DoEvents();
-                    G0009_SeiTenkai form = openExpansion(main, "DR9999999");
-                    pumpUntil(() => form.IsDisposed);
-                    Assert.True(form.IsDisposed);
-                }
+                G0009_SeiTenkai form = openExpansion(main, "DR9999999");
+                pumpUntil(() => form.IsDisposed);
+                Assert.True(form.IsDisposed);
             });
         }
 
