@@ -400,6 +400,142 @@ namespace DrawingManagement.Tests
             });
         }
 
+        /// <summary>The select values of a group item in the working copy, in their order.</summary>
+        private static string[] selectValues(string groupId, string komokuId)
+        {
+            var values = (JArray)zokusei(ProcDefine.DEFINE_ID_PROC_SEARCH, "SEARCH_KOMOKU_DETAIL", "ZOKUSEI_ID", groupId, "KOMOKU_ID", komokuId)["Data"]["KomokuSelect"];
+            return values.Select(v => (string)v["SELECT_NAME"]).ToArray();
+        }
+
+        [Fact]
+        public void SelectValuesAreRenamed()
+        {
+            onTrialGroup((form, messages, trial, id) =>
+            {
+                var values = form.Get<ListView>("Lst_SelectValue");
+                select(form.Get<ListView>("Lst_Selected"), 8, "区分");
+                // a name another value has is refused by the form; then both values renamed
+                foreach (var change in new[] { "試作:量産", "試作:試作品", "量産:量産品" })
+                {
+                    select(values, 1, change.Split(':')[0]);
+                    Assert.Equal(change.Split(':')[0], form.Get<DmsTextBox>("Txt_SelectValueName").Text);
+                    form.Get<DmsTextBox>("Txt_SelectValueName").Text = change.Split(':')[1];
+                    form.Get<DmsButton>("Btn_SelectValueNameChange").PerformClick();
+                    pump(() => false, 300);
+                }
+                Assert.Equal(new[] { "E0027" }, messages.Ids);
+                Assert.Equal(new[] { "試作品", "量産品" }, texts(values, 1));
+                Assert.Equal(new[] { "試作品", "量産品" }, selectValues(id, "KM0004"));
+            });
+        }
+
+        [Fact]
+        public void SelectValuesAreDeleted()
+        {
+            onTrialGroup((form, messages, trial, id) =>
+            {
+                var values = form.Get<ListView>("Lst_SelectValue");
+                select(form.Get<ListView>("Lst_Selected"), 8, "仕上げ");
+                form.Get<DmsTextBox>("Txt_SelectValueName").Text = "研磨";
+                form.Get<DmsButton>("Btn_SelectValueNameAdd").PerformClick();
+                pump(() => texts(values, 1).Contains("研磨"));
+                foreach (var name in new[] { "塗装", "研磨" })
+                {
+                    select(values, 1, name);
+                    form.Get<DmsButton>("Btn_SelectValueNameDel").PerformClick();
+                    pump(() => !texts(values, 1).Contains(name));
+                }
+                Assert.Equal(new[] { "めっき" }, texts(values, 1));
+                Assert.Equal(new[] { "めっき" }, selectValues(id, "KM0009"));
+                // the other item keeps its values
+                Assert.Equal(new[] { "試作", "量産" }, selectValues(id, "KM0004"));
+            });
+        }
+
+        [Fact]
+        public void SelectValuesMoveUpAndDown()
+        {
+            onTrialGroup((form, messages, trial, id) =>
+            {
+                var values = form.Get<ListView>("Lst_SelectValue");
+                select(form.Get<ListView>("Lst_Selected"), 8, "区分");
+                form.Get<DmsTextBox>("Txt_SelectValueName").Text = "廃止";
+                form.Get<DmsButton>("Btn_SelectValueNameAdd").PerformClick();
+                pump(() => texts(values, 1).Contains("廃止"));
+                // the first value cannot move up; 廃止 moves up twice, 試作 down once
+                foreach (var move in new[] { "試作:Up", "廃止:Up", "廃止:Up", "試作:Down" })
+                {
+                    select(values, 1, move.Split(':')[0]);
+                    var before = texts(values, 1);
+                    form.Get<DmsButton>("Btn_SelectValue" + move.Split(':')[1]).PerformClick();
+                    pump(() => !texts(values, 1).SequenceEqual(before), 1000);
+                }
+                Assert.Empty(messages.Ids);
+                Assert.Equal(new[] { "廃止", "量産", "試作" }, texts(values, 1));
+                Assert.Equal(new[] { "廃止", "量産", "試作" }, selectValues(id, "KM0004"));
+            });
+        }
+
+        [Fact]
+        public void TheItemsOfAGroupMoveUpAndDown()
+        {
+            onTrialGroup((form, messages, trial, id) =>
+            {
+                var items = form.Get<ListView>("Lst_Selected");
+                // the first item cannot move up; 仕上げ moves up twice, 区分 down once
+                foreach (var move in new[] { "区分:Up", "仕上げ:Up", "仕上げ:Up", "区分:Down" })
+                {
+                    select(items, 8, move.Split(':')[0]);
+                    var before = texts(items, 8);
+                    form.Get<DmsButton>("Btn_Komoku" + move.Split(':')[1]).PerformClick();
+                    pump(() => !texts(items, 8).SequenceEqual(before), 1000);
+                }
+                Assert.Empty(messages.Ids);
+                Assert.Equal(new[] { "仕上げ", "図面名称", "区分" }, texts(items, 8));
+                var saved = (JArray)zokusei(ProcDefine.DEFINE_ID_PROC_SEARCH, "SEARCH_GROUP_SELECT", "ZOKUSEI_ID", id, "COMMON_FLG", "0")["Data"]["SelectedData"];
+                Assert.Equal(new[] { "仕上げ", "図面名称", "区分" }, saved.Select(i => (string)i["KEI"]).ToArray());
+            });
+        }
+
+        [Fact]
+        public void AttributeGroupsMoveUpAndDown()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                string stamp = Guid.NewGuid().ToString("N").Substring(0, 6);
+                string first = "試験属性A" + stamp, second = "試験属性B" + stamp;
+                trialGroup(first);
+                trialGroup(second);
+                try
+                {
+                    using (var messages = new MessageWatch(DialogResult.OK))
+                    using (var form = openZokusei())
+                    {
+                        var groups = form.Get<ListView>("Lst_Group");
+                        Func<string[]> order = () => zokuseiGroups(true).Where(g => g == first || g == second).ToArray();
+                        var seeds = zokuseiGroups(true).Except(new[] { first, second }).ToArray();
+                        // the first group cannot move up; the second trial group moves up, then down and up again
+                        foreach (var move in new[] { texts(groups, 1)[0] + ":Up", second + ":Up", second + ":Down", second + ":Up" })
+                        {
+                            select(groups, 1, move.Split(':')[0]);
+                            var before = texts(groups, 1);
+                            form.Get<DmsButton>("Btn_Group" + move.Split(':')[1]).PerformClick();
+                            pump(() => !texts(groups, 1).SequenceEqual(before), 1000);
+                        }
+                        Assert.Empty(messages.Ids);
+                        Assert.Equal(new[] { second, first }, texts(groups, 1).Where(g => g == first || g == second).ToArray());
+                        Assert.Equal(new[] { second, first }, order());
+                        Assert.Equal(seeds, zokuseiGroups(true).Except(new[] { first, second }).ToArray());
+                    }
+                }
+                finally
+                {
+                    removeGroups(first, second);
+                }
+            });
+        }
+
         [Fact]
         public void TheHierarchyOfAGroupIsPreviewedAndKept()
         {
@@ -516,6 +652,41 @@ namespace DrawingManagement.Tests
                     Assert.Contains("図面番号", search.Select(i => (string)i["KEI"]));
                     var text = (JArray)zokusei(ProcDefine.DEFINE_ID_PROC_SEARCH, "SEARCH_KOMOKU_DETAIL", "ZOKUSEI_ID", id, "KOMOKU_ID", "KM0002")["Data"]["KomokuSelect"];
                     Assert.Empty(text);
+                }
+                finally
+                {
+                    removeGroups(trial);
+                }
+            });
+        }
+
+        [Fact]
+        public void SelectValueAndOrderEditsKeepTheirRules()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                string trial = "試験属性" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                string id = trialGroup(trial);
+                try
+                {
+                    string update = ProcDefine.DEFINE_ID_PROC_UPDATE;
+                    Func<string, string, string, string> selectId = (group, komoku, name) =>
+                        (string)((JArray)zokusei(ProcDefine.DEFINE_ID_PROC_SEARCH, "SEARCH_KOMOKU_DETAIL", "ZOKUSEI_ID", group, "KOMOKU_ID", komoku)["Data"]["KomokuSelect"])
+                            .Single(v => (string)v["SELECT_NAME"] == name)["SELECT_CODE"];
+                    // a value a record holds stays
+                    Assert.Equal("E0031", (string)zokusei(update, "DELETE_SELECT", "ZOKUSEI_ID", "G0001", "KOMOKU_ID", "KM0004", "SELECT_ID", selectId("G0001", "KM0004", "組立図"))["MessageId"]);
+                    // a name another value has is refused by the server too
+                    Assert.Equal("E0027", (string)zokusei(update, "UPDATE_SELECT", "ZOKUSEI_ID", id, "KOMOKU_ID", "KM0004", "SELECT_ID", selectId(id, "KM0004", "試作"), "SELECT_VALUE", "量産")["MessageId"]);
+                    // the last value of a select-only item stays
+                    Assert.Equal("I0001", (string)zokusei(update, "UPDATE_SET", "ZOKUSEI_ID", id, "KOMOKU_ID", "KM0009", "ONLYSELECT", "1", "INIT_VALUE", "")["MessageId"]);
+                    Assert.Equal("I0001", (string)zokusei(update, "DELETE_SELECT", "ZOKUSEI_ID", id, "KOMOKU_ID", "KM0009", "SELECT_ID", selectId(id, "KM0009", "塗装"))["MessageId"]);
+                    Assert.Equal("E0031", (string)zokusei(update, "DELETE_SELECT", "ZOKUSEI_ID", id, "KOMOKU_ID", "KM0009", "SELECT_ID", selectId(id, "KM0009", "めっき"), "LastSelectValue", "1")["MessageId"]);
+                    Assert.Equal(new[] { "めっき" }, selectValues(id, "KM0009"));
+                    // a group moved outside the list is refused
+                    var order = new JArray(new JObject { ["GROUP_ID"] = id, ["COMMON_FLG"] = "0", ["ORDER"] = 0, ["ZOKUSEI_OPTION"] = "0" });
+                    Assert.Equal("E0001", (string)zokusei(update, "UPDATE_GROUP", "ZokuseiGroupList", order)["MessageId"]);
+                    Assert.Equal(trial, zokuseiGroups(true).Last());
                 }
                 finally
                 {

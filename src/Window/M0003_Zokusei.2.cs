@@ -39,7 +39,7 @@ namespace DrawingManagement.Window
                 {
                     // Compares the display name column by exact, case-sensitive ordinal equality.
                     // Names that differ only in case or spacing pass as distinct.
-                    if (lvi.SubItems[Lst_SelectValue.Columns[TBM_ZOKUSEI_SELECT.SHISAKU_NAME.ToString()].Index].Text.Equals(Txt_SelectValueName.Text))
+                    if (lvi.SubItems[Lst_SelectValue.Columns[TBM_ZOKUSEI_SELECT.SELECT_VALUE.ToString()].Index].Text.Equals(Txt_SelectValueName.Text))
                     {
                         bErr = true;
                         break;
@@ -926,11 +926,11 @@ namespace DrawingManagement.Window
             Col1_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col3_TBM_ZOKUSEI_SET = new ColumnHeader();
-            Col3_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.SYSTEM_CLS_CD.ToString();
+            Col3_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.INPUT_DISABLED_FLG.ToString();
             Col3_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col4_TBM_ZOKUSEI_SET = new ColumnHeader();
-            Col4_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.GROUP_NO.ToString();
+            Col4_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.REQUIRED_FLG.ToString();
             Col4_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col6_TBM_ZOKUSEI_SET = new ColumnHeader();
@@ -938,7 +938,7 @@ namespace DrawingManagement.Window
             Col6_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col8_TBM_ZOKUSEI_SET = new ColumnHeader();
-            Col8_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.REQUIRED_KBN.ToString();
+            Col8_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.INIT_VALUE.ToString();
             Col8_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col9_TBM_ZOKUSEI_SET = new ColumnHeader();
@@ -962,7 +962,7 @@ namespace DrawingManagement.Window
             Col11_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
             ColumnHeader Col12_TBM_ZOKUSEI_SET = new ColumnHeader();
-            Col12_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.ONLY_SELECT_FLG.ToString();
+            Col12_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.LIST_EDIT_TARGET_FLG.ToString();
             Col12_TBM_ZOKUSEI_SET.Width = 0;
 
             ColumnHeader Col13_TBM_ZOKUSEI_KOMOKU = new ColumnHeader();
@@ -985,6 +985,14 @@ namespace DrawingManagement.Window
             Col17_TBM_ZOKUSEI_KOMOKU.Name = TBM_ZOKUSEI_KOMOKU.LENGTH.ToString();
             Col17_TBM_ZOKUSEI_KOMOKU.Width = 0;
 
+            // 並び替えで送る更新日時 (属性項目設定・属性項目)
+            ColumnHeader Col18_TBM_ZOKUSEI_SET = new ColumnHeader();
+            Col18_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.SET_UPDATE_DATETIME.ToString();
+            Col18_TBM_ZOKUSEI_SET.Width = 0;
+
+            ColumnHeader Col19_TBM_ZOKUSEI_SET = new ColumnHeader();
+            Col19_TBM_ZOKUSEI_SET.Name = TBM_ZOKUSEI_SET.KOMOKU_UPDATE_DATETIME.ToString();
+            Col19_TBM_ZOKUSEI_SET.Width = 0;
 
             // This order fixes the subitem positions. Code elsewhere looks columns up by Name
             // through Columns[...].Index, so each Name must stay unique.
@@ -1005,6 +1013,8 @@ namespace DrawingManagement.Window
                     , Col15_TBM_ZOKUSEI_KOMOKU
                     , Col16_TBM_ZOKUSEI_KOMOKU
                     , Col17_TBM_ZOKUSEI_KOMOKU
+                    , Col18_TBM_ZOKUSEI_SET
+                    , Col19_TBM_ZOKUSEI_SET
             };
             Lst_Selected.Columns.AddRange(colHeaderZokuseiSelectedItemTable);
 
@@ -1048,17 +1058,17 @@ namespace DrawingManagement.Window
             Lst_SelectValue.HeaderStyle = ColumnHeaderStyle.None;
             Lst_SelectValue.HideSelection = false;
             ColumnHeader Col1_TBM_ZOKUSEI_SELECT = new ColumnHeader();
-            Col1_TBM_ZOKUSEI_SELECT.Name = TBM_ZOKUSEI_SELECT.KOMOKU_NO.ToString();
+            Col1_TBM_ZOKUSEI_SELECT.Name = TBM_ZOKUSEI_SELECT.SELECT_ID.ToString();
             Col1_TBM_ZOKUSEI_SELECT.Width = 0;
 
             ColumnHeader Col2_TBM_ZOKUSEI_SELECT = new ColumnHeader();
-            Col2_TBM_ZOKUSEI_SELECT.Name = TBM_ZOKUSEI_SELECT.SHISAKU_NAME.ToString();
+            Col2_TBM_ZOKUSEI_SELECT.Name = TBM_ZOKUSEI_SELECT.SELECT_VALUE.ToString();
             // The display name column is the only visible one. KOMOKU_NO and CANDIDATE_VALUE
             // travel alongside it hidden.
             Col2_TBM_ZOKUSEI_SELECT.Width = Lst_SelectValue.ClientSize.Width - new VScrollBar().Width;
 
             ColumnHeader Col3_TBM_ZOKUSEI_SELECT = new ColumnHeader();
-            Col3_TBM_ZOKUSEI_SELECT.Name = TBM_ZOKUSEI_SELECT.CANDIDATE_VALUE.ToString();
+            Col3_TBM_ZOKUSEI_SELECT.Name = TBM_ZOKUSEI_SELECT.SORT_KEY.ToString();
             Col3_TBM_ZOKUSEI_SELECT.Width = 0;
 
             ColumnHeader[] colHeaderZokuseiSelectTable = { Col1_TBM_ZOKUSEI_SELECT, Col2_TBM_ZOKUSEI_SELECT, Col3_TBM_ZOKUSEI_SELECT };

@@ -255,6 +255,8 @@ namespace DrawingManagement.Window
 								lstField.Add( dr[( TBM_ZOKUSEI_KOMOKU.SAIBAN_KB ).ToString()].ToString() );
 								lstField.Add( dr[( TBM_ZOKUSEI_KOMOKU.PDF_VIEW_FLG ).ToString()].ToString() );
 								lstField.Add( dr[( TBM_ZOKUSEI_KOMOKU.MAX_LENGTH ).ToString()].ToString() );
+								lstField.Add( dr[( TBM_ZOKUSEI_SET.SET_UPDATE_DATETIME ).ToString()].ToString() );
+								lstField.Add( dr[( TBM_ZOKUSEI_SET.KOMOKU_UPDATE_DATETIME ).ToString()].ToString() );
 								// Subitem positions follow the order fields are added here. Code
 								// that reads Lst_Selected by column index relies on this exact
 								// sequence.
@@ -522,19 +524,19 @@ namespace DrawingManagement.Window
 				protected virtual DataTable createTableZokuseiKomoku()
 				{
 						DataTable ret = new DataTable();
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.COMMON_FLG ).ToString() );
 						ret.Columns.Add( ( TBM_ZOKUSEI_SET.GROUP_ID ).ToString() );
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.ACCESS_FLG ).ToString() );
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.MUST ).ToString() );
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.SELECT_ONLY ).ToString() );
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.DEFAULT_VALUE ).ToString() );
-						// ORDER_CODE is typed int so the server receives a numeric order. The
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.KOMOKU_ID ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.KOMOKU_NAME ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.REQUIRED_FLG ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.INPUT_DISABLED_FLG ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.INIT_VALUE ).ToString() );
+						// SORT_KEY is typed int so the server receives a numeric order. The
 						// other columns are kept as text.
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.ORDER_CODE ).ToString(), typeof( int ) );
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.SYSTEM_FIX_FLG ).ToString() );
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.SAIBAN_DISP_FLAG ).ToString() );
-						ret.Columns.Add( ( TBM_ZOKUSEI_KOMOKU.NAME ).ToString() );
-						ret.Columns.Add( ( TBM_ZOKUSEI_SET.NG_FLAG ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.SORT_KEY ).ToString(), typeof( int ) );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.SET_UPDATE_DATETIME ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.KOMOKU_UPDATE_DATETIME ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_KOMOKU.INPUT_TYPE ).ToString() );
+						ret.Columns.Add( ( TBM_ZOKUSEI_SET.LIST_EDIT_TARGET_FLG ).ToString() );
 						return ret;
 				}
 		}

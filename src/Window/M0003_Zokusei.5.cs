@@ -68,7 +68,7 @@ namespace DrawingManagement.Window
             isChange = true;
 
             // 属性値変更
-            Lst_SelectValue.SelectedItems[0].SubItems[Lst_SelectValue.Columns[$"{TBM_ZOKUSEI_SELECT.SEIGYO_ZOKUSEI_NAME}"].Index].Text = Txt_SelectValueName.Text;
+            Lst_SelectValue.SelectedItems[0].SubItems[Lst_SelectValue.Columns[$"{TBM_ZOKUSEI_SELECT.SELECT_VALUE}"].Index].Text = Txt_SelectValueName.Text;
         }
 
         /// <summary>

@@ -725,7 +725,7 @@ namespace DrawingManagement.Window {
             this.Btn_SelectValueNameDel.Name = "Btn_SelectValueNameDel";
             this.Btn_SelectValueNameDel.Size = new System.Drawing.Size(80, 28);
             this.Btn_SelectValueNameDel.TabIndex = 2;
-            this.Btn_SelectValueNameDel.Click += new System.EventHandler(this.Btn_SelectValueNameDel_Click);
+            this.Btn_SelectValueNameDel.Click += new System.EventHandler(this.DoRequestCommandDeleteZokuseiSelect);
             // 
             // Btn_SelectValueNameAdd
             // 
@@ -745,7 +745,7 @@ namespace DrawingManagement.Window {
             this.Btn_SelectValueNameChange.Name = "Btn_SelectValueNameChange";
             this.Btn_SelectValueNameChange.Size = new System.Drawing.Size(80, 28);
             this.Btn_SelectValueNameChange.TabIndex = 0;
-            this.Btn_SelectValueNameChange.Click += new System.EventHandler(this.Btn_SelectValueNameChange_Click);
+            this.Btn_SelectValueNameChange.Click += new System.EventHandler(this.DoRequestCommandUpdateZokuseiSelect);
             // 
             // Lst_SelectValue
             // 

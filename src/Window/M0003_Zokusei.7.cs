@@ -227,7 +227,7 @@ namespace DrawingManagement.Window
                 {
                     if (!item.SubItems[Lst_SelectValue.Columns[nameof(TBM_ZOKUSEI_SELECT.SELECT_ID)].Index].Text.Equals(selectId))
                     {
-                        if (item.SubItems[Lst_SelectValue.Columns[nameof(TBM_ZOKUSEI_SELECT.SELECT_NAME)].Index].Text.Equals(Txt_SelectValueName.Text))
+                        if (item.SubItems[Lst_SelectValue.Columns[nameof(TBM_ZOKUSEI_SELECT.SELECT_VALUE)].Index].Text.Equals(Txt_SelectValueName.Text))
                         {
                             Txt_SelectValueName.SetErrorColor();
                             Txt_SelectValueName.Focus();

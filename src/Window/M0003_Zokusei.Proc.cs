@@ -163,7 +163,7 @@ namespace DrawingManagement.Window
             {
                 return null;
             }
-            return Lst_SelectValue.SelectedItems[0].SubItems[Lst_SelectValue.Columns[TBM_ZOKUSEI_SELECT.SHISAKU_NAME.ToString()].Index].Text;
+            return Lst_SelectValue.SelectedItems[0].SubItems[Lst_SelectValue.Columns[TBM_ZOKUSEI_SELECT.SELECT_VALUE.ToString()].Index].Text;
         }
 
         /// <summary>

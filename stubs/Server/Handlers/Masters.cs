@@ -303,6 +303,11 @@ public static class Attributes
             case "UPDATE_SET": return SetUpdate(req, store);
             case "DELETE_SET": return SetDelete(req, store);
             case "INSERT_SELECT": return SelectInsert(req, store);
+            case "UPDATE_SELECT": return SelectUpdate(req, store);
+            case "DELETE_SELECT": return SelectDelete(req, store);
+            case "UPDATE_SELECT_LIST": return SelectSort(req, store);
+            case "UPDATE_GROUP": return GroupSort(req, store);
+            case "UPDATE_SET_LIST": return SetSort(req, store);
             case "REFLECTION_SYSTEM": return Reflect(req, store);
             case "LOAD_KOMOKU": return Response.Ok(KomokuLoad(req, store));
             case "SEARCH_KOMOKU": return KomokuDetail(req, store);
@@ -424,6 +429,8 @@ public static class Attributes
                 ["SAIBAN_KB"] = "",
                 ["PDF_VIEW_FLG"] = "0",
                 ["MAX_LENGTH"] = Store.Cell(i, "LENGTH"),
+                ["SET_UPDATE_DATETIME"] = Store.Cell(i, "UPDATE_DATETIME"),
+                ["KOMOKU_UPDATE_DATETIME"] = Store.Cell(Items(req, store).FirstOrDefault(k => Store.Cell(k, "ID") == Store.Cell(i, "KOMOKU_ID")), "UPDATE_DATETIME"),
             });
         var selectable = new JsonArray();
         var lang = store.Lang(req.Language);
@@ -648,7 +655,7 @@ public static class Attributes
 
     /// <summary>INSERT_SELECT: ZOKUSEI_ID, KOMOKU_ID, SELECT_VALUE, SORT_KEY. Only a select item takes
     /// values (E0031); an empty value (E0001) or one the item already has (E0027) is refused.
-    /// Answers KOMOKU_ID.</summary>
+    /// Answers KOMOKU_ID = the new value's id.</summary>
     static Response SelectInsert(Request req, Store store)
     {
         if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
@@ -670,8 +677,107 @@ public static class Attributes
             ["SORT_NO"] = (values.Count + 1).ToString(),
         });
         var res = Response.Message(Masters.I_DONE, req.ProcName ?? "");
-        res.Data["KOMOKU_ID"] = Store.Cell(item, "KOMOKU_ID");
+        // the form puts it in the new row's value-id column (SELECT_CODE on load): the new value's id
+        res.Data["KOMOKU_ID"] = next.ToString();
         return res;
+    }
+
+    /// <summary>The select value SELECT_ID of a group item (null: none).</summary>
+    static JsonObject FindSelect(Request req, Store store, JsonObject item, string selectId) =>
+        SelectsOf(req, store, item).FirstOrDefault(v => Store.Cell(v, "ZOKUSEI_SELECT_ID") == selectId);
+
+    /// <summary>UPDATE_SELECT: ZOKUSEI_ID, KOMOKU_ID, SELECT_ID, SELECT_VALUE: the value is renamed (and the
+    /// item's initial value with it). An empty name (E0001) or one another value of the item has (E0027) is refused.</summary>
+    static Response SelectUpdate(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var item = FindItem(req, store, req.Param("ZOKUSEI_ID") ?? "", req.Param("KOMOKU_ID") ?? "");
+        var select = item == null ? null : FindSelect(req, store, item, req.Param("SELECT_ID") ?? "");
+        if (select == null) return Response.Message("E0057");
+        var value = (req.Param("SELECT_VALUE") ?? "").Trim();
+        if (value == "") return Response.Message("E0001", "SELECT_VALUE");
+        if (SelectsOf(req, store, item).Any(v => v != select && Store.Cell(v, "SELECT_VALUE") == value)) return Response.Message("E0027", value);
+        if (Store.Cell(item, "INIT") == Store.Cell(select, "SELECT_VALUE")) item["INIT"] = value;
+        select["SELECT_VALUE"] = value;
+        return Response.Message(Masters.I_DONE, req.ProcName ?? "");
+    }
+
+    /// <summary>DELETE_SELECT: ZOKUSEI_ID, KOMOKU_ID, SELECT_ID, LastSelectValue. A value a record of the group
+    /// holds in that item stays (E0031), and so does the last value of a select-only item (E0031); an
+    /// initial value that goes is cleared, and the values after it move up.</summary>
+    static Response SelectDelete(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var groupId = req.Param("ZOKUSEI_ID") ?? "";
+        var item = FindItem(req, store, groupId, req.Param("KOMOKU_ID") ?? "");
+        var select = item == null ? null : FindSelect(req, store, item, req.Param("SELECT_ID") ?? "");
+        if (select == null) return Response.Message("E0057");
+        var value = Store.Cell(select, "SELECT_VALUE");
+        var key = Store.Cell(item, "ZOKUSEI_KOMOKU_ID");
+        if (store.Table("records").Any(r => Store.Cell(r, "ZOKUSEI_GROUP_ID") == groupId && Store.Cell(r, "DEL_FLG") != "1"
+                && Store.Cell(r["ATTR"] as JsonObject, key) == value))
+            return Response.Message("E0031", value, "delete");
+        var values = SelectsOf(req, store, item).ToList();
+        if (values.Count == 1 && Store.Cell(item, "SELECT_ONLY_FLG") == "1") return Response.Message("E0031", value, "delete");
+        T(req, store, "zokusei_select").Remove(select);
+        values.Remove(select);
+        var n = 1;
+        foreach (var v in values) v["SORT_NO"] = (n++).ToString();
+        if (Store.Cell(item, "INIT") == value) item["INIT"] = "";
+        return Response.Message(Masters.I_DONE, req.ProcName ?? "");
+    }
+
+    /// <summary>Moves rows of an ordered list: each (row, target index) takes the SORT_NO of the row now at
+    /// that index (so a swap of two rows exchanges their SORT_NO); a target outside the list is refused (false).</summary>
+    static bool Reorder(List<JsonObject> ordered, List<(JsonObject Row, int Index)> moves)
+    {
+        if (moves.Count == 0 || moves.Any(m => m.Row == null || m.Index < 0 || m.Index >= ordered.Count)) return false;
+        var sorts = moves.Select(m => Store.Cell(ordered[m.Index], "SORT_NO")).ToList();
+        for (var i = 0; i < moves.Count; i++) moves[i].Row["SORT_NO"] = sorts[i];
+        return true;
+    }
+
+    /// <summary>UPDATE_SELECT_LIST: ZOKUSEI_ID, KOMOKU_ID, ZokuseiSelectList (SELECT_ID, SORT_KEY = the value's new
+    /// place from 0): the values are moved (a place outside the list: E0001).</summary>
+    static Response SelectSort(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var item = FindItem(req, store, req.Param("ZOKUSEI_ID") ?? "", req.Param("KOMOKU_ID") ?? "");
+        if (item == null) return Response.Message("E0057");
+        var values = SelectsOf(req, store, item).ToList();
+        var moves = (req.Params["ZokuseiSelectList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()
+            .Select(r => (FindSelect(req, store, item, Store.Cell(r, "SELECT_ID")), int.TryParse(Store.Cell(r, "SORT_KEY"), out var i) ? i : -1)).ToList();
+        if (!Reorder(values, moves)) return Response.Message("E0001", "SORT_KEY");
+        return Response.Message(Masters.I_DONE, req.ProcName ?? "");
+    }
+
+    /// <summary>UPDATE_SET_LIST: ZokuseiSetList (GROUP_ID, KOMOKU_ID, SORT_KEY = the item's new place from 0):
+    /// the group's items are moved (an item not in the group: E0057; a place outside the list: E0001).</summary>
+    static Response SetSort(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var rows = (req.Params["ZokuseiSetList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
+        var groupId = Store.Cell(rows.FirstOrDefault(), "GROUP_ID");
+        var items = ItemsOf(req, store, groupId).ToList();
+        var moves = rows.Select(r => (FindItem(req, store, groupId, Store.Cell(r, "KOMOKU_ID")), r)).ToList();
+        if (moves.Any(m => m.Item1 == null)) return Response.Message("E0057");
+        if (!Reorder(items, moves.Select(m => (m.Item1, int.TryParse(Store.Cell(m.r, "SORT_KEY"), out var i) ? i : -1)).ToList()))
+            return Response.Message("E0001", "SORT_KEY");
+        return Response.Message(Masters.I_DONE, req.ProcName ?? "");
+    }
+
+    /// <summary>UPDATE_GROUP: ZokuseiGroupList (GROUP_ID, ORDER = the group's new place from 1): the groups are
+    /// moved (a place outside the list: E0001; the approval option the rows carry is the form's check box,
+    /// not the group's, and is not stored).</summary>
+    static Response GroupSort(Request req, Store store)
+    {
+        if (req.Param("IS_TEMP") != "1") return Response.Message("E0101", req.ProcName ?? "");
+        var groups = GroupsOf(req, store).ToList();
+        var moves = (req.Params["ZokuseiGroupList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()
+            .Select(r => (FindGroup(req, store, Store.Cell(r, "GROUP_ID")), int.TryParse(Store.Cell(r, "ORDER"), out var i) ? i - 1 : -1)).ToList();
+        if (moves.Any(m => m.Item1 == null)) return Response.Message("E0057");
+        if (!Reorder(groups, moves)) return Response.Message("E0001", "ORDER");
+        return Response.Message(Masters.I_DONE, req.ProcName ?? "");
     }
 
     /// <summary>INSERT_KAISO: OYA_ZOKUSEI_ID and per level GROUP1..5 / KOMOKU1..5 ("" = level not used):
