@@ -321,17 +321,9 @@ public static class Files
     /// <summary>CheckInOnly: RecordIds → the caller's check-outs end (a history row each); CheckinRecords, ErrorRecords.</summary>
     static Response CheckInOnly(Request req, Store store)
     {
-        var errors = new JsonArray();
         var done = new JsonArray();
-        foreach (var id in Texts(req.Params["RecordIds"]))
+        var errors = EachOwnCheckout(req, store, rec =>
         {
-            var rec = Record(store, id);
-            var why = NotMine(rec, req.UserId);
-            if (why != "")
-            {
-                errors.Add(Refused(id, rec, null, why, req.ProcName ?? ""));
-                continue;
-            }
             rec["CHECKOUT_USER_ID"] = "";
             rec["MACHINE_NAME"] = "";
             rec.Remove("CHECKOUT_BASE");
@@ -339,8 +331,23 @@ public static class Files
             rec["CHECKIN_USER_ID"] = req.UserId;
             AddHistory(store, rec, req.UserId, "CHECKIN", string.IsNullOrEmpty(req.ProcName) ? "チェックイン" : req.ProcName);
             done.Add(Info(rec));
-        }
+        });
         return Response.Ok(new JsonObject { ["ErrorRecords"] = errors, ["CheckinRecords"] = done });
+    }
+
+    /// <summary>Hands each of the RecordIds the caller has checked out to <paramref name="act"/>; the others are
+    /// returned refused.</summary>
+    static JsonArray EachOwnCheckout(Request req, Store store, Action<JsonObject> act)
+    {
+        var errors = new JsonArray();
+        foreach (var id in Texts(req.Params["RecordIds"]))
+        {
+            var rec = Record(store, id);
+            var why = NotMine(rec, req.UserId);
+            if (why != "") errors.Add(Refused(id, rec, null, why, req.ProcName ?? ""));
+            else act(rec);
+        }
+        return errors;
     }
 
     static void AddHistory(Store store, JsonObject rec, string userId, string kbn, string naiyo)
@@ -358,16 +365,8 @@ public static class Files
     /// main file they had when checked out; ErrorRecords.</summary>
     static Response CheckoutCancel(Request req, Store store)
     {
-        var errors = new JsonArray();
-        foreach (var id in Texts(req.Params["RecordIds"]))
+        var errors = EachOwnCheckout(req, store, rec =>
         {
-            var rec = Record(store, id);
-            var why = NotMine(rec, req.UserId);
-            if (why != "")
-            {
-                errors.Add(Refused(id, rec, null, why, req.ProcName ?? ""));
-                continue;
-            }
             if (rec["CHECKOUT_BASE"] is JsonObject before)
             {
                 foreach (var (key, value) in before) rec[key] = value?.DeepClone();
@@ -375,7 +374,7 @@ public static class Files
             rec.Remove("CHECKOUT_BASE");
             rec["CHECKOUT_USER_ID"] = "";
             rec["MACHINE_NAME"] = "";
-        }
+        });
         return Response.Ok(new JsonObject { ["ErrorRecords"] = errors });
     }
 
