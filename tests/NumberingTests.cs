@@ -42,6 +42,20 @@ namespace DrawingManagement.Tests
             Ui.Pump(done, 5000);
         }
 
+        /// <summary>Opens the numbering-rule master as the menu does; with a rule id, shows that rule.</summary>
+        private static M0006_Saiban openRuleMaster(string ruleId = null)
+        {
+            var form = new M0006_Saiban();
+            form.Show();
+            pump();
+            if (ruleId != null)
+            {
+                form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = ruleId;
+                pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
+            }
+            return form;
+        }
+
         /// <summary>Logs in (the licence stays refused) with message boxes answered, then runs the body.</summary>
         private static void loggedIn(Action<MessageWatch> body)
         {
@@ -173,13 +187,8 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = new M0006_Saiban())
+                using (var form = openRuleMaster("R0001"))
                 {
-                    form.Show();
-                    pump();
-                    var rule = form.Get<DmsComboBox>("Cmb_SaibanRule");
-                    rule.SelectedValue = "R0001";
-                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
 
                     Assert.Equal("社内図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
                     Assert.Equal("G0001", form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue);
@@ -356,10 +365,8 @@ namespace DrawingManagement.Tests
             loggedIn(messages =>
             {
                 string ruleId;
-                using (var form = new M0006_Saiban())
+                using (var form = openRuleMaster())
                 {
-                    form.Show();
-                    pump();
                     form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "仕様書番号";
                     form.Get<DmsTextBox>("Txt_Setumei").Text = "SP-年-連番3桁";
                     form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0003";
@@ -432,10 +439,8 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = new M0006_Saiban())
+                using (var form = openRuleMaster())
                 {
-                    form.Show();
-                    pump();
                     form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = "R0003";
                     pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
                     Assert.Equal("区分別図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
@@ -504,10 +509,8 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = new M0006_Saiban())
+                using (var form = openRuleMaster())
                 {
-                    form.Show();
-                    pump();
                     form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "図番その2";
                     form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0001";
                     pump();
@@ -535,10 +538,8 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = new M0006_Saiban())
+                using (var form = openRuleMaster())
                 {
-                    form.Show();
-                    pump();
                     form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0002";
                     pump();
                     using (blockDialogs("3,5,5,1,0"))
@@ -559,10 +560,8 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = new M0006_Saiban())
+                using (var form = openRuleMaster())
                 {
-                    form.Show();
-                    pump();
                     form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = "R0003";
                     pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
                     string name = form.Get<DmsTextBox>("Txt_SaibanRuleName").Text;
@@ -593,13 +592,9 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = new M0006_Saiban())
+                using (var form = openRuleMaster("R0003"))
                 {
-                    form.Show();
-                    pump();
                     var rule = form.Get<DmsComboBox>("Cmb_SaibanRule");
-                    rule.SelectedValue = "R0003";
-                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
                     string edited = form.Get<DmsTextBox>("Txt_SaibanRuleName").Text + " 案";
                     form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = edited;
 
