@@ -24,8 +24,11 @@ fi
 RUNNER=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 RESULTS=$(mktemp --suffix=.xml)
 export MONO_IOMAP=all
+# the tests get a home of their own: Mono's file dialog opens in the folder of the user's last one
+# (~/.mono/mwf_config) and, where that holds images, deadlocks making their thumbnails as a test answers it
+export HOME=$(mktemp -d)
 status=0
-xvfb-run -a mono "$RUNNER" tests/bin/Release/net48/DrawingManagement.Tests.dll -noshadow -parallel none -xml "$RESULTS" || status=$?
+xvfb-run -a timeout -k 10 1800 mono "$RUNNER" tests/bin/Release/net48/DrawingManagement.Tests.dll -noshadow -parallel none -xml "$RESULTS" || status=$?
 python3 - "$RESULTS" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')
