@@ -215,6 +215,12 @@ namespace DrawingManagementCommon
                 buttons = MessageBoxButtons.YesNo;
                 icon = MessageBoxIcon.Question;
             }
+            else if (messageId != null && messageId.StartsWith("C") && question)
+            {
+                // 確認の文言 (C30007 変更内容が破棄されます。よろしいですか？) は OK/キャンセル
+                buttons = MessageBoxButtons.OKCancel;
+                icon = MessageBoxIcon.Warning;
+            }
             else if (messageId == null || messageId.StartsWith("E") || messageId.StartsWith("C"))
             {
                 icon = MessageBoxIcon.Error;

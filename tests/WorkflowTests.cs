@@ -493,9 +493,17 @@ namespace DrawingManagement.Tests
                     // shown for editing: another user cannot take it
                     Assert.Equal("E0121", lockRouteAs("user1", id));
 
+                    // the user may keep the input
+                    messages.Answer = DialogResult.Cancel;
                     form.Get<Button>("Btn_Clear").PerformClick();
                     pump(() => messages.Ids.Contains("C30007"));
-                    Assert.Equal(new[] { "C30007" }, messages.Ids);
+                    Assert.Equal("OK,Cancel", messages.Buttons.Single());
+                    Assert.Equal(id, form.Get<Control>("Txt_ShoninRouteId").Text);
+
+                    messages.Answer = DialogResult.OK;
+                    form.Get<Button>("Btn_Clear").PerformClick();
+                    pump(() => messages.Ids.Count == 2);
+                    Assert.Equal(new[] { "C30007", "C30007" }, messages.Ids);
                     Assert.Equal("", form.Get<Control>("Txt_ShoninRouteId").Text);
                     Assert.Equal("", form.Get<Control>("Txt_ShoninRouteName").Text);
                     Assert.Equal("", form.Get<ComboBox>("Cmb_ShoninUserLv1").Text);

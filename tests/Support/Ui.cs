@@ -121,6 +121,8 @@ namespace DrawingManagement.Tests.Support
         public DialogResult Answer { get; set; }
         public List<string> Ids { get; } = new List<string>();
         public List<string> Texts { get; } = new List<string>();
+        /// <summary>The buttons of each box answered, as "OK,Cancel".</summary>
+        public List<string> Buttons { get; } = new List<string>();
 
         private void onGeneric(object sender, DmsGenericEventArgs e)
         {
@@ -134,6 +136,7 @@ namespace DrawingManagement.Tests.Support
             {
                 if (form.GetType().Name == "MessageBoxForm" && form.Visible)
                 {
+                    Buttons.Add(string.Join(",", form.Controls.OfType<Button>().Select(b => b.Text)));
                     form.DialogResult = Answer;
                     form.Close();
                 }
