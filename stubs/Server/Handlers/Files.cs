@@ -24,12 +24,8 @@ public static class Files
     /// <summary>Security levels.</summary>
     const int READ = 1, EDIT = 3, MANAGE = 7;
 
-    /// <summary>The handler map, to take locks through the lock handler (Haita.cs).</summary>
-    static Dictionary<string, Handler> handlers;
-
     public static void Register(Dictionary<string, Handler> map)
     {
-        handlers = map;
         map.Add("GetCurrentRecordInfoAPI", CurrentInfo);
         map.Add("FileDownload", Download);
         map.Add("UpdateMachineName", UpdateMachineName);
@@ -88,19 +84,6 @@ public static class Files
 
     static IEnumerable<JsonObject> Security(Store store, string recordId) =>
         store.Table("files-security").Where(s => Store.Cell(s, "RECORD_ID") == recordId);
-
-    /// <summary>Takes locks of one kind for the user through the lock handler; answers the holder of each key.</summary>
-    static Dictionary<string, (string Id, string Name)> Lock(Request req, Store store, string kind, IEnumerable<string> ids)
-    {
-        var list = new JsonArray();
-        foreach (var id in ids) list.Add(new JsonObject { ["HAITA_KBN"] = kind, ["KEY1"] = id });
-        var holders = new Dictionary<string, (string, string)>();
-        if (list.Count == 0) return holders;
-        var res = handlers["HaitaLock"](new Request { WebApi = "HaitaLock", UserId = req.UserId, Language = req.Language, Params = new JsonObject { ["HaitaList"] = list } }, store);
-        foreach (var h in (res.Data["HaitaList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
-            holders[Store.Cell(h, "KEY1")] = (Store.Cell(h, "USER_ID"), Store.Cell(h, "USER_NAME"));
-        return holders;
-    }
 
     static JsonObject Haita(string kind, string id) =>
         new JsonObject { ["HAITA_KBN"] = kind, ["KEY1"] = id, ["KEY2"] = "", ["KEY3"] = "" };
@@ -388,7 +371,7 @@ public static class Files
     {
         var ids = Texts(req.Params["RecordIdList"]);
         var candidates = ids.Where(id => CheckoutRefusal(store, Record(store, id), req.UserId) == "").ToList();
-        var holders = Lock(req, store, LOCK_RECORD, candidates);
+        var holders = Server.Handlers.Haita.Take(req, store, LOCK_RECORD, candidates);
         var errors = new JsonArray();
         var rows = new JsonArray();
         var haita = new JsonArray();
@@ -450,7 +433,7 @@ public static class Files
     {
         var ids = Texts(req.Params["RecordIds"]);
         var rows = (req.Params["CountUpList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
-        var holders = Lock(req, store, LOCK_RECORD, ids);
+        var holders = Server.Handlers.Haita.Take(req, store, LOCK_RECORD, ids);
         var errors = new JsonArray();
         var done = new JsonArray();
         foreach (var id in ids)
@@ -489,7 +472,7 @@ public static class Files
         if (records.Count == 0) return Response.Message(E_GONE);
         var manageable = readOnly ? new List<string>()
             : records.Where(r => Level(store, r, req.UserId) >= MANAGE).Select(r => Store.Cell(r, "RECORD_ID")).ToList();
-        var holders = Lock(req, store, LOCK_SECURITY, manageable);
+        var holders = Server.Handlers.Haita.Take(req, store, LOCK_SECURITY, manageable);
         var users = new JsonArray();
         foreach (var u in store.Users.Where(u => Store.Cell(u, "DEL_FLG") != "1"))
             users.Add(new JsonObject { ["USER_ID"] = Store.Cell(u, "USER_ID"), ["USER_NAME"] = UserName(store, Store.Cell(u, "USER_ID")) });
@@ -535,7 +518,7 @@ public static class Files
         var rows = (req.Params["RecordSecurityList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
         var ids = rows.Select(r => Store.Cell(r, "RECORD_ID")).Distinct().ToList();
         if (ids.Count == 0) return Response.Message(E_GONE);
-        var holders = Lock(req, store, LOCK_SECURITY, ids);
+        var holders = Server.Handlers.Haita.Take(req, store, LOCK_SECURITY, ids);
         foreach (var id in ids)
         {
             var rec = Record(store, id);

@@ -59,6 +59,18 @@ public static class Haita
         return res;
     }
 
+    /// <summary>Takes locks of one kind on the keys for the caller, as HaitaLock does; answers the holder of each key.</summary>
+    public static Dictionary<string, (string Id, string Name)> Take(Request req, Store store, string kind, IEnumerable<string> keys)
+    {
+        var list = new JsonArray();
+        foreach (var key in keys) list.Add(new JsonObject { ["HAITA_KBN"] = kind, ["KEY1"] = key });
+        var res = Lock(new Request { WebApi = "HaitaLock", UserId = req.UserId, Language = req.Language, Params = new JsonObject { ["HaitaList"] = list } }, store);
+        var holders = new Dictionary<string, (string, string)>();
+        foreach (var h in ((JsonArray)res.Data["HaitaList"]).OfType<JsonObject>())
+            holders[Store.Cell(h, "KEY1")] = (Store.Cell(h, "USER_ID"), Store.Cell(h, "USER_NAME"));
+        return holders;
+    }
+
     /// <summary>Releases the requested locks that the caller holds.</summary>
     static Response Release(Request req, Store store)
     {

@@ -19,12 +19,8 @@ public static class Workflow
 
     const int LEVELS = 10;
 
-    /// <summary>The handler map, to take record locks through the lock handler (Haita.cs).</summary>
-    static Dictionary<string, Handler> handlers;
-
     public static void Register(Dictionary<string, Handler> map)
     {
-        handlers = map;
         map.Add("SelfApproval", SelfApproval);
         map.Add("GetShoninStatusList", GetShoninStatusList);
         // CsvOutput also serves the main list (no ProcId, Handlers/Records.cs): this one answers ProcId CSV
@@ -59,15 +55,8 @@ public static class Workflow
         store.Table("records").FirstOrDefault(r => Store.Cell(r, "RECORD_ID") == id && Store.Cell(r, "DEL_FLG") != "1");
 
     /// <summary>Takes record locks for the user through the lock handler; answers the ids another user holds.</summary>
-    static HashSet<string> LockRecords(Request req, Store store, IEnumerable<string> ids)
-    {
-        var list = new JsonArray();
-        foreach (var id in ids) list.Add(new JsonObject { ["HAITA_KBN"] = LOCK_RECORD, ["KEY1"] = id });
-        var lockReq = new Request { WebApi = "HaitaLock", UserId = req.UserId, Language = req.Language, Params = new JsonObject { ["HaitaList"] = list } };
-        var res = handlers["HaitaLock"](lockReq, store);
-        return (res.Data["HaitaList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()
-            .Where(h => Store.Cell(h, "USER_ID") != req.UserId).Select(h => Store.Cell(h, "KEY1")).ToHashSet();
-    }
+    static HashSet<string> LockRecords(Request req, Store store, IEnumerable<string> ids) =>
+        Server.Handlers.Haita.Take(req, store, LOCK_RECORD, ids).Where(h => h.Value.Id != req.UserId).Select(h => h.Key).ToHashSet();
 
     static JsonObject Haita(string id, string userId) =>
         new JsonObject { ["HAITA_KBN"] = LOCK_RECORD, ["KEY1"] = id, ["KEY2"] = "", ["KEY3"] = "", ["USER_ID"] = userId };
