@@ -15,12 +15,12 @@ namespace DrawingManagement.Window
         #region 取得
 
         /// <summary>
-        /// 採番ルール情報を取得(入力値からのデータを画面一覧のTBM_SAIBAN_RULE.RULE_NO順に並び変える)
+        /// 採番ルール情報を取得(入力値からのデータを画面一覧のTBM_SAIBAN_RULE.LINE_NO順に並び変える)
         /// </summary>
         private DataTable getRequestSaibanRule()
         {
             // The block-count combo's value must be a numeric string, or int.Parse throws.
-            // _ruleList must have at least this many rows, because row i supplies the RULE_NO and
+            // _ruleList must have at least this many rows, because row i supplies the LINE_NO and
             // the per-kind values.
             int ruleCount = int.Parse(Cmb_UseBlockNum.SelectedValue.ToString());
             // Clone copies only the column layout, so the result starts empty and holds just the
@@ -41,8 +41,8 @@ namespace DrawingManagement.Window
                 DataRow retDataRow = retTable.NewRow();
                 retDataRow[TBM_SAIBAN_RULE.LINE_NO.ToString()] = this._ruleList.Rows[i][TBM_SAIBAN_RULE.LINE_NO.ToString()];
                 retDataRow[TBM_SAIBAN_RULE.SET_TYPE.ToString()] = code;
-                // A code outside 0 to 3 matches no case, so the row is added with only RULE_NO and
-                // KIND set.
+                // A code outside 0 to 3 matches no case, so the row is added with only LINE_NO and
+                // SET_TYPE set.
                 switch (code)
                 {
                     case "0":
@@ -129,7 +129,7 @@ namespace DrawingManagement.Window
                 if (this.Cmb_ZokuseiGroup.SelectedIndex > 0) return true;
                 if (this.Cmb_ZokuseiKomoku.SelectedIndex > 0) return true;
                 if (this.Cmb_UseBlockNum.SelectedIndex > 0) return true;
-                // Only the first block's KIND is checked for a new rule, and _ruleList must have
+                // Only the first block's SET_TYPE is checked for a new rule, and _ruleList must have
                 // at least one row here.
                 if (!string.IsNullOrWhiteSpace(this._ruleList.Rows[0][TBM_SAIBAN_RULE.SET_TYPE.ToString()].ToString())) return true;
             }
