@@ -49,20 +49,6 @@ namespace DrawingManagement.Tests
             }
         }
 
-        /// <summary>The server's current information of records (the commands' own first call).</summary>
-        private static Dictionary<string, DmsRecordFile> info(params string[] recordIds)
-        {
-            using (var req = new DmsWebRequest(UserInfo.GetInstance(), "FileTests"))
-            {
-                req.WebAPI = CustomWebAPI.GetCurrentRecordInfoAPI;
-                req.ProcId = ProcDefine.IK0011;
-                req.SetParams("RecordIds", recordIds);
-                req.SetParams("CheckRealFlg", "1");
-                Assert.True(req.DoPostAsync().Result);
-                return req.DeserializeObject<List<DmsRecordFile>>("RecordsInfo").ToDictionary(r => r.RECORD_ID);
-            }
-        }
-
         /// <summary>A stored file's bytes as the server hands them out (FileDownload of that file id).</summary>
         private static string download(string recordId, string fileId, bool pdf = false, string user = null)
         {
@@ -92,7 +78,7 @@ namespace DrawingManagement.Tests
             Start.Init();
             Assert.True(UserInfo.GetInstance().Authenticate("admin", "admin", "JPN", "Program"));
             // the records the test works on, as the server holds them now
-            Assert.Equal(recordIds.Length, info(recordIds).Values.Count(r => string.IsNullOrEmpty(r.MessageId)));
+            Assert.Equal(recordIds.Length, Records.Info(recordIds).Values.Count(r => string.IsNullOrEmpty(r.MessageId)));
             var main = new G0002_Main();
             main.Show();
             Application.DoEvents();
@@ -210,7 +196,7 @@ namespace DrawingManagement.Tests
                 using (var messages = new MessageWatch())
                 using (var main = open("DR0000203", "DR0000219"))
                 {
-                    var before = info("DR0000203", "DR0000219");
+                    var before = Records.Info("DR0000203", "DR0000219");
                     Assert.All(before.Values, r => Assert.Equal("OTHER-PC", r.MACHINE_NAME));
                     // the copy of the first one the user edits on this PC; the second has none here
                     var local = before["DR0000203"];
@@ -233,7 +219,7 @@ namespace DrawingManagement.Tests
                         Ui.Pump(() => dialogs.Seen.Count > 1);
                     }
                     Assert.Equal(new[] { "local", "server" }, choices);
-                    Assert.All(info("DR0000203", "DR0000219").Values, r => Assert.Equal(Environment.MachineName, r.MACHINE_NAME));
+                    Assert.All(Records.Info("DR0000203", "DR0000219").Values, r => Assert.Equal(Environment.MachineName, r.MACHINE_NAME));
                     // this PC's copy is kept; the other is fetched; both are shown
                     Assert.Equal("edited here", File.ReadAllText(localPath));
                     Assert.Contains("(SPEC-0219) Tj", File.ReadAllText(remotePath));
@@ -285,7 +271,7 @@ namespace DrawingManagement.Tests
                 using (var messages = new MessageWatch())
                 using (var main = open("DR0000201", "DR0000204", "DR0000205"))
                 {
-                    var before = info("DR0000204", "DR0000205");
+                    var before = Records.Info("DR0000204", "DR0000205");
                     Assert.All(before.Values, r => Assert.Equal("admin", r.CHECKOUT_USER_ID));
                     // the user edited the file of one of them on this PC
                     var edited = before["DR0000204"];
@@ -302,7 +288,7 @@ namespace DrawingManagement.Tests
                     menu(main, "menuCheckIn_Click");
                     Assert.Equal("I0001", messages.Ids.Last());
 
-                    var after = info("DR0000204", "DR0000205");
+                    var after = Records.Info("DR0000204", "DR0000205");
                     Assert.All(after.Values, r => Assert.Equal("", r.CHECKOUT_USER_ID));
                     Assert.NotEqual(before["DR0000204"].FILE_ID, after["DR0000204"].FILE_ID);
                     Assert.Equal("%PDF-1.4 edited", download("DR0000204", after["DR0000204"].FILE_ID));
@@ -326,7 +312,7 @@ namespace DrawingManagement.Tests
                     // the other user's check-out is listed as refused
                     Assert.Equal(new[] { "E0003" }, messages.Ids);
                     Assert.Contains("取消仕様書B", messages.Texts[0]);
-                    var after = info("DR0000206", "DR0000207");
+                    var after = Records.Info("DR0000206", "DR0000207");
                     Assert.Equal("", after["DR0000206"].CHECKOUT_USER_ID);
                     Assert.Equal("user1", after["DR0000207"].CHECKOUT_USER_ID);
                 }
@@ -364,7 +350,7 @@ namespace DrawingManagement.Tests
                     Assert.NotEqual("", reasons[2]);
                     Assert.Equal(new[] { "I0001" }, messages.Ids);
 
-                    var after = info("DR0000208", "DR0000209", "DR0000210");
+                    var after = Records.Info("DR0000208", "DR0000209", "DR0000210");
                     Assert.Equal("admin", after["DR0000208"].CHECKOUT_USER_ID);
                     Assert.Equal(1, after["DR0000208"].KAITEI_NO);
                     Assert.Equal("admin", after["DR0000209"].CHECKOUT_USER_ID);
@@ -374,7 +360,7 @@ namespace DrawingManagement.Tests
                     // cancelling gives the first record its revision back
                     select(main, "DR0000208");
                     menu(main, "menuCheckOutCancel_Click");
-                    Assert.Equal(0, info("DR0000208")["DR0000208"].KAITEI_NO);
+                    Assert.Equal(0, Records.Info("DR0000208")["DR0000208"].KAITEI_NO);
                 }
             });
         }
@@ -448,7 +434,7 @@ namespace DrawingManagement.Tests
             {
                 Start.Init();
                 Assert.True(UserInfo.GetInstance().Authenticate("admin", "admin", "JPN", "Program"));
-                Assert.Empty(info("DR0000216")["DR0000216"].MessageId);
+                Assert.Empty(Records.Info("DR0000216")["DR0000216"].MessageId);
                 using (var messages = new MessageWatch())
                 using (var preview = new P0001_PdfPreview("DR0000216", 0))
                 {
@@ -485,7 +471,7 @@ namespace DrawingManagement.Tests
             Ui.Run(() =>
             {
                 Start.Login("user1");
-                Assert.Equal("E0101", info("DR0000213")["DR0000213"].MessageId);
+                Assert.Equal("E0101", Records.Info("DR0000213")["DR0000213"].MessageId);
                 Assert.Equal("refused E0101", download("DR0000213", "", true));
                 // a record without security lines is open to everyone
                 Assert.Contains("(SPEC-0201) Tj", download("DR0000201", "", true));
@@ -501,7 +487,7 @@ namespace DrawingManagement.Tests
             Ui.Run(() =>
             {
                 Start.Login("admin");
-                Assert.Empty(info("DR0000217")["DR0000217"].MessageId);
+                Assert.Empty(Records.Info("DR0000217")["DR0000217"].MessageId);
                 Func<string, string> asUser1 = webApi =>
                 {
                     using (var req = new DmsWebRequest(UserInfo.GetInstance(), "FileTests"))
@@ -533,7 +519,7 @@ namespace DrawingManagement.Tests
                     Application.DoEvents();
                     Assert.False(dialog.Get<Button>("Btn_OK").Enabled);
                 }
-                Assert.Equal("", info("DR0000217")["DR0000217"].CHECKOUT_USER_ID);
+                Assert.Equal("", Records.Info("DR0000217")["DR0000217"].CHECKOUT_USER_ID);
                 Assert.Equal("", asUser1("HaitaRelease"));
             });
         }

@@ -189,7 +189,6 @@ namespace DrawingManagement.Tests
             {
                 using (var form = openRuleMaster("R0001"))
                 {
-
                     Assert.Equal("社内図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
                     Assert.Equal("G0001", form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue);
                     Assert.Equal("G0001", form.Get<DmsComboBox>("Cmb_ZokuseiGroup").SelectedValue);
@@ -439,10 +438,8 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = openRuleMaster())
+                using (var form = openRuleMaster("R0003"))
                 {
-                    form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = "R0003";
-                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
                     Assert.Equal("区分別図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
                     Assert.Equal("K002", form.Get<DmsComboBox>("Cmb_ZokuseiKomoku").SelectedValue);
                     Assert.Equal("Z-", form.Get<DmsLabel>("Lbl_SetValue1").Text);
@@ -560,10 +557,8 @@ namespace DrawingManagement.Tests
         {
             loggedIn(messages =>
             {
-                using (var form = openRuleMaster())
+                using (var form = openRuleMaster("R0003"))
                 {
-                    form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = "R0003";
-                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text != "");
                     string name = form.Get<DmsTextBox>("Txt_SaibanRuleName").Text;
                     Thread.Sleep(1100);
 
@@ -615,20 +610,6 @@ namespace DrawingManagement.Tests
             });
         }
 
-        /// <summary>The records' check-out state as the screen's open reads it (GetCurrentRecordInfoAPI).</summary>
-        private static Dictionary<string, DmsRecordFile> recordInfo(params string[] recordIds)
-        {
-            using (DmsWebRequest req = new DmsWebRequest(UserInfo.GetInstance(), "G0005_SaibanToroku"))
-            {
-                req.WebAPI = CustomWebAPI.GetCurrentRecordInfoAPI;
-                req.ProcId = ProcDefine.IK0011;
-                req.SetParams("RecordIds", recordIds);
-                req.SetParams("CheckRealFlg", "1");
-                Assert.True(req.DoPostAsync(false, "").Result);
-                return req.DeserializeObject<List<DmsRecordFile>>("RecordsInfo").ToDictionary(r => r.RECORD_ID);
-            }
-        }
-
         [Fact]
         public void OpeningACheckOutOfAnotherPcWithALocalCopyMovesItToThisPcUnlessTheChoiceIsCancelled()
         {
@@ -636,7 +617,7 @@ namespace DrawingManagement.Tests
             {
                 withSaiban("G0001", null, new[] { "DR0008501", "DR0008502" }, (form, messages) =>
                 {
-                    var before = recordInfo("DR0008501", "DR0008502");
+                    var before = Records.Info("DR0008501", "DR0008502");
                     Assert.All(before.Values, r => Assert.Equal("OTHER-PC", r.MACHINE_NAME));
                     // both have a copy edited on this PC
                     var localPaths = new[] { before["DR0008501"], before["DR0008502"] }.Select(r =>
@@ -663,7 +644,7 @@ namespace DrawingManagement.Tests
                     }
                     Assert.Equal(new[] { "local", "local" }, choices);
 
-                    var after = recordInfo("DR0008501", "DR0008502");
+                    var after = Records.Info("DR0008501", "DR0008502");
                     Assert.Equal(Environment.MachineName, after["DR0008501"].MACHINE_NAME);
                     Assert.Equal("OTHER-PC", after["DR0008502"].MACHINE_NAME);
                     Assert.Equal(new[] { localPaths[0] }, commands.Given("xdg-open"));
