@@ -133,6 +133,18 @@ public class Store
             ?? Users.FirstOrDefault(u => Cell(u, "LOGIN_ID") == id);
     }
 
+    /// <summary>A user's name (USER_NAME, else USER_NM), "" for an unknown user.</summary>
+    public string UserName(string id)
+    {
+        var user = FindUser(id);
+        var name = Cell(user, "USER_NAME");
+        return name != "" ? name : Cell(user, "USER_NM");
+    }
+
+    /// <summary>A record of the records table that is not deleted, or null.</summary>
+    public JsonObject Record(string id) =>
+        Table("records").FirstOrDefault(r => Cell(r, "RECORD_ID") == id && Cell(r, "DEL_FLG") != "1");
+
     /// <summary>A member of systems.json, copied so it can go into an answer.</summary>
     public JsonNode System(string key) => Systems[key]?.DeepClone();
 }

@@ -44,9 +44,6 @@ public static class Files
 
     static List<JsonObject> Records(Store store) => store.Table("records");
 
-    static JsonObject Record(Store store, string id) =>
-        Records(store).FirstOrDefault(r => Store.Cell(r, "RECORD_ID") == id && id != "" && Store.Cell(r, "DEL_FLG") != "1");
-
     static List<string> Texts(JsonNode node)
     {
         if (node is JsonArray a) return a.Select(n => Request.Text(n) ?? "").Where(s => s != "").Distinct().ToList();
@@ -55,13 +52,6 @@ public static class Files
     }
 
     static int Int(JsonObject row, string column) => int.TryParse(Store.Cell(row, column), out var n) ? n : 0;
-
-    static string UserName(Store store, string id)
-    {
-        var user = store.FindUser(id);
-        var name = Store.Cell(user, "USER_NAME");
-        return name != "" ? name : Store.Cell(user, "USER_NM");
-    }
 
     static string Text(Store store, string lang, string messageId, params string[] args)
     {
@@ -128,7 +118,7 @@ public static class Files
         return "";
     }
 
-    static string NewFileId(Store store)
+    internal static string NewFileId(Store store)
     {
         var used = store.Contents.Keys.Concat(Records(store).Select(r => Store.Cell(r, "FILE_ID")))
             .Concat(Records(store).SelectMany(r => (r["FILES"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(f => Store.Cell(f, "FILE_ID"))));
@@ -165,7 +155,7 @@ public static class Files
         var list = new JsonArray();
         foreach (var id in Texts(req.Params["RecordIds"]))
         {
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             if (rec == null) list.Add(Refused(id, null, null, E_GONE));
             else if (Level(store, rec, req.UserId) < READ) list.Add(Info(rec, E_RIGHT, req.ProcName ?? ""));
             else list.Add(Info(rec));
@@ -188,7 +178,7 @@ public static class Files
     static Response Download(Request req, Store store)
     {
         var fileId = req.Param("FILE_ID") ?? "";
-        var rec = Record(store, req.Param("RECORD_ID") ?? "")
+        var rec = store.Record(req.Param("RECORD_ID") ?? "")
             ?? (fileId == "" ? null : Records(store).FirstOrDefault(r => Store.Cell(r, "DEL_FLG") != "1"
                 && (Store.Cell(r, "FILE_ID") == fileId || (r["FILES"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Any(f => Store.Cell(f, "FILE_ID") == fileId))));
         if (rec == null) return Response.Message(E_GONE);
@@ -241,7 +231,7 @@ public static class Files
         foreach (var (item, bytes) in Uploads(req))
         {
             var id = Store.Cell(item, "RECORD_ID");
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             var fileName = Store.Cell(item, "FILE_NAME") + Store.Cell(item, "DOC_KIND_KBN");
             var holder = Store.Cell(rec, "CHECKOUT_USER_ID");
             var files = rec?["FILES"] as JsonArray ?? new JsonArray();
@@ -278,7 +268,7 @@ public static class Files
         foreach (var (item, bytes) in Uploads(req))
         {
             var id = Store.Cell(item, "RECORD_ID");
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             var fileName = Store.Cell(item, "FILE_NAME") + Store.Cell(item, "DOC_KIND_KBN");
             var why = NotMine(rec, req.UserId);
             if (why == "" && bytes == null) why = E_NO_FILE;
@@ -312,7 +302,7 @@ public static class Files
             rec.Remove("CHECKOUT_BASE");
             rec["CHECKIN_DATE"] = Now();
             rec["CHECKIN_USER_ID"] = req.UserId;
-            AddHistory(store, rec, req.UserId, "CHECKIN", string.IsNullOrEmpty(req.ProcName) ? "チェックイン" : req.ProcName);
+            Property.AddHistory(store, rec, req.UserId, "CHECKIN", string.IsNullOrEmpty(req.ProcName) ? "チェックイン" : req.ProcName, "");
             done.Add(Info(rec));
         });
         return Response.Ok(new JsonObject { ["ErrorRecords"] = errors, ["CheckinRecords"] = done });
@@ -325,23 +315,12 @@ public static class Files
         var errors = new JsonArray();
         foreach (var id in Texts(req.Params["RecordIds"]))
         {
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             var why = NotMine(rec, req.UserId);
             if (why != "") errors.Add(Refused(id, rec, null, why, req.ProcName ?? ""));
             else act(rec);
         }
         return errors;
-    }
-
-    static void AddHistory(Store store, JsonObject rec, string userId, string kbn, string naiyo)
-    {
-        var id = Store.Cell(rec, "RECORD_ID");
-        var next = store.Table("record-history").Where(h => Store.Cell(h, "RECORD_ID") == id).Select(h => Int(h, "RIREKI_NO")).DefaultIfEmpty(0).Max() + 1;
-        store.Table("record-history").Add(new JsonObject
-        {
-            ["RECORD_ID"] = id, ["RIREKI_NO"] = next, ["RIREKI_DATE"] = Now(), ["KAITEI_NO"] = Store.Cell(rec, "KAITEI_NO"),
-            ["USER_ID"] = userId, ["PROC_KBN"] = kbn, ["PROC_NAIYO"] = naiyo, ["USER_COMMENT"] = "", ["RECORD"] = rec.DeepClone(),
-        });
     }
 
     /// <summary>CheckoutCancel: RecordIds → the caller's check-outs end and the records take back the revision and
@@ -370,7 +349,7 @@ public static class Files
     static Response CountUpInit(Request req, Store store)
     {
         var ids = Texts(req.Params["RecordIdList"]);
-        var candidates = ids.Where(id => CheckoutRefusal(store, Record(store, id), req.UserId) == "").ToList();
+        var candidates = ids.Where(id => CheckoutRefusal(store, store.Record(id), req.UserId) == "").ToList();
         var holders = Server.Handlers.Haita.Take(req, store, LOCK_RECORD, candidates);
         var errors = new JsonArray();
         var rows = new JsonArray();
@@ -380,7 +359,7 @@ public static class Files
         string other = null;
         foreach (var id in ids)
         {
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             if (rec == null)
             {
                 errors.Add(Refused(id, null, null, E_GONE));
@@ -438,7 +417,7 @@ public static class Files
         var done = new JsonArray();
         foreach (var id in ids)
         {
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             var why = holders.TryGetValue(id, out var holder) && holder.Id != req.UserId ? E_LOCKED : CheckoutRefusal(store, rec, req.UserId);
             if (why != "")
             {
@@ -468,14 +447,14 @@ public static class Files
     static Response SecurityLoad(Request req, Store store)
     {
         var readOnly = req.Param("IsReadOnly") == "1";
-        var records = Texts(req.Params["RecordIdList"]).Select(id => Record(store, id)).Where(r => r != null).ToList();
+        var records = Texts(req.Params["RecordIdList"]).Select(id => store.Record(id)).Where(r => r != null).ToList();
         if (records.Count == 0) return Response.Message(E_GONE);
         var manageable = readOnly ? new List<string>()
             : records.Where(r => Level(store, r, req.UserId) >= MANAGE).Select(r => Store.Cell(r, "RECORD_ID")).ToList();
         var holders = Server.Handlers.Haita.Take(req, store, LOCK_SECURITY, manageable);
         var users = new JsonArray();
         foreach (var u in store.Users.Where(u => Store.Cell(u, "DEL_FLG") != "1"))
-            users.Add(new JsonObject { ["USER_ID"] = Store.Cell(u, "USER_ID"), ["USER_NAME"] = UserName(store, Store.Cell(u, "USER_ID")) });
+            users.Add(new JsonObject { ["USER_ID"] = Store.Cell(u, "USER_ID"), ["USER_NAME"] = store.UserName(Store.Cell(u, "USER_ID")) });
         var groups = new JsonArray();
         foreach (var g in store.Table("master-groups").Where(g => Store.Cell(g, "DEL_FLG") != "1"))
             groups.Add(new JsonObject { ["USER_GROUP_ID"] = Store.Cell(g, "GROUP_ID"), ["USER_GROUP_NAME"] = Store.Cell(g, "GROUP_NAME") });
@@ -495,7 +474,7 @@ public static class Files
                 lines.Add(new JsonObject
                 {
                     ["RECORD_ID"] = id, ["NEW_FLG"] = "0", ["UPD_FLG"] = "0", ["DEL_FLG"] = "0", ["SECURITY_KBN"] = kbn, ["SECURITY_ID"] = sid,
-                    ["SECURITY_NAME"] = kbn == "U" ? UserName(store, sid)
+                    ["SECURITY_NAME"] = kbn == "U" ? store.UserName(sid)
                         : Store.Cell(store.Table("master-groups").FirstOrDefault(g => Store.Cell(g, "GROUP_ID") == sid), "GROUP_NAME"),
                     ["SECURITY"] = Store.Cell(s, "SECURITY"),
                 });
@@ -521,7 +500,7 @@ public static class Files
         var holders = Server.Handlers.Haita.Take(req, store, LOCK_SECURITY, ids);
         foreach (var id in ids)
         {
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             if (rec == null) return Response.Message(E_GONE);
             if (holders.TryGetValue(id, out var holder) && holder.Id != req.UserId) return Response.Message(E_LOCKED, holder.Name);
             if (Level(store, rec, req.UserId) < MANAGE) return Response.Message(E_RIGHT, req.ProcName ?? "");

@@ -36,8 +36,7 @@ public static class Haita
     /// <summary>Takes every free lock (or one the caller already holds); answers the holders of all.</summary>
     static Response Lock(Request req, Store store)
     {
-        var user = store.FindUser(req.UserId);
-        var name = Store.Cell(user, "USER_NAME") is var n && n != "" ? n : Store.Cell(user, "USER_NM");
+        var name = store.UserName(req.UserId);
         var answer = new JsonArray();
         string otherHolder = null;
         foreach (var key in Requested(req))

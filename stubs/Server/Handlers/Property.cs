@@ -35,16 +35,6 @@ public static class Property
 
     static List<JsonObject> Records(Store store) => store.Table("records");
 
-    static JsonObject Record(Store store, string id) =>
-        Records(store).FirstOrDefault(r => Store.Cell(r, "RECORD_ID") == id && Store.Cell(r, "DEL_FLG") != "1");
-
-    static string UserName(Store store, string id)
-    {
-        var user = store.FindUser(id);
-        var name = Store.Cell(user, "USER_NAME");
-        return name != "" ? name : Store.Cell(user, "USER_NM");
-    }
-
     static List<JsonObject> History(Store store, string recordId) =>
         store.Table("record-history").Where(h => Store.Cell(h, "RECORD_ID") == recordId)
             .OrderBy(h => int.TryParse(Store.Cell(h, "RIREKI_NO"), out var n) ? n : 0).ToList();
@@ -156,7 +146,7 @@ public static class Property
             ["MAIN_FILE_FLG"] = main, ["DOC_KIND_KBN"] = ext, ["PDF_CHANGE_KBN"] = ext.Equals(".pdf", StringComparison.OrdinalIgnoreCase) ? "0" : "1",
             ["FILE_MAKE_TIME"] = "", ["FILE_UPD_TIME"] = Store.Cell(record, "UPD_DATE"),
             ["FILE_MAKE_USER_ID"] = owner, ["FILE_UPD_USER_ID"] = userId != "" ? userId : owner,
-            ["FILE_MAKE_USER_NAME"] = UserName(store, owner), ["FILE_UPD_USER_NAME"] = UserName(store, userId != "" ? userId : owner),
+            ["FILE_MAKE_USER_NAME"] = store.UserName(owner), ["FILE_UPD_USER_NAME"] = store.UserName(userId != "" ? userId : owner),
             ["LOCAL_PATH"] = "", ["DEL_FLG"] = "0", ["MOD_FLG"] = "0", ["FILE_NAME_DISP"] = name + ext, ["SORT_KEY"] = sortKey,
             ["VALUE_KBN"] = valueKbn, ["KAKUSAKI_KBN"] = "0",
         };
@@ -186,9 +176,9 @@ public static class Property
             ["KAITEI_NO"] = Store.Cell(record, "KAITEI_NO"), ["RECORD_NAME"] = Store.Cell(record, "RECORD_NAME"),
             ["RECORD_NAME_MOD"] = Store.Cell(record, "RECORD_NAME"), ["UPD_STATUS"] = UpdStatus(record, userId),
             ["RECORD_STATUS"] = Store.Cell(record, "STATUS") != "" ? Store.Cell(record, "STATUS") : "0",
-            ["USER_NAME"] = holder == "" ? "" : UserName(store, holder),
-            ["SAIBAN_DATE"] = Store.Cell(record, "SAIBAN_DATE"), ["SAIBAN_USER_NAME"] = UserName(store, Store.Cell(record, "SAIBAN_USER_ID")),
-            ["CHECKIN_DATE"] = Store.Cell(checkin, "RIREKI_DATE"), ["CHECKIN_USER_NAME"] = UserName(store, Store.Cell(checkin, "USER_ID")),
+            ["USER_NAME"] = holder == "" ? "" : store.UserName(holder),
+            ["SAIBAN_DATE"] = Store.Cell(record, "SAIBAN_DATE"), ["SAIBAN_USER_NAME"] = store.UserName(Store.Cell(record, "SAIBAN_USER_ID")),
+            ["CHECKIN_DATE"] = Store.Cell(checkin, "RIREKI_DATE"), ["CHECKIN_USER_NAME"] = store.UserName(Store.Cell(checkin, "USER_ID")),
             ["UPDATE_USER_ID"] = Store.Cell(record, "UPD_USER_ID"), ["UPDATE_DATE"] = Store.Cell(record, "UPD_DATE"),
             ["KOMOKU_LIST"] = groups, ["KANREN_FILE_LIST"] = files,
         };
@@ -211,7 +201,7 @@ public static class Property
         var errors = new JsonArray();
         foreach (var id in ids)
         {
-            var record = Record(store, id);
+            var record = store.Record(id);
             if (record == null)
             {
                 errors.Add(ErrorRow(id, "", E_NO_RECORD, id));
@@ -244,7 +234,7 @@ public static class Property
         var rireki = new JsonArray();
         foreach (var id in ids)
         {
-            var record = Record(store, id);
+            var record = store.Record(id);
             if (record == null) continue;
             kaitei.Add(new JsonObject { ["RECORD_ID"] = id, ["KAITEI_NO"] = Store.Cell(record, "KAITEI_NO") });
             // the states of the record the screen can show, newest (the current one) first: one per history row
@@ -272,7 +262,7 @@ public static class Property
             {
                 var id = Store.Cell(row, "RECORD_ID");
                 if (id.StartsWith("TEMP_")) continue;
-                var record = Record(store, id);
+                var record = store.Record(id);
                 var name = Store.Cell(row, "RECORD_NAME");
                 if (record == null)
                 {
@@ -301,7 +291,7 @@ public static class Property
         foreach (var row in Strings(req.Params["PropertiesList"]).OfType<JsonObject>())
         {
             var id = Store.Cell(row, "RECORD_ID");
-            var record = Record(store, id);
+            var record = store.Record(id);
             if (record == null)
             {
                 errors.Add(ErrorRow(id, Store.Cell(row, "RECORD_NAME"), E_NO_RECORD, id));
@@ -372,13 +362,6 @@ public static class Property
         });
     }
 
-    static string NewFileId(Store store)
-    {
-        var next = store.Contents.Keys.Concat(store.Table("records").Select(r => Store.Cell(r, "FILE_ID")))
-            .Select(k => k.StartsWith("F") && int.TryParse(k[1..], out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
-        return "F" + next.ToString("D6");
-    }
-
     /// <summary>The record's files as the screen sent them: new files (LOCAL_PATH) take the uploaded bytes; deleted ones go.</summary>
     static void SaveFiles(Store store, Request req, JsonObject record, JsonObject row, List<JsonObject> items, JsonArray uploaded, JsonArray errorFiles)
     {
@@ -413,7 +396,7 @@ public static class Property
                 }
                 using var stream = new MemoryStream();
                 part.CopyTo(stream);
-                fileId = NewFileId(store);
+                fileId = Files.NewFileId(store);
                 store.Contents[fileId] = stream.ToArray();
                 uploaded.Add(new JsonObject { ["RECORD_ID"] = id, ["RECORD_NAME"] = Store.Cell(record, "RECORD_NAME"), ["KAITEI_NO"] = Store.Cell(record, "KAITEI_NO"), ["FILE_ID"] = fileId, ["FILE_NAME"] = fileName, ["DOC_KIND_KBN"] = Store.Cell(f, "DOC_KIND_KBN") });
             }
@@ -448,7 +431,7 @@ public static class Property
         switch (req.ProcId)
         {
             case "PROP_SEL_009":
-                return Response.Ok(new JsonObject { ["UserName"] = UserName(store, req.Param("UserId") ?? "") });
+                return Response.Ok(new JsonObject { ["UserName"] = store.UserName(req.Param("UserId") ?? "") });
             case "PROP_SEL_007":
             {
                 var exists = History(store, req.Param("RecordId") ?? "").Any(h => Store.Cell(h, "RIREKI_NO") == (req.Param("RirekiNo") ?? ""));
@@ -469,7 +452,7 @@ public static class Property
             {
                 ["RECORD_ID"] = recordId, ["MODE"] = Store.Cell(h, "PROC_KBN") == "UPDATE" ? "UPDATE" : "CHECKIN", ["RIREKI_NO"] = Store.Cell(h, "RIREKI_NO"), ["RIREKI_DATE"] = Store.Cell(h, "RIREKI_DATE"),
                 ["KAITEI_NO"] = Store.Cell(h, "KAITEI_NO"), ["KAITEI_NO_DISP"] = Store.Cell(h, "KAITEI_NO"),
-                ["TANTO_USER"] = UserName(store, Store.Cell(h, "USER_ID")), ["PROC_NAIYO"] = Store.Cell(h, "PROC_NAIYO"),
+                ["TANTO_USER"] = store.UserName(Store.Cell(h, "USER_ID")), ["PROC_NAIYO"] = Store.Cell(h, "PROC_NAIYO"),
                 ["USER_COMMENT"] = Store.Cell(h, "USER_COMMENT"),
             });
         }
@@ -480,14 +463,14 @@ public static class Property
     static Response OldRevision(Request req, Store store, string recordId, string rirekiNo, string kaiteiNo)
     {
         var history = History(store, recordId);
-        var current = Record(store, recordId);
+        var current = store.Record(recordId);
         // the current revision is the record as it stands
         if ((rirekiNo == "" || rirekiNo == "-1") && current != null && (kaiteiNo == "" || kaiteiNo == "-1" || kaiteiNo == Store.Cell(current, "KAITEI_NO")))
             return Response.Ok(new JsonObject { ["Property"] = new JsonArray(PropertyOf(store, current, req.UserId)) });
         var h = history.FirstOrDefault(x => rirekiNo != "" && rirekiNo != "-1" && Store.Cell(x, "RIREKI_NO") == rirekiNo)
             ?? history.LastOrDefault(x => kaiteiNo != "" && kaiteiNo != "-1" && Store.Cell(x, "KAITEI_NO") == kaiteiNo);
         JsonObject record = h?["RECORD"] as JsonObject;
-        if (record == null && (rirekiNo == "" || rirekiNo == "-1")) record = Record(store, recordId);
+        if (record == null && (rirekiNo == "" || rirekiNo == "-1")) record = store.Record(recordId);
         if (record == null) return Response.Message(E_NO_RECORD, recordId);
         var property = PropertyOf(store, (JsonObject)record.DeepClone(), "");
         property["UPD_STATUS"] = "3";

@@ -51,9 +51,6 @@ public static class Workflow
         return string.IsNullOrEmpty(s) ? new List<string>() : s.Split(',').ToList();
     }
 
-    static JsonObject Record(Store store, string id) =>
-        store.Table("records").FirstOrDefault(r => Store.Cell(r, "RECORD_ID") == id && Store.Cell(r, "DEL_FLG") != "1");
-
     /// <summary>Takes record locks for the user through the lock handler; answers the ids another user holds.</summary>
     static HashSet<string> LockRecords(Request req, Store store, IEnumerable<string> ids) =>
         Server.Handlers.Haita.Take(req, store, LOCK_RECORD, ids).Where(h => h.Value.Id != req.UserId).Select(h => h.Key).ToHashSet();
@@ -110,7 +107,7 @@ public static class Workflow
             var others = LockRecords(req, store, ids);
             foreach (var id in ids)
             {
-                var rec = Record(store, id);
+                var rec = store.Record(id);
                 var why = others.Contains(id) ? Haita_E() : SelfRefusal(rec);
                 if (why != "") { errors.Add(RecordFile(rec, id, why)); continue; }
                 rec["STATUS"] = REC_APPROVED;
@@ -124,11 +121,11 @@ public static class Workflow
         var haita = new JsonArray();
         var parentOnly = new JsonArray();
         var withChild = new JsonArray();
-        var locked = LockRecords(req, store, ids.Where(id => SelfRefusal(Record(store, id)) == ""));
+        var locked = LockRecords(req, store, ids.Where(id => SelfRefusal(store.Record(id)) == ""));
         var reasonIds = new List<string>();
         foreach (var id in ids)
         {
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             var why = locked.Contains(id) ? Haita_E() : SelfRefusal(rec);
             withChild.Add(RecordFile(rec, id, why));
             if (why != "")
@@ -222,7 +219,7 @@ public static class Workflow
         ["REQUEST_DATE"] = Store.Cell(r, "REQUEST_DATE"),
         ["SHONIN_USER_NAME"] = UserName(store, CurrentApprover(r)),
         ["SHONIN_DATE"] = LastShoninDate(r),
-        ["RECORD_NAME"] = string.Join(", ", Texts(r["RECORD_IDS"]).Select(id => Store.Cell(Record(store, id), "RECORD_NAME"))),
+        ["RECORD_NAME"] = string.Join(", ", Texts(r["RECORD_IDS"]).Select(id => Store.Cell(store.Record(id), "RECORD_NAME"))),
         ["SHONIN_COMMENT"] = Store.Cell(r, "SHONIN_COMMENT"),
     };
 
@@ -294,7 +291,7 @@ public static class Workflow
                 ["EXE_PROGRAM_NAME"] = names.TryGetValue(program, out var n) ? n : program,
                 ["ADD_DATETIME"] = Store.Cell(p, "ADD_DATETIME"),
                 ["STATUS_NAME"] = ProgressStatusName(Store.Cell(p, "STATUS")),
-                ["RECORD_NAME"] = Store.Cell(Record(store, Store.Cell(p, "RECORD_ID")), "RECORD_NAME"),
+                ["RECORD_NAME"] = Store.Cell(store.Record(Store.Cell(p, "RECORD_ID")), "RECORD_NAME"),
                 ["MESSAGE"] = Store.Cell(p, "MESSAGE"),
             });
         }
@@ -545,10 +542,10 @@ public static class Workflow
         var errors = new JsonArray();
         var haita = new JsonArray();
         var records = new JsonArray();
-        var locked = LockRecords(req, store, ids.Where(id => Record(store, id) != null));
+        var locked = LockRecords(req, store, ids.Where(id => store.Record(id) != null));
         foreach (var id in ids)
         {
-            var rec = Record(store, id);
+            var rec = store.Record(id);
             var why = rec == null ? "E0010" : locked.Contains(id) ? Haita_E()
                 : request == null && Store.Cell(rec, "STATUS") == REC_IN_APPROVAL ? "E0060" : "";
             if (why != "" && why != Haita_E()) { errors.Add(RecordFile(rec, id, why)); continue; }
@@ -583,7 +580,7 @@ public static class Workflow
     static void SetRecordStatus(Store store, IEnumerable<string> ids, string status)
     {
         foreach (var id in ids)
-            if (Record(store, id) is JsonObject rec) rec["STATUS"] = status;
+            if (store.Record(id) is JsonObject rec) rec["STATUS"] = status;
     }
 
     /// <summary>ShoninShinseiCreate: RecordListData, Users (approver per level), Comment → a new request at
@@ -594,7 +591,7 @@ public static class Workflow
         var users = Texts(req.Params["Users"]).Where(u => u != "").ToList();
         if (ids.Count == 0) return Response.Message("E0010");
         if (users.Count == 0 || users.Any(u => store.FindUser(u) == null)) return Response.Message("E2056");
-        if (ids.Any(id => Record(store, id) is not JsonObject rec || Store.Cell(rec, "STATUS") == REC_IN_APPROVAL))
+        if (ids.Any(id => store.Record(id) is not JsonObject rec || Store.Cell(rec, "STATUS") == REC_IN_APPROVAL))
             return Response.Message("E0060", "");
         var requests = store.Table("workflow-requests");
         var next = requests.Select(r => long.TryParse(Store.Cell(r, "REQUEST_ID"), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
