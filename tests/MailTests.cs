@@ -548,10 +548,9 @@ namespace DrawingManagement.Tests
                 string alert = unique("期限が近づいています");
                 var errors = new List<Exception>();
                 using (var messages = new MessageWatch())
-                using (var form = new G0021_KeiyakusyoNotice())
+                using (var main = new G0002_Main())
+                using (new FormWatch().On(guard<G0021_KeiyakusyoNotice>(errors, form =>
                 {
-                    form.Show();
-                    Application.DoEvents();
                     ComboBox kinds = form.Get<ComboBox>("Cmb_NoticeList");
                     Assert.Equal(new[] { "組立図", "部品図" }, ((DataTable)kinds.DataSource).Rows.Cast<DataRow>().Select(r => r["ZOKUSEI_SELECT_VALUE"].ToString()));
                     ComboBox dates = form.Get<ComboBox>("Cmb_SendDate1");
@@ -595,6 +594,16 @@ namespace DrawingManagement.Tests
                     form.Get<Button>("Btn_Regist").PerformClick();
                     pump(() => form.IsDisposed || !form.Visible);
                     Assert.False(form.Visible);
+                })))
+                {
+                    // マスタメンテ > 契約書ﾌｧｲﾙ通知設定, as the seed's options offer it
+                    main.Show();
+                    Application.DoEvents();
+                    main.Call("menuMaster_DropDownOpening", null, EventArgs.Empty);
+                    ToolStripItem item = main.Get<ToolStripItem>("menuKeiyakusyoNotice");
+                    Assert.True(item.Available && item.Enabled);
+                    item.PerformClick();
+                    rethrow(errors);
                 }
                 using (DmsWebRequest req = call(WebAPIDefine.API_SPR_KEIYAKUSYO_NOTICE, ProcDefine.PROCKEY_KEIYAKU_BTN_KAKUNIN, new Dictionary<string, object> { { "Type", "Init" } }))
                 {
