@@ -98,13 +98,25 @@ namespace DrawingManagement.Tests
                 string japanese = label.Text;
                 form.Get<DmsComboBox>("Cmb_Language").SelectedValue = "ENG";
 
-                login(form, "admin", "admin");
+                try
+                {
+                    login(form, "admin", "admin");
+                    Properties.Settings.Default.Reload();
 
-                Assert.Equal("ENG", SystemVariable.ApplicationLanguage);
-                Assert.NotEqual(japanese, label.Text);
-                Assert.Equal("User ID", label.Text);
-                Assert.Equal(new[] { "C0021" }, messages.Ids);
-                Assert.StartsWith("Failed to obtain a licence", messages.Texts[0]);
+                    Assert.Equal("ENG", SystemVariable.ApplicationLanguage);
+                    Assert.NotEqual(japanese, label.Text);
+                    Assert.Equal("User ID", label.Text);
+                    Assert.Equal(new[] { "C0021" }, messages.Ids);
+                    Assert.StartsWith("Failed to obtain a licence", messages.Texts[0]);
+                    // kept for the next start
+                    Assert.Equal("ENG", Properties.Settings.Default.AppLanguage);
+                    Assert.Equal("admin", Properties.Settings.Default.LastUserId);
+                }
+                finally
+                {
+                    Properties.Settings.Default.AppLanguage = "";
+                    Properties.Settings.Default.Save();
+                }
             });
         }
     }

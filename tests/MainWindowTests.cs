@@ -8,10 +8,12 @@ using System.Net.Http;
 using System.Reflection;
 using System.Windows.Forms;
 using DrawingManagement.Form;
+using DrawingManagement.Popup;
 using DrawingManagement.Tests.Support;
 using DrawingManagement.Window;
 using DrawingManagementCommon.Const;
 using DrawingManagementCommon.Data;
+using DrawingManagementCommon.FormControl;
 using DrawingManagementCommon.Node;
 using DrawingManagementCommon.Trans;
 using Newtonsoft.Json.Linq;
@@ -140,6 +142,7 @@ namespace DrawingManagement.Tests
                 string dir = Path.Combine(Path.GetTempPath(), "dm-csv-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 string file = Path.Combine(dir, "list.csv");
+                using (var commands = new Commands())
                 using (var messages = new MessageWatch())
                 using (var main = open("user1"))
                 using (var dialogs = new FormWatch().SaveAs(file))
@@ -152,11 +155,64 @@ namespace DrawingManagement.Tests
                     main.Call("menuCsv_Click", null, EventArgs.Empty);
                     Ui.Pump(() => File.Exists(file));
                     Assert.Equal(new[] { file }, dialogs.Saved);
+                    // the written list is opened
+                    Assert.Equal(new[] { file }, commands.Given("xdg-open"));
+                    Assert.Empty(messages.Ids);
                 }
                 string[] lines = File.ReadAllLines(file);
                 Assert.Equal("図面番号,図面名称,作成日,区分", lines[0]);
                 // the seed records first (other tests may number more into this folder)
                 Assert.Equal(new[] { "DWG-0001", "DWG-0002" }, lines.Skip(1).Take(2).Select(l => l.Split(',')[0]));
+            });
+        }
+
+        [Fact]
+        public void HelpManualDownloadsAndOpensTheManual()
+        {
+            Ui.Run(() =>
+            {
+                using (var commands = new Commands())
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                {
+                    main.Call("menuManual_Click", null, EventArgs.Empty);
+
+                    string opened = commands.Given("xdg-open").Single();
+                    Assert.Equal(SystemVariable.ManualRecordId + "_0.pdf", Path.GetFileName(opened));
+                    Assert.StartsWith("%PDF", File.ReadAllText(opened));
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
+        public void LanguageChosenInTheSettingsMenuIsKept()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                using (var dialogs = new FormWatch().On<P0003_Language>(d =>
+                {
+                    d.Get<DmsComboBox>("Cmb_Language").SelectedValue = "ENG";
+                    d.Get<DmsButton>("Btn_Set").PerformClick();
+                }))
+                {
+                    try
+                    {
+                        main.Call("menuLanguage_Click", null, EventArgs.Empty);
+                        Properties.Settings.Default.Reload();
+
+                        Assert.Equal(new[] { "P0003_Language" }, dialogs.Seen);
+                        Assert.Equal("ENG", Properties.Settings.Default.AppLanguage);
+                        Assert.Empty(messages.Ids);
+                    }
+                    finally
+                    {
+                        Properties.Settings.Default.AppLanguage = "";
+                        Properties.Settings.Default.Save();
+                    }
+                }
             });
         }
 

@@ -73,7 +73,7 @@ namespace DrawingManagement.Tests
         {
             Ui.Run(() =>
             {
-                string shown = null;
+                string shown = null, saved = null;
                 using (var messages = new MessageWatch())
                 {
                     var forms = new FormWatch()
@@ -83,11 +83,18 @@ namespace DrawingManagement.Tests
                             window.ConnectUrl = ServerAddress;
                             ((Button)window.AcceptButton).PerformClick();
                         })
-                        .On<G0001_Login>(closeLogin);
+                        .On<G0001_Login>(login =>
+                        {
+                            // the address typed in is read back from the user settings file
+                            Properties.Settings.Default.Reload();
+                            saved = Properties.Settings.Default.WebAPI_Server;
+                            closeLogin(login);
+                        });
                     runMain("127.0.0.1:1", forms);
 
                     Assert.Equal(new[] { "E0127" }, messages.Ids);
                     Assert.Equal("127.0.0.1:1", shown);
+                    Assert.Equal(ServerAddress, saved);
                     Assert.Equal(new[] { "ServerSettingWindow", "G0001_Login" }, forms.Seen);
                 }
             });

@@ -153,6 +153,7 @@ namespace DrawingManagement.Tests
                 string dir = Path.Combine(Path.GetTempPath(), "wf-csv-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 string file = Path.Combine(dir, "承認状況.csv");
+                using (var commands = new Commands())
                 using (var messages = new MessageWatch())
                 using (var form = new G0006_Shonin())
                 using (var dialogs = new FormWatch().SaveAs(file))
@@ -175,6 +176,9 @@ namespace DrawingManagement.Tests
                     csvThroughMenu(form);
                     pump(() => File.Exists(file), 5);
                     Assert.Equal(new[] { file }, dialogs.Saved);
+                    // the written list is opened
+                    Assert.Equal(new[] { file }, commands.Given("xdg-open"));
+                    Assert.Equal(new[] { "E0002" }, messages.Ids);
                 }
                 string[] lines = File.ReadAllLines(file);
                 Assert.Equal(3, lines.Length);

@@ -150,7 +150,7 @@ namespace DrawingManagement.Window
                     {
                         // Opens the saved CSV with the application associated with the .csv
                         // extension, and only after a successful download.
-                        Process.Start(dialog.FileName);
+                        DmsRecordFile.OpenPath(dialog.FileName);
                     }
                 }
             }
@@ -308,7 +308,7 @@ namespace DrawingManagement.Window
                 // and "manual.pdf" give "C:\tmp\manual.pdf".
                 string filename = record.Hidden_PdfPath + Path.DirectorySeparatorChar + record.Hidden_PdfFileName;
 
-                Process.Start(filename);
+                DmsRecordFile.OpenPath(filename);
             }
         }
 

@@ -497,7 +497,7 @@ namespace DrawingManagement.Window
             if (result.Result)
             {
               // 保存したdownloadファイルを開く
-              Process p = Process.Start(sfd.FileName);
+              DrawingManagementCommon.Files.DmsRecordFile.OpenPath(sfd.FileName);
             }
           }
         }

@@ -52,6 +52,7 @@ namespace DrawingManagement.Tests.Support
                 SystemTables.Messages = JsonConvert.DeserializeObject<DataTable>(req.ResJson["messages"].ToString());
                 SystemTables.Options = JsonConvert.DeserializeObject<DataTable>(req.ResJson["options"].ToString());
                 SystemVariable.SystemMode = req.ResJson["systems"][TBM_SYSTEM.SYSTEM_MODE.ToString()].ToString();
+                SystemVariable.ManualRecordId = req.ResJson["manualrecordid"].ToString();
                 OptionSettings.outSettings();
             }
         }
