@@ -490,6 +490,7 @@ namespace DrawingManagement.Tests
                     using (new FormWatch().On(guard<G0015_MailSetting>(errors, setting =>
                     {
                         Assert.Equal(name, setting.Get<TextBox>("Txt_PushNoticeName").Text);
+                        Assert.Equal("登録時", setting.Get<ComboBox>("Cmb_NoticeTrigger").Text);
                         Assert.Equal(new[] { "営業部" }, shown(setting.Get<ListView>("Lst_SelectedGroupNoticeTo")));
                         Assert.Equal(new[] { "客先図面.客先図番" }, shown(setting.Get<ListView>("Lst_ZokuseiKomoku")));
                         setting.Get<Button>("Btn_Edit").PerformClick();

@@ -382,7 +382,7 @@ namespace DrawingManagement.Window
             // time catches it.
             if (req.ResJson[REQ_PARAMS.TriggerKbn.ToString()] != null)
             {
-                Cmb_NoticeTrigger.SelectedValue = req.ResJson[REQ_PARAMS.TriggerKbn.ToString()];
+                Cmb_NoticeTrigger.SelectedValue = req.ResJson[REQ_PARAMS.TriggerKbn.ToString()].ToString();
             }
             else
             {
