@@ -381,6 +381,20 @@ namespace DrawingManagement.Tests
             });
         }
 
+        /// <summary>The setting screen of 社内図面 as the main window opens it, one of its notices copied (複写).</summary>
+        private static G0020_MailNoticeSetting copyOf(string id)
+        {
+            var form = new G0020_MailNoticeSetting();
+            form.prmFolderId = "S0002";
+            form.Show();
+            Application.DoEvents();
+            ComboBox notices = form.Get<ComboBox>("Cmb_MailNotice");
+            notices.SelectedIndex = ((DataTable)notices.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["MAIL_NOTICE_ID"].ToString() == id);
+            form.Get<Button>("Btn_CreateCopy").PerformClick();
+            Application.DoEvents();
+            return form;
+        }
+
         [Fact]
         public void MailNoticeCopyNeedsANameOfItsOwn()
         {
@@ -389,17 +403,9 @@ namespace DrawingManagement.Tests
                 login();
                 string name = unique("承認通知の写し");
                 using (var messages = new MessageWatch())
-                using (var form = new G0020_MailNoticeSetting())
+                using (var form = copyOf("MN0002"))
                 {
-                    form.prmFolderId = "S0002";
-                    form.Show();
-                    Application.DoEvents();
-                    ComboBox notices = form.Get<ComboBox>("Cmb_MailNotice");
-                    DataTable choices = (DataTable)notices.DataSource;
-                    Assert.True(choices.Rows.Count >= 3);
-                    notices.SelectedIndex = choices.Rows.Cast<DataRow>().ToList().FindIndex(r => r["MAIL_NOTICE_ID"].ToString() == "MN0002");
-                    form.Get<Button>("Btn_CreateCopy").PerformClick();
-                    Application.DoEvents();
+                    Assert.True(((DataTable)form.Get<ComboBox>("Cmb_MailNotice").DataSource).Rows.Count >= 3);
                     Assert.Equal("社内図面 承認通知", form.Get<TextBox>("Txt_MailNoticeName").Text);
                     Assert.Equal(new[] { "管理者" }, shown(form.Get<ListView>("Lst_SelectedUserNoticeTo")));
                     Assert.True(form.Get<CheckBox>("Chk_NoticeOff").Checked);
@@ -427,6 +433,49 @@ namespace DrawingManagement.Tests
                 }
                 // the original stays as it was
                 Assert.NotNull(mailNotice("社内図面 承認通知"));
+            });
+        }
+
+        [Fact]
+        public void ACopyKeepsTheAttributeRecipientsAndDisplayItemsOfItsSource()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                string name = unique("週次通知の写し");
+                var errors = new List<Exception>();
+                using (var messages = new MessageWatch())
+                {
+                    using (var form = copyOf("MN0001"))
+                    {
+                        Assert.Equal(new[] { "社内図面.図面番号" }, shown(form.Get<ListView>("Lst_SelectedZokuseiKomokuTo")));
+                        Assert.Equal(new[] { "社内図面.図面名称" }, shown(form.Get<ListView>("Lst_ZokuseiKomoku")));
+                        form.Get<TextBox>("Txt_MailNoticeName").Text = name;
+                        form.Get<Button>("Btn_Regist").PerformClick();
+                        pump(() => form.IsDisposed || !form.Visible);
+                        Assert.False(form.Visible);
+                    }
+                    // reopened from the list: the same recipients and items as the source
+                    using (var list = new G0019_MailNoticeList())
+                    {
+                        list.Show();
+                        Application.DoEvents();
+                        var rows = list.Get<DataTable>("mailNoticeList").Rows.Cast<DataRow>().ToList();
+                        DataRow copy = rows.First(r => r["MAIL_NOTICE_NAME"].ToString() == name);
+                        Assert.Equal(rows.First(r => r["MAIL_NOTICE_ID"].ToString() == "MN0001")["NOTICE_TARGET"].ToString(), copy["NOTICE_TARGET"].ToString());
+                        using (new FormWatch().On(guard<G0020_MailNoticeSetting>(errors, setting =>
+                        {
+                            Assert.Equal(new[] { "社内図面.図面番号" }, shown(setting.Get<ListView>("Lst_SelectedZokuseiKomokuTo")));
+                            Assert.Equal(new[] { "社内図面.図面名称" }, shown(setting.Get<ListView>("Lst_ZokuseiKomoku")));
+                            setting.Close();
+                        })))
+                        {
+                            openRow(list, copy["MAIL_NOTICE_ID"].ToString());
+                        }
+                        rethrow(errors);
+                    }
+                    Assert.Empty(messages.Ids);
+                }
             });
         }
 

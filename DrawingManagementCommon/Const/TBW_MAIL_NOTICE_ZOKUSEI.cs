@@ -13,8 +13,6 @@ namespace DrawingManagementCommon.Const
         ZOKUSEI_GROUP_ID,
         ZOKUSEI_ID,
         ZOKUSEI_KOMOKU_ID,
-        ZOKUSEI_NAME,
-        // Not in the gap list: used as Const.TBW_MAIL_NOTICE_ZOKUSEI.X (G0020_MailNoticeSetting.3).
-        ZOKUSEI_GROUP_NAME
+        ZOKUSEI_NAME
     }
 }

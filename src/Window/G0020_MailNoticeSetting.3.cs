@@ -881,10 +881,10 @@ namespace DrawingManagement.Window
             }
             #endregion
 
-            // For attribute items the shown order is group name, group ID, item ID.
-            var nameKey2 = Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_GROUP_NAME.ToString();
-            idKey = Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_GROUP_ID.ToString();
-            nameKey = Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_KOMOKU_ID.ToString();
+            // For attribute items the shown order is group ID, item ID, "group name.item name".
+            var nameKey2 = Const.TBW_MAIL_NOTICE_ZOKUSEI.ITEM_NAME.ToString();
+            idKey = Const.TBW_MAIL_NOTICE_ZOKUSEI.ITEM_ID.ToString();
+            nameKey = Const.TBW_MAIL_NOTICE_ZOKUSEI.ITEM_TYPE.ToString();
 
             // 属性項目選択情報 (テーブルデータがない場合は、カラム情報が入っていない空のデータテーブルが来る)
             dt = req.DeserializeObject<DataTable>(REQ_PARAMS_SELECT1.NoticeMailToKomokuList.ToString());
@@ -898,8 +898,8 @@ namespace DrawingManagement.Window
             {
                 foreach (DataRow zokuseiListRow in zokuseiKomokuList.Rows)
                 {
-                    // Matching is by group ID alone, so the first master row with that group is
-                    // shown even if the selected item ID differs.
+                    // Matching is by item ID alone, so the first master row with that item ID is
+                    // shown even if the selected group differs.
                     if (zokuseiChkRow[idKey].ToString().Equals(zokuseiListRow[idKey].ToString()))
                     {
                         ListViewItem item = new ListViewItem(new string[] { zokuseiListRow[nameKey2].ToString(),
@@ -951,9 +951,9 @@ namespace DrawingManagement.Window
             }
             foreach (DataRow dr in noticeDispKomokuList.Rows)
                 this.Lst_ZokuseiKomoku.Items.Add(new ListViewItem(new string[]{
-                                                dr[Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_GROUP_NAME.ToString()].ToString(),
-                                                dr[Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_GROUP_ID.ToString()].ToString(),
-                                                dr[Const.TBW_MAIL_NOTICE_ZOKUSEI.ZOKUSEI_KOMOKU_ID.ToString()].ToString(),}));
+                                                dr[Const.TBW_MAIL_NOTICE_ZOKUSEI.ITEM_NAME.ToString()].ToString(),
+                                                dr[Const.TBW_MAIL_NOTICE_ZOKUSEI.ITEM_ID.ToString()].ToString(),
+                                                dr[Const.TBW_MAIL_NOTICE_ZOKUSEI.ITEM_TYPE.ToString()].ToString(),}));
             // 送付先確認リスト更新
             if (Tab_NoticeTo.SelectedIndex == 4)
             {
