@@ -51,17 +51,31 @@ namespace DrawingManagement.Tests
         /// <summary>A click on a folder's label in its tree, as the user lists it.</summary>
         private static void click(G0002_Main main, string tree, string folderId)
         {
-            if (tree == "Tree_Common")
-            {
-                // the shared-folder tree is drawn when its tab is first chosen
-                main.Get<TabControl>("tabs2").SelectedTab = main.Get<TabPage>("tabCommon");
-                Application.DoEvents();
-            }
+            // the tree's tab chosen (the shared-folder tree is drawn when its tab is first chosen)
+            var page = (TabPage)main.Get<UcCommonTree>(tree).Parent;
+            ((TabControl)page.Parent).SelectedTab = page;
             DmsNodeItem item = node(main, tree, folderId);
+            item.EnsureVisible();
+            Application.DoEvents();
             item.TreeView.SelectedNode = item;
             var at = new System.Drawing.Point(item.Bounds.Left + 2, item.Bounds.Top + item.Bounds.Height / 2);
             main.Call("Tree_System_NodeMouseClick", item.TreeView, new TreeNodeMouseClickEventArgs(item, MouseButtons.Left, 1, at.X, at.Y));
             Application.DoEvents();
+        }
+
+        /// <summary>Opens a menu of the menu bar (its items are set as it opens), as the user does, and closes it.</summary>
+        private static void openMenu(G0002_Main main, string menu)
+        {
+            var item = main.Get<ToolStripMenuItem>(menu);
+            item.ShowDropDown();
+            Application.DoEvents();
+            item.HideDropDown();
+        }
+
+        private static bool offered(G0002_Main main, string item)
+        {
+            var entry = main.Get<ToolStripMenuItem>(item);
+            return entry.Available && entry.Enabled;
         }
 
         private static DataTable list(G0002_Main main)
@@ -447,6 +461,35 @@ namespace DrawingManagement.Tests
                     main.Call("menuSendToWork_Click", null, EventArgs.Empty);
                     Assert.DoesNotContain("I0001", messages.Ids);
                     Assert.Equal(2, listed(WebAPIDefine.GetTodoRirekiData, "T0002", "TEMP").Count(id => id == "DR0000106" || id == "DR0000107"));
+                }
+            });
+        }
+
+        [Fact]
+        public void SendsChosenRecordsToASharedFolder()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var watch = new FormWatch())
+                using (var main = open("admin"))
+                {
+                    watch.On<G0002_Dialog>(d =>
+                    {
+                        // the dialog lists the shared folders
+                        TreeView tree = d.Get<UcCommonTree>("Tree_Temp").TreeControl;
+                        tree.SelectedNode = all(tree.Nodes).FirstOrDefault(n => ((DmsNodeItem)n).FOLDER_ID == "C0001");
+                        d.Call("Btn_Regist_Click", null, EventArgs.Empty);
+                        if (d.Visible)
+                        {
+                            d.Close();
+                        }
+                    });
+                    click(main, "Tree_System", "S0002");
+                    select(main, "DR0000001");
+                    main.Call("menuSendToCommon_Click", null, EventArgs.Empty);
+                    Assert.Contains("I0001", messages.Ids);
+                    Assert.Contains("DR0000001", listed(WebAPIDefine.GetCommonData, "C0001", "COMMON"));
                 }
             });
         }
@@ -920,6 +963,132 @@ namespace DrawingManagement.Tests
                     {
                         SystemVariable.ApprovalRequestUpdateInterval = interval;
                     }
+                }
+            });
+        }
+
+        [Fact]
+        public void AWorkFoldersSubFolderStaysInTheTreeWhenItIsReadAgain()
+        {
+            Ui.Run(() =>
+            {
+                string name = "下位" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    DmsNodeItem parent = node(main, "Tree_Temp", "T0001");
+                    main.Call("Tree_AddFolder", parent, EventArgs.Empty);
+                    main.Call("Tree_AfterLabelEdit", main.Get<UcCommonTree>("Tree_Temp"), new NodeLabelEditEventArgs(parent.Nodes.OfType<DmsNodeItem>().Last(), name));
+                    // 最新の情報に更新 on the work folder
+                    main.Call("Tree_Temp_RefreshControl", parent, EventArgs.Empty);
+                    Assert.Contains(name, node(main, "Tree_Temp", "T0001").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+            });
+        }
+
+        [Fact]
+        public void TheFileMenuOffersRemovingFromTheWorkOrSharedFolderListed()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    click(main, "Tree_Temp", "T0001");
+                    select(main, "DR0000001");
+                    openMenu(main, "menuFile");
+                    Assert.True(offered(main, "menuDelFromWork"));
+                    Assert.False(main.Get<ToolStripMenuItem>("menuDelFromCommon").Available);
+
+                    click(main, "Tree_Common", "C0001");
+                    select(main, "DR0000002");
+                    openMenu(main, "menuFile");
+                    Assert.True(offered(main, "menuDelFromCommon"));
+                    Assert.False(main.Get<ToolStripMenuItem>("menuDelFromWork").Available);
+                }
+            });
+        }
+
+        [Fact]
+        public void CsvAndColumnSettingsAreOfferedForSystemWorkAndSharedFoldersAfterASavedSearch()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    foreach (var folder in new[] { new[] { "Tree_System", "S0003" }, new[] { "Tree_Temp", "T0001" }, new[] { "Tree_Common", "C0001" } })
+                    {
+                        // a saved search listed before: its notice settings do not stay offered
+                        click(main, "Tree_Search", "F0001");
+                        click(main, folder[0], folder[1]);
+                        openMenu(main, "menuFolder");
+                        Assert.True(offered(main, "menuCsv"), folder[1]);
+                        Assert.False(offered(main, "menuMailNoticeSetting"), folder[1]);
+                        openMenu(main, "menuDisp");
+                        Assert.True(offered(main, "menuSetDisp"), folder[1]);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void TheFolderMenusNoticeSettingsOpenForTheSavedSearchListed()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var watch = new FormWatch())
+                using (var main = open("admin"))
+                {
+                    var opened = new List<string>();
+                    watch.On<G0020_MailNoticeSetting>(d => { opened.Add("G0020 " + d.prmFolderId); d.Close(); })
+                        .On<G0015_MailSetting>(d => { opened.Add("G0015 " + d.prmFolderId); d.Close(); });
+                    click(main, "Tree_Search", "F0001");
+                    openMenu(main, "menuFolder");
+                    main.Get<ToolStripMenuItem>("menuMailNoticeSetting").PerformClick();
+                    Ui.Pump(() => opened.Count == 1);
+                    main.Get<ToolStripMenuItem>("menuSetNotification").PerformClick();
+                    Ui.Pump(() => opened.Count == 2);
+                    Assert.Equal(new[] { "G0020 F0001", "G0015 F0001" }, opened);
+                }
+            });
+        }
+
+        [Fact]
+        public void FilesDroppedOnASystemFolderAreNumberedInItsAttributeGroup()
+        {
+            Ui.Run(() =>
+            {
+                List<string> paths = files(Guid.NewGuid().ToString("N").Substring(0, 6), "ギア");
+                using (var messages = new MessageWatch())
+                using (var watch = new FormWatch())
+                using (var main = open("admin"))
+                {
+                    var groups = new List<string>();
+                    watch.On<G0005_SaibanToroku>(d => { groups.Add(d.prmZokuseiGroupId); d.Close(); });
+                    drop(main, "Tree_System", node(main, "Tree_System", "S0003"), new DataObject(DataFormats.FileDrop, paths.ToArray()));
+                    Ui.Pump(() => groups.Count > 0);
+                    Assert.Equal(new[] { "G0002" }, groups);
+                }
+            });
+        }
+
+        [Fact]
+        public void SavingASharedFolderAsCopiesItsFilesToTheFolderTheUserChooses()
+        {
+            Ui.Run(() =>
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "dm-common-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                using (var messages = new MessageWatch())
+                using (var dialogs = new FormWatch().SaveAs(Path.Combine(dir, "保存先")))
+                using (var main = open("admin"))
+                {
+                    click(main, "Tree_Common", "C0001");
+                    main.Call("Tree_Common_SaveAs", node(main, "Tree_Common", "C0001"), EventArgs.Empty);
+                    Ui.Pump(() => messages.Ids.Contains("I0001"));
+                    Assert.Contains("bracket.pdf", Directory.GetFiles(dir).Select(Path.GetFileName));
                 }
             });
         }

@@ -412,6 +412,30 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void ASearchSavedFromTheConditionWindowShowsInTheMainWindowsTree()
+        {
+            DmsNode source = null;
+            withMain(() => source = savedFolder(unique("元"), "K004", "001", "部品図"), (main, messages) =>
+            {
+                string name = unique("保存");
+                G0003_Search search = openSearch(main, source.FOLDER_ID);
+                using (new FormWatch().On<G0003_Regist>(dialog =>
+                {
+                    var tree = dialog.Get<UcCommonTree>("Tree_Search");
+                    tree.SelectedNode = tree.TreeControl.Nodes.Cast<DmsNodeItem>().Single(n => n.FOLDER_OWNER == "admin");
+                    dialog.Get<DmsTextBox>("Txt_SaveName").Text = name;
+                    dialog.Get<DmsButton>("Btn_Regist").PerformClick();
+                }))
+                {
+                    search.Get<UcSearchCondition>("Con_Search").Get<DmsButton>("Btn_SaveAsNew").PerformClick();
+                    Application.DoEvents();
+                }
+                Ui.Pump(() => all(main.Get<UcCommonTree>("Tree_Search").TreeControl.Nodes).Any(n => n.FOLDER_NAME == name));
+                Assert.Contains(name, all(main.Get<UcCommonTree>("Tree_Search").TreeControl.Nodes).Select(n => n.FOLDER_NAME));
+            });
+        }
+
+        [Fact]
         public void OverwritingASearchDeletedMeanwhileShowsE0112WithTheClientsWords()
         {
             DmsNode saved = null;

@@ -464,12 +464,9 @@ namespace DrawingManagementCommon.Node
                 case FOLDER_TYPE.TEMP_FOLDER:
                 case FOLDER_TYPE.TEMP:
                 case FOLDER_TYPE.WORK:
-                case FOLDER_TYPE.WORK_FOLDER:
                 case FOLDER_TYPE.INDIVIDUAL_FOLDER:
                 case FOLDER_TYPE.PERSONAL:
                 case FOLDER_TYPE.TEMPFILE_PERSONAL:
-                case FOLDER_TYPE.TYPE_FOLDER:
-                case FOLDER_TYPE.TYPE_TEMP_FOLDER:
                 case FOLDER_TYPE.FolderLink_MyFolder:
                 case FOLDER_TYPE.ユーザーフォルダ:
                     return true;
@@ -485,10 +482,7 @@ namespace DrawingManagementCommon.Node
             {
                 case FOLDER_TYPE.COMMON:
                 case FOLDER_TYPE.COMMON_FOLDER:
-                case FOLDER_TYPE.COM_FOLDER:
                 case FOLDER_TYPE.FILE_COMMON:
-                case FOLDER_TYPE.TYPE_COMMON_FOLDER:
-                case FOLDER_TYPE.データ共有フォルダ:
                     return true;
                 default:
                     return false;
@@ -502,7 +496,6 @@ namespace DrawingManagementCommon.Node
             {
                 case FOLDER_TYPE.SEARCH_FOLDER:
                 case FOLDER_TYPE.USER_SEARCH_FOLDER:
-                case FOLDER_TYPE.検索フォルダ:
                     return true;
                 default:
                     return false;
@@ -515,7 +508,6 @@ namespace DrawingManagementCommon.Node
             switch (FOLDER_TYPE)
             {
                 case FOLDER_TYPE.FILTER_ITEM:
-                case FOLDER_TYPE.Filter:
                 case FOLDER_TYPE.TYPE_FILTER:
                 case FOLDER_TYPE.Search:
                 case FOLDER_TYPE.SEARCH_JOKEN_FOLDER:

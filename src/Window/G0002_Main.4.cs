@@ -77,7 +77,6 @@ namespace DrawingManagement.Window
                         {
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_FOLDER:
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_AGGRE_FOLDER:
-                            case DmsCommonConstValue.FOLDER_TYPE.NAIGAI_ZU:
                             case DmsCommonConstValue.FOLDER_TYPE.MOKUCHU:
                                 req.WebAPI = WebAPIDefine.H0102;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_Regular__Hierarchy));
@@ -99,7 +98,6 @@ namespace DrawingManagement.Window
                                 req.SetParams("FolderName", lastSearchFolder.FOLDER_NAME);
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_TEMP_FOLDER:
-                            case DmsCommonConstValue.FOLDER_TYPE.TEMP:
                             case DmsCommonConstValue.FOLDER_TYPE.CheckIn:
                             case DmsCommonConstValue.FOLDER_TYPE.編集中:
                                 req.WebAPI = WebAPIDefine.H0153;
@@ -136,7 +134,6 @@ namespace DrawingManagement.Window
                                 req.SetParams("FolderName", string.Format("{0} > {1}", folderName, lastSearchFolder.Name));
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_COMMON_FOLDER:
-                            case DmsCommonConstValue.FOLDER_TYPE.COMMON:
                             case DmsCommonConstValue.FOLDER_TYPE.FolderLink_MyFolder:
                                 req.WebAPI = WebAPIDefine.H0156;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_Common_Hierarchy));

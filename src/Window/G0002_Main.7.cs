@@ -307,7 +307,8 @@ namespace DrawingManagement.Window
                     frm.FolderFrom = this.lastSearchFolder.FOLDER_ID;
                 }
 
-                frm.FolderType = CommonDefine.FOLDER_TYPE.データ共有フォルダ;
+                // G0002_Dialog lists the work folders for COMMON (a shared folder's type, as データ共有フォルダ is), the shared ones else
+                frm.FolderType = CommonDefine.FOLDER_TYPE.COMMON_FOLDER;
                 frm.ShowDialogForm(this);
             }
             else
