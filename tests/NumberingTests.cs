@@ -182,6 +182,38 @@ namespace DrawingManagement.Tests
                 Assert.Equal(new[] { "1", "1" }, held.Rows.Cast<DataRow>().Select(r => r["STATUS"].ToString()));
             });
         }
+
+        [Fact]
+        public void AddFromTheMainWindowNumbersANewRowByTheFirstGroupsRule()
+        {
+            loggedIn(messages =>
+            {
+                string group = null, number = null;
+                using (var main = new G0002_Main())
+                using (new FormWatch().On<G0005_SaibanToroku>(form =>
+                {
+                    // opened without a group, the screen shows the first one
+                    pump();
+                    group = (string)form.Get<DmsComboBox>("Cmb_ZokuseiGroup").SelectedValue;
+                    form.Get<DmsButton>("Btn_AddRow").PerformClick();
+                    setCell(form, 0, "G0001K002", "ステー");
+                    form.Get<DmsButton>("Btn_SaibanAll").PerformClick();
+                    pump();
+                    number = cell(form, 0, "G0001K001");
+                    form.Close();
+                }))
+                {
+                    main.Show();
+                    pump();
+                    // ファイル > 追加
+                    main.Call("menuAdd_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("G0001", group);
+                Assert.Matches("^DWG-[0-9]{4}$", number);
+                Assert.Equal(new[] { "QS0008", "I0001" }, messages.Ids);
+            });
+        }
+
         [Fact]
         public void RuleMasterShowsARuleWithItsBlocksAndKeepsItWhenTheNameIsLeftOut()
         {

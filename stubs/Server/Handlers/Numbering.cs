@@ -155,6 +155,11 @@ public static class Numbering
             .OrderBy(g => int.TryParse(Store.Cell(g, "SORT_NO"), out var n) ? n : 0).ToList();
     }
 
+    /// <summary>The group the numbering screen works in: the one asked for when a rule numbers into it,
+    /// else (a blank, as the screen sends it when opened without a group) the first numbering group.</summary>
+    static string ScreenGroup(List<JsonObject> groups, string groupId) =>
+        groups.Count == 0 || groups.Any(g => Store.Cell(g, "ZOKUSEI_GROUP_ID") == groupId) ? groupId : Store.Cell(groups[0], "ZOKUSEI_GROUP_ID");
+
     static JsonObject GroupRule(Store store, string groupId) =>
         ActiveRules(store).FirstOrDefault(r => Store.Cell(r, "ZOKUSEI_GROUP_ID") == groupId);
 
@@ -223,7 +228,7 @@ public static class Numbering
     {
         var groups = NumberingGroups(store);
         if (groups.Count == 0) return Response.Message("E0008");
-        if (!groups.Any(g => Store.Cell(g, "ZOKUSEI_GROUP_ID") == groupId)) groupId = Store.Cell(groups[0], "ZOKUSEI_GROUP_ID");
+        groupId = ScreenGroup(groups, groupId);
 
         var list = new JsonArray();
         int no = 0;
@@ -277,7 +282,7 @@ public static class Numbering
     /// Data: SaibanList (the numbered rows, NO = grid row), ErrorList (rows that could not be numbered).</summary>
     static Response Number(Request req, Store store)
     {
-        var groupId = req.Param("ZOKUSEI_GROUP_ID") ?? "";
+        var groupId = ScreenGroup(NumberingGroups(store), req.Param("ZOKUSEI_GROUP_ID") ?? "");
         var folderId = req.Param("FOLDER_ID") ?? "";
         var items = (req.Params["SaibanList"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
         if (items.Count == 0) return Response.Message("E0076");
