@@ -145,6 +145,10 @@ namespace DrawingManagement.Tests
             {
                 G0009_SeiTenkai form = openExpansion(main, FRAME);
                 Assert.Equal(new[] { FRAME + ":0" }, tree(form));
+                // the grid heads the fixed columns it shows by their names
+                var grid = form.Get<FpSpread>("Spr_Result").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "図番展開", "ファイル", "改訂番号", "ファイル名" },
+                    grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Take(4).Select(c => c.HeaderText));
 
                 menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
                 Assert.Equal(new[] { FRAME + ":0", BRACKET + ":1", OUTLINE + ":1" }, tree(form));

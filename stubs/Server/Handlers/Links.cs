@@ -24,13 +24,15 @@ public static class Links
     /// <summary>The reverse-expansion window: its requests (PgId) expand towards the parents.</summary>
     const string GYAKU_TENKAI = "G0010_GyakuTenkai";
 
-    /// <summary>Fixed grid columns of the expansion window (item id, INPUT_TYPE, WIDTH); ZUBAN_TENKAI is the tree column (sheet column 1).</summary>
-    static readonly (string Id, string Type, int Width)[] fixedColumns =
+    /// <summary>Fixed grid columns of the expansion window (item id, INPUT_TYPE, WIDTH, the heading of a shown column in
+    /// JPN and ENG); ZUBAN_TENKAI is the tree column (sheet column 1).</summary>
+    static readonly (string Id, string Type, int Width, string Jpn, string Eng)[] fixedColumns =
     {
-        ("RECORD_ID", "7", 0), ("ZUBAN_TENKAI", "4", 240), ("BTN_GYAKU_TENKAI", "8", 70), ("FILE_IMAGE", "5", 40),
-        ("RECORD_NAME", "7", 0), ("KAITEI_NO", "7", 60), ("FILE_NAME", "7", 150), ("FILE_UPD_TIME", "7", 0),
-        ("CRECORD_COUNT", "7", 0), ("LEVEL", "7", 0), ("CGET_ZUMI", "7", 0), ("SECURITY", "7", 0),
-        ("FILE_ID", "7", 0), ("DOC_KIND_KBN", "7", 0), ("OI_NO", "7", 0),
+        ("RECORD_ID", "7", 0, "", ""), ("ZUBAN_TENKAI", "4", 240, "図番展開", "Drawing expansion"), ("BTN_GYAKU_TENKAI", "8", 70, "", ""),
+        ("FILE_IMAGE", "5", 40, "ファイル", "File"), ("RECORD_NAME", "7", 0, "", ""), ("KAITEI_NO", "7", 60, "改訂番号", "Revision no."),
+        ("FILE_NAME", "7", 150, "ファイル名", "File name"), ("FILE_UPD_TIME", "7", 0, "", ""), ("CRECORD_COUNT", "7", 0, "", ""),
+        ("LEVEL", "7", 0, "", ""), ("CGET_ZUMI", "7", 0, "", ""), ("SECURITY", "7", 0, "", ""), ("FILE_ID", "7", 0, "", ""),
+        ("DOC_KIND_KBN", "7", 0, "", ""), ("OI_NO", "7", 0, "", ""),
     };
 
     public static void Register(Dictionary<string, Handler> map)
@@ -135,11 +137,17 @@ public static class Links
             .Where(r => r != null && !Deleted(r)).ToList();
 
     /// <summary>The columns: the fixed ones, then the attribute items of the root record's group.</summary>
-    static JsonArray Columns(Store store, JsonObject root)
+    static JsonArray Columns(Store store, JsonObject root, string lang)
     {
         var columns = new JsonArray();
-        foreach (var (id, type, width) in fixedColumns)
-            columns.Add(new JsonObject { ["ZOKUSEI_GROUP_ID"] = "", ["ZOKUSEI_KOMOKU_ID"] = id, ["INPUT_TYPE"] = type, ["WIDTH"] = width });
+        foreach (var (id, type, width, jpn, eng) in fixedColumns)
+        {
+            columns.Add(new JsonObject
+            {
+                ["ZOKUSEI_GROUP_ID"] = "", ["ZOKUSEI_KOMOKU_ID"] = id, ["ZOKUSEI_KOMOKU_NAME"] = lang == "ENG" ? eng : jpn,
+                ["INPUT_TYPE"] = type, ["WIDTH"] = width,
+            });
+        }
         var group = Store.Cell(root, "ZOKUSEI_GROUP_ID");
         foreach (var item in store.Table("zokusei_items").Where(i => Store.Cell(i, "ZOKUSEI_GROUP_ID") == group)
                      .OrderBy(i => int.TryParse(Store.Cell(i, "SORT_NO"), out var n) ? n : 0))
@@ -185,7 +193,7 @@ public static class Links
         var id = req.Param("RecordId") ?? "";
         var record = Record(store, id);
         if (Unusable(record) is string error) return Response.Message(error, id);
-        var columns = Columns(store, record);
+        var columns = Columns(store, record, store.Lang(req.Language));
         var up = req.PgId == GYAKU_TENKAI;
         return Response.Ok(new JsonObject
         {
