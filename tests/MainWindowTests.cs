@@ -446,6 +446,8 @@ namespace DrawingManagement.Tests
                     messages.Ids.Clear();
                     main.Call("menuSendToWork_Click", null, EventArgs.Empty);
                     Assert.DoesNotContain("I0001", messages.Ids);
+                    // each refusal reads as E0003 takes it: the process, then why
+                    Assert.Contains("治具カバー (E0003) 登録の処理でエラーが発生しました。治具カバーが重複しています。", messages.Texts.Last());
                     Assert.Equal(2, listed(WebAPIDefine.GetTodoRirekiData, "T0002", "TEMP").Count(id => id == "DR0000106" || id == "DR0000107"));
                 }
             });

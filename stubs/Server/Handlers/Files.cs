@@ -53,7 +53,8 @@ public static class Files
 
     static int Int(JsonObject row, string column) => int.TryParse(Store.Cell(row, column), out var n) ? n : 0;
 
-    static string Text(Store store, string lang, string messageId, params string[] args)
+    /// <summary>A message's text in a language, with its arguments.</summary>
+    internal static string Text(Store store, string lang, string messageId, params string[] args)
     {
         var text = Store.Cell(store.Messages.FirstOrDefault(m => Store.Cell(m, "MESSAGE_ID") == messageId), store.Lang(lang));
         if (text == "") text = Store.Cell(store.Messages.FirstOrDefault(m => Store.Cell(m, "MESSAGE_ID") == messageId), Store.DefaultLanguage);

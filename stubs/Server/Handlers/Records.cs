@@ -289,17 +289,21 @@ public static class Records
     static List<string> Ids(Request req, string key) =>
         (req.Params[key] as JsonArray ?? new JsonArray()).Select(n => Request.Text(n) ?? "").Where(s => s != "").Distinct().ToList();
 
-    static JsonObject ErrorRow(JsonObject record, string id, string messageId) => new()
+    /// <summary>A record's refusal; the message's arguments are the record's name unless given.</summary>
+    static JsonObject ErrorRow(JsonObject record, string id, string messageId, params string[] args) => new()
     {
         ["RECORD_ID"] = id, ["RECORD_NAME"] = Store.Cell(record, "RECORD_NAME"), ["KAITEI_NO"] = Store.Cell(record, "KAITEI_NO"),
         ["FILE_ID"] = Store.Cell(record, "FILE_ID"), ["FILE_NAME"] = Store.Cell(record, "FILE_NAME"), ["MessageId"] = messageId,
-        ["ResMessageId"] = messageId, ["ResMessageArgs"] = new JsonArray(Store.Cell(record, "RECORD_NAME")),
+        ["ResMessageId"] = messageId,
+        ["ResMessageArgs"] = new JsonArray((args.Length > 0 ? args : new[] { Store.Cell(record, "RECORD_NAME") }).Select(a => (JsonNode)a).ToArray()),
     };
 
-    /// <summary>Links records into a folder; with Folder_Before (same kind) they leave that folder. Per record:
-    /// E0009 gone, E0003 already there. Data: ErrorList.</summary>
-    static JsonArray Link(Store store, JsonObject folder, List<string> ids, string before)
+    /// <summary>Links the records (RecordIds) into a folder; with Folder_Before (same kind) they leave that folder.
+    /// Per record: E0009 gone, E0003 already there (the process's name, and E0027 that says so). Data: ErrorList.</summary>
+    static JsonArray Link(Store store, Request req, JsonObject folder)
     {
+        var ids = Ids(req, "RecordIds");
+        var before = req.Param("Folder_Before");
         var links = store.Table("main-links");
         var folderId = Store.Cell(folder, "FOLDER_ID");
         var errors = new JsonArray();
@@ -309,7 +313,7 @@ public static class Records
             if (record == null) { errors.Add(ErrorRow(null, id, "E0009")); continue; }
             if (links.Any(l => Store.Cell(l, "FOLDER_ID") == folderId && Store.Cell(l, "RECORD_ID") == id))
             {
-                errors.Add(ErrorRow(record, id, "E0003"));
+                errors.Add(ErrorRow(record, id, "E0003", req.ProcName ?? "", Files.Text(store, req.Language, "E0027", Store.Cell(record, "RECORD_NAME"))));
                 continue;
             }
             links.Add(new JsonObject { ["FOLDER_ID"] = folderId, ["RECORD_ID"] = id });
@@ -336,7 +340,7 @@ public static class Records
         var folder = Folder(store, Store.Cell(Sent(req), "FOLDER_ID"));
         if (folder == null || !Visible(folder, req.UserId) || !LinkTrees.Contains(Store.Cell(folder, "TREE")))
             return Response.Message("E0010");
-        return Response.Ok(new JsonObject { ["ErrorList"] = Link(store, folder, Ids(req, "RecordIds"), req.Param("Folder_Before")) });
+        return Response.Ok(new JsonObject { ["ErrorList"] = Link(store, req, folder) });
     }
 
     /// <summary>Params Folder, RecordIds, Folder_Before: records dropped on a my-folder link (RecordToMyFolder)
@@ -346,7 +350,7 @@ public static class Records
         var folder = Folder(store, Store.Cell(Sent(req), "FOLDER_ID"));
         var kind = req.WebApi == "RecordToMyFolder" ? "FolderLink_MyFolder" : "CheckIn";
         if (folder == null || !Visible(folder, req.UserId) || Store.Cell(folder, "FOLDER_TYPE") != kind) return Response.Message("E0010");
-        return Response.Ok(new JsonObject { ["ErrorList"] = Link(store, folder, Ids(req, "RecordIds"), req.Param("Folder_Before")) });
+        return Response.Ok(new JsonObject { ["ErrorList"] = Link(store, req, folder) });
     }
 
     /// <summary>The next free id "prefix + number" over the ids of a column (and the stored files), above
