@@ -335,6 +335,7 @@ namespace DrawingManagement.Tests
                     select(main, "DR0000101", "DR0000102");
                     main.Call("menuDelete_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "Q0009" }, messages.Ids);
+                    Assert.Equal("削除\n削除します。よろしいですか？", messages.Texts.Single());
                     Assert.Contains("DR0000101", listed(WebAPIDefine.GetRefreshData, "S0006", "NAIGAI_ZU"));
 
                     messages.Answer = DialogResult.Yes;
