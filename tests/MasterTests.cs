@@ -825,6 +825,12 @@ namespace DrawingManagement.Tests
                     }
                     // the logged-in user cannot retire themselves
                     Assert.Equal(new[] { "E0031" }, messages.Ids);
+                    // the grid no longer draws the retired users' rows
+                    var grid = form.Get<DmsSpread>("Spr_User").Controls.OfType<DataGridView>().Single();
+                    var drawn = grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => Convert.ToString(r.Cells[0].FormattedValue)).ToList();
+                    Assert.Contains("admin", drawn);
+                    Assert.DoesNotContain("kretire1", drawn);
+                    Assert.DoesNotContain("kretire2", drawn);
                 }
                 Assert.Equal("1", (string)user("kretire1")["DEL_FLG"]);
                 Assert.Equal("1", (string)user("kretire2")["DEL_FLG"]);

@@ -6,7 +6,7 @@
 // events the forms subscribe to (CellClick, CellDoubleClick, LeaveCell, SelectionChanged,
 // EditModeOn / EditChange / EditModeOff / Change, ButtonClicked, ComboDropDown / ComboSelChange,
 // ColumnWidthChanged, RowDragMoveCompleted, AutoFilteredColumn, Error), after the model has been
-// updated. Changes made to the model in code are gathered and shown when the UI is next idle.
+// updated. Changes made to the model in code are gathered and shown when the UI next handles its messages.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -293,12 +293,19 @@ namespace FarPoint.Win.Spread
                 return;
             }
             syncScheduled = true;
-            Application.Idle += OnApplicationIdle;
+            if (IsHandleCreated)
+            {
+                // Posted to the control's queue, so that every message loop shows it: Mono raises
+                // Application.Idle in Application.Run's loop only, not in Application.DoEvents.
+                BeginInvoke(new EventHandler(RunScheduledSync), this, EventArgs.Empty);
+                return;
+            }
+            Application.Idle += RunScheduledSync;
         }
 
-        private void OnApplicationIdle(object sender, EventArgs e)
+        private void RunScheduledSync(object sender, EventArgs e)
         {
-            Application.Idle -= OnApplicationIdle;
+            Application.Idle -= RunScheduledSync;
             syncScheduled = false;
             if (!IsDisposed)
             {
@@ -310,7 +317,8 @@ namespace FarPoint.Win.Spread
         {
             base.OnHandleCreated(e);
             dirty |= SheetChange.Structure | SheetChange.Selection;
-            SyncNow();
+            // also ends a sync that waited for Application.Idle
+            RunScheduledSync(this, EventArgs.Empty);
         }
 
         protected override void OnVisibleChanged(EventArgs e)
@@ -326,7 +334,7 @@ namespace FarPoint.Win.Spread
         {
             if (syncScheduled)
             {
-                Application.Idle -= OnApplicationIdle;
+                Application.Idle -= RunScheduledSync;
                 syncScheduled = false;
             }
             base.Dispose(disposing);
