@@ -405,6 +405,7 @@ namespace DrawingManagement.Tests
                     select(main, "DR0000101", "DR0000102");
                     main.Call("menuDelete_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "Q0009" }, messages.Ids);
+                    Assert.Equal("削除\n削除します。よろしいですか？", messages.Texts.Single());
                     Assert.Contains("DR0000101", listed(WebAPIDefine.GetRefreshData, "S0006", "NAIGAI_ZU"));
 
                     messages.Answer = DialogResult.Yes;
@@ -516,6 +517,8 @@ namespace DrawingManagement.Tests
                     messages.Ids.Clear();
                     main.Call("menuSendToWork_Click", null, EventArgs.Empty);
                     Assert.DoesNotContain("I0001", messages.Ids);
+                    // each refusal reads as E0003 takes it: the process, then why
+                    Assert.Contains("治具カバー (E0003) 登録の処理でエラーが発生しました。治具カバーが重複しています。", messages.Texts.Last());
                     Assert.Equal(2, listed(WebAPIDefine.GetTodoRirekiData, "T0002", "TEMP").Count(id => id == "DR0000106" || id == "DR0000107"));
                 }
             });
