@@ -349,6 +349,7 @@ namespace DrawingManagement.Tests
                     Assert.Equal("", reasons[0]);
                     Assert.NotEqual("", reasons[2]);
                     Assert.Equal(new[] { "I0001" }, messages.Ids);
+                    Assert.Equal(new[] { "チェックアウト・版数アップが完了しました。" }, messages.Texts);
 
                     var after = Records.Info("DR0000208", "DR0000209", "DR0000210");
                     Assert.Equal("admin", after["DR0000208"].CHECKOUT_USER_ID);

@@ -717,6 +717,40 @@ namespace DrawingManagement.Tests
             return form;
         }
 
+        /// <summary>The member grid's shown rows, as "id 氏名".</summary>
+        private static string[] shownMembers(M0004_User form)
+        {
+            var grid = form.Get<DmsSpread>("Spr_Member").Controls.OfType<DataGridView>().Single();
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[0].FormattedValue + " " + r.Cells[1].FormattedValue).ToArray();
+        }
+
+        [Fact]
+        public void TheMemberListShowsTheMembersNames()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                string[] shown = null;
+                using (var main = new G0002_Main())
+                using (new FormWatch().On<M0004_User>(form =>
+                {
+                    pump(() => form.Get<DmsSpread>("Spr_User").DataSource is DataTable);
+                    var tree = form.Get<TreeView>("Tree_Group");
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "設計部");
+                    Application.DoEvents();
+                    shown = shownMembers(form);
+                    form.Close();
+                }))
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    // マスタメンテ > ユーザー
+                    main.Call("menuUser_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(new[] { "admin 管理者", "user1 一般 太郎" }, shown);
+            });
+        }
+
         [Fact]
         public void TheUserMasterSaveShowsTheLicenceRefusalAndKeepsItsEdits()
         {
@@ -775,6 +809,13 @@ namespace DrawingManagement.Tests
                     form.Get<DmsButton>("Btn_AddMember").PerformClick();
                     Application.DoEvents();
                     Assert.Contains("ka" + stamp, ((DataTable)form.Get<DmsSpread>("Spr_Member").DataSource).Rows.Cast<DataRow>().Select(r => r["USER_ID"].ToString()));
+                    Assert.Equal(new[] { "ka" + stamp + " 利用者 ka" + stamp }, shownMembers(form));
+                    // and still after selecting another group and this one again
+                    var group = tree.SelectedNode;
+                    tree.SelectedNode = tree.Nodes[0];
+                    tree.SelectedNode = group;
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "ka" + stamp + " 利用者 ka" + stamp }, shownMembers(form));
 
                     // a new role in the role editor
                     dialogs.On<M0004_Roll>(d =>

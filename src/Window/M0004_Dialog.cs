@@ -458,6 +458,11 @@ namespace DrawingManagement.Window
 
                 this.returnUser[TBM_USER.USER_ID.ToString()] = this.Txt_UserId.Text;
                 this.returnUser[TBM_USER.USER_NM.ToString()] = this.Txt_UserName.Text;
+                // The member list reads the name under USER_NAME / USER_KANJI_NM and the kana under
+                // USER_NAME_KANA, as the server's user rows carry them.
+                this.returnUser[TBM_USER.USER_NAME.ToString()] = this.Txt_UserName.Text;
+                this.returnUser[TBM_USER.USER_KANJI_NM.ToString()] = this.Txt_UserName.Text;
+                this.returnUser[TBM_USER.USER_NAME_KANA.ToString()] = this.Txt_UserNameKana.Text;
                 this.returnUser[TBM_USER.PASSWORD.ToString()] = this.editPassword();
                 this.returnUser[TBM_USER.PERMISSION_ADM.ToString()] = this.Chk_Admin.Checked ? "1" : "0";
                 this.returnUser[TBM_USER.EMAIL.ToString()] = this.Txt_MailAddress.Text;

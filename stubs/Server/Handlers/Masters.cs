@@ -67,6 +67,8 @@ public static class Masters
             ["PASSWORD"] = Store.Cell(u, "HASHED_PASSWORD"),
             ["USER_NAME"] = Store.Cell(u, "USER_NAME"),
             ["USER_NM"] = Store.Cell(u, "USER_NM"),
+            ["USER_KANJI_NM"] = Store.Cell(u, "USER_NM"),
+            ["USER_ROOMA_NM"] = Store.Cell(u, "USER_ROOMA_NM"),
             ["USER_NAME_KANA"] = Store.Cell(u, "USER_NM_KANA"),
             ["USER_NM_KANA"] = Store.Cell(u, "USER_NM_KANA"),
             ["EMAIL"] = Store.Cell(u, "EMAIL"),
