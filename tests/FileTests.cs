@@ -147,6 +147,13 @@ namespace DrawingManagement.Tests
                     Assert.Equal(files, commands.Given("xdg-open"));
                     Assert.Contains("(SPEC-0201) Tj", File.ReadAllText(files[0]));
                     Assert.Contains("(SPEC-0202) Tj", File.ReadAllText(files[1]));
+
+                    // no lp: printing opens the PDFs for the user to print from
+                    commands.Remove("lp");
+                    menu(main, "menuPrint_Click");
+                    Ui.Pump(() => commands.Given("xdg-open").Length == 4, 3000);
+                    // (the openers run side by side: either may note its file first)
+                    Assert.Equal(files, commands.Given("xdg-open").Skip(2).OrderBy(f => f));
                     Assert.Equal(new[] { "E0002" }, messages.Ids);
                 }
             });

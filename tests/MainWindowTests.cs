@@ -200,6 +200,105 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void HelpVersionsLogLinkOpensTheLogFolder()
+        {
+            Ui.Run(() =>
+            {
+                using (var commands = new Commands())
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                using (var dialogs = new FormWatch().On<P0004_Splash>(d =>
+                {
+                    var link = d.Get<LinkLabel>("Lin_Log");
+                    d.Call("Lin_Log_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0], MouseButtons.Left));
+                    d.Close();
+                }))
+                {
+                    main.Call("menuVersion_Click", null, EventArgs.Empty);
+
+                    string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DrawingManagement", "log");
+                    Assert.Equal(new[] { log }, commands.Given("xdg-open"));
+                    Assert.Empty(messages.Buttons);
+                }
+            });
+        }
+
+        /// <summary>ファイル > 申請 on records of S0002: the application form is acted on once its list is shown, then closed.</summary>
+        private static void shinsei(G0002_Main main, Action<G0007_Shinsei, FarPoint.Win.Spread.FpSpread> act, params string[] recordIds)
+        {
+            click(main, "Tree_System", "S0002");
+            select(main, recordIds);
+            using (new FormWatch().On<G0007_Shinsei>(form =>
+            {
+                var grid = form.Get<FarPoint.Win.Spread.FpSpread>("Spr_RecordList");
+                Ui.Pump(() => grid.ActiveSheet.RowCount == recordIds.Length);
+                act(form, grid);
+                form.Close();
+            }))
+            {
+                main.Call("menuShinsei_Click", null, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>A click on a cell of the application form's record list, as the spread raises it.</summary>
+        private static void cellClick(G0007_Shinsei form, FarPoint.Win.Spread.FpSpread grid, int row, int column, MouseButtons button)
+        {
+            form.Call("Spr_RecordList_CellClick", grid, new FarPoint.Win.Spread.CellClickEventArgs(grid.GetRootWorkbook(), row, column, 10, 10, button, false, false, false));
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ApplicationFormsPdfMenuOpensThePdfsOfTheClickedOrSelectedRows()
+        {
+            Ui.Run(() =>
+            {
+                using (var commands = new Commands())
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    shinsei(main, (form, grid) =>
+                    {
+                        ToolStripItem openPdf = ((ToolStripMenuItem)form.Get<ContextMenuStrip>("context").Items[1]).DropDownItems[0];
+                        // right-click one row > PDF > 開く, then the same with the second row added to the selection
+                        cellClick(form, grid, 0, 1, MouseButtons.Right);
+                        openPdf.PerformClick();
+                        grid.ActiveSheet.AddSelection(1, -1, 1, -1);
+                        cellClick(form, grid, 1, 1, MouseButtons.Right);
+                        openPdf.PerformClick();
+                        form.Get<ContextMenuStrip>("context").Close();
+                    }, "DR0000001", "DR0000002");
+
+                    Ui.Pump(() => commands.Given("xdg-open").Length == 3, 3000);
+                    Assert.Equal(new[] { "DR0000001_0.pdf", "DR0000001_0.pdf", "DR0000002_0.pdf" }, commands.Given("xdg-open").Select(Path.GetFileName).OrderBy(f => f));
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
+        public void ApplicationFormsFileCellOpensTheRowsPdf()
+        {
+            Ui.Run(() =>
+            {
+                using (var commands = new Commands())
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    object icon = null;
+                    shinsei(main, (form, grid) =>
+                    {
+                        icon = (grid.ActiveSheet.Columns[0].CellType as FarPoint.Win.Spread.CellType.HyperLinkCellType)?.BackgroundImage;
+                        cellClick(form, grid, 1, 0, MouseButtons.Left);
+                    }, "DR0000001", "DR0000002");
+
+                    Assert.NotNull(icon);
+                    Assert.Equal(new[] { "DR0000002_0.pdf" }, commands.Given("xdg-open").Select(Path.GetFileName));
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
         public void LanguageChosenInTheSettingsMenuIsKept()
         {
             Ui.Run(() =>

@@ -93,7 +93,7 @@ namespace DrawingManagementCommon.Print
                     }
                 }
                 // 印刷できない場合は開く
-                Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+                DmsRecordFile.OpenPath(path);
                 return true;
             }
             catch (Exception ex)

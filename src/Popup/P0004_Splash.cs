@@ -83,7 +83,7 @@ namespace DrawingManagement.Popup
                 if (!string.IsNullOrWhiteSpace(dir))
                 {
                     VelmerenLogger.Debug(string.Format("ログ出力場所:{0}", dir));
-                    System.Diagnostics.Process.Start(dir);
+                    DrawingManagementCommon.Files.DmsRecordFile.OpenPath(dir);
                 }
                 else
                 {

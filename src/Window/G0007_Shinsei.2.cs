@@ -477,7 +477,7 @@ namespace DrawingManagement.Window
             {
                 // PDF出力成功の場合はプレビュー表示
                 string fullPath = file.Hidden_PdfPath + Path.DirectorySeparatorChar + file.Hidden_PdfFileName;
-                System.Diagnostics.Process.Start(fullPath);
+                DmsRecordFile.OpenPath(fullPath);
             }
         }
 

@@ -313,9 +313,9 @@ namespace DrawingManagement.Window
                     if (dmsRecordFile.DownloadPdf(this, true, true, false))
                     {
                         string viewFile = dmsRecordFile.Hidden_PdfPath + System.IO.Path.DirectorySeparatorChar + dmsRecordFile.Hidden_PdfFileName;
-                        // Process.Start on a file path opens the file with the program associated
-                        // with its type.
-                        System.Diagnostics.Process.Start(viewFile);
+                        // OpenPath opens the file with the program associated with its type
+                        // (xdg-open outside Windows).
+                        DmsRecordFile.OpenPath(viewFile);
                     }
                 }
                 else if (selectedIds.Length > 1)
@@ -335,7 +335,7 @@ namespace DrawingManagement.Window
                             if (dmsRecordFile.DownloadPdf(this, false, true, false))
                             {
                                 string viewFile = dmsRecordFile.Hidden_PdfPath + System.IO.Path.DirectorySeparatorChar + dmsRecordFile.Hidden_PdfFileName;
-                                System.Diagnostics.Process.Start(viewFile);
+                                DmsRecordFile.OpenPath(viewFile);
                             }
                             else
                             {

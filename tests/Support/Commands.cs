@@ -31,6 +31,12 @@ namespace DrawingManagement.Tests.Support
             return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
         }
 
+        /// <summary>Takes a command off the PATH, as on a PC that has none.</summary>
+        public void Remove(string name)
+        {
+            File.Delete(Path.Combine(bin, name));
+        }
+
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("PATH", path);

@@ -66,7 +66,7 @@ public static class Workflow
 
     static JsonObject Column(string id, string name, int width) => new JsonObject
     {
-        ["ZOKUSEI_KOMOKU_ID"] = id, ["ZOKUSEI_KOMOKU_NAME"] = name, ["WIDTH"] = width, ["INPUT_TYPE"] = "1",
+        ["ZOKUSEI_KOMOKU_ID"] = id, ["ZOKUSEI_KOMOKU_NAME"] = name, ["WIDTH"] = width, ["INPUT_TYPE"] = id == "FILE_IMAGE" ? "5" : "1",
     };
 
     /// <summary>Why a record cannot enter approval now ("" = it can): gone, checked out, in approval.</summary>
@@ -478,7 +478,7 @@ public static class Workflow
 
     static readonly (string Id, string Label, int Width)[] RecordColumns =
     {
-        ("RECORD_NAME", "図面名", 200), ("FILE_NO", "図番", 120), ("KAITEI_NO", "改訂", 50), ("STATUS_NAME", "承認状況", 80),
+        ("FILE_IMAGE", "ファイル", 40), ("RECORD_NAME", "図面名", 200), ("FILE_NO", "図番", 120), ("KAITEI_NO", "改訂", 50), ("STATUS_NAME", "承認状況", 80),
     };
 
     static string RecordStatusName(string s) => s switch
