@@ -144,7 +144,8 @@ namespace DrawingManagement.Tests
                     File.Delete(files[1]);
                     menu(main, "menuOpenPDF_Click");
                     Ui.Pump(() => commands.Given("xdg-open").Length == 2, 3000);
-                    Assert.Equal(files, commands.Given("xdg-open"));
+                    // (the openers run side by side: either may note its file first)
+                    Assert.Equal(files, commands.Given("xdg-open").OrderBy(f => f));
                     Assert.Contains("(SPEC-0201) Tj", File.ReadAllText(files[0]));
                     Assert.Contains("(SPEC-0202) Tj", File.ReadAllText(files[1]));
 
@@ -152,7 +153,6 @@ namespace DrawingManagement.Tests
                     commands.Remove("lp");
                     menu(main, "menuPrint_Click");
                     Ui.Pump(() => commands.Given("xdg-open").Length == 4, 3000);
-                    // (the openers run side by side: either may note its file first)
                     Assert.Equal(files, commands.Given("xdg-open").Skip(2).OrderBy(f => f));
                     Assert.Equal(new[] { "E0002" }, messages.Ids);
                 }
@@ -231,7 +231,7 @@ namespace DrawingManagement.Tests
                     Assert.Equal("edited here", File.ReadAllText(localPath));
                     Assert.Contains("(SPEC-0219) Tj", File.ReadAllText(remotePath));
                     Ui.Pump(() => commands.Given("xdg-open").Length == 2, 3000);
-                    Assert.Equal(new[] { localPath, remotePath }, commands.Given("xdg-open"));
+                    Assert.Equal(new[] { localPath, remotePath }.OrderBy(f => f), commands.Given("xdg-open").OrderBy(f => f));
                     Assert.Empty(messages.Ids);
                 }
             });
