@@ -365,6 +365,46 @@ namespace DrawingManagement.Tests
             });
         }
 
+        [Fact]
+        public void OpensTheMainFilePickedOnThePropertyScreenOfACheckOutBeforeItIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                string picked = Path.Combine(tempDir(), "spec220.pdf");
+                File.WriteAllText(picked, "%PDF-1.4\n%%EOF\n");
+                using (var commands = new Commands())
+                using (var messages = new MessageWatch())
+                using (var main = open("DR0000220"))
+                {
+                    // checked out with 開く ticked: the property screen opens on the record
+                    select(main, "DR0000220");
+                    using (new FormWatch().On<G0017_CheckCountUp>(d =>
+                    {
+                        d.Get<FpSpread>("Spd_CountUpList").ActiveSheet.Cells[0, 6].Value = true;
+                        d.Call("Spd_CountUpList_ButtonClicked", d.Get<FpSpread>("Spd_CountUpList"), new EditorNotifyEventArgs(null, null, 0, 6));
+                        d.Get<Button>("Btn_OK").PerformClick();
+                    }))
+                    {
+                        menu(main, "menuCheckOut_Click");
+                        Ui.Pump(() => Application.OpenForms.OfType<G0004_Property>().Any(f => f.Visible));
+                    }
+                    G0004_Property form = Application.OpenForms.OfType<G0004_Property>().Single(f => f.Visible);
+                    form.Get<DmsTabControl>("Tab_Property").SelectedTab = form.Get<TabPage>("Page_File");
+                    Application.DoEvents();
+                    using (new FormWatch().SaveAs(picked))
+                    {
+                        form.Get<DmsButton>("Btn_UploadMain").PerformClick();
+                    }
+                    // right-click the main file > 原本を開く
+                    form.Call("Spd_FileMain_CellClick", form.Get<FpSpread>("Spd_FileMain"), new CellClickEventArgs(null, 0, 0, 10, 10, MouseButtons.Right, false, false, false));
+                    form.Get<ContextMenuStrip>("context_mainFile").Close();
+                    form.Get<ContextMenuStrip>("context_mainFile").Items[0].PerformClick();
+                    Assert.Equal(new[] { picked }, commands.Given("xdg-open"));
+                    Assert.Equal(new[] { "I0001" }, messages.Ids);
+                }
+            });
+        }
+
         /// <summary>The security lines of records as the security dialog loads them (its own API).</summary>
         private static Dictionary<string, List<string>> security(params string[] recordIds)
         {

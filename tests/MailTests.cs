@@ -564,7 +564,7 @@ namespace DrawingManagement.Tests
                         {
                             setting.Get<Button>("Btn_ZokuseiEdit").PerformClick();
                         }
-                        Assert.Equal(new[] { "客先図面.客先図番", "客先図面.客先名" }, shown(setting.Get<ListView>("Lst_ZokuseiKomoku")));
+                        Assert.Equal(new[] { "客先図面.客先図番", "客先図面.客先名", "客先図面.参照URL" }, shown(setting.Get<ListView>("Lst_ZokuseiKomoku")));
                         setting.Get<Button>("Btn_Regist").PerformClick();
                     })))
                     {
@@ -581,7 +581,7 @@ namespace DrawingManagement.Tests
                     Assert.Equal("3", req.ResJson["TriggerKbn"].ToString());
                     Assert.Equal(new[] { "UG003" }, ids(req, "GroupSelectList", "USER_GROUP_ID"));
                     Assert.Equal(new[] { "user1" }, ids(req, "UserSelectList", "USER_ID"));
-                    Assert.Equal(new[] { "K001", "K002" }, ids(req, "ZokuseiKomokuList", "ZOKUSEI_KOMOKU_ID"));
+                    Assert.Equal(new[] { "K001", "K002", "K003" }, ids(req, "ZokuseiKomokuList", "ZOKUSEI_KOMOKU_ID"));
                     Assert.Equal(new[] { "登録", "Registered" }, ids(req, "SubjectList", "PUSH_NOTICE_DIS_STRING"));
                 }
             });

@@ -86,6 +86,17 @@ namespace DrawingManagement.Tests
             return ((FpSpread)page.Controls.Find("Spd_Zokusei" + groupId, true).Single()).ActiveSheet.Cells[row, 1].Text;
         }
 
+        /// <summary>A click on a cell of a grid, as the mouse gives it to the grid.</summary>
+        private static void click(FpSpread spread, int row, int column, MouseButtons button = MouseButtons.Left)
+        {
+            DataGridView grid = spread.Controls.OfType<DataGridView>().Single();
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            var args = new MouseEventArgs(button, 1, cell.X + 5, cell.Y + 5, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
+            Application.DoEvents();
+        }
+
         /// <summary>What the server's history holds of a record (update, check-in and approval rows, oldest first).</summary>
         private static DataTable history(string recordId)
         {
@@ -385,6 +396,7 @@ namespace DrawingManagement.Tests
                 File.WriteAllText(mainPath, "%PDF-1.4\n% bearing revision 2\n%%EOF\n");
                 File.WriteAllText(relatedPath, "bearing note");
                 using (var errors = new ShownErrors())
+                using (var commands = new Commands())
                 using (var messages = new MessageWatch(DialogResult.Yes))
                 using (var main = openMain())
                 {
@@ -402,6 +414,12 @@ namespace DrawingManagement.Tests
                         form.Get<DmsButton>("Btn_TempSave").PerformClick();
                         Ui.Pump(() => messages.Ids.Contains("I0001"));
                         Assert.True(messages.Ids.Contains("I0001"), string.Join("|", messages.Texts));
+
+                        // the related list's 現行: the stored file, fetched into the temporary folder and shown
+                        form.Call("Spd_FileRelated_ButtonClicked", form.Get<FpSpread>("Spd_FileRelated"), new EditorNotifyEventArgs(null, null, 0, 1));
+                        string[] opened = commands.Given("xdg-open");
+                        Assert.Equal("bearing note", File.ReadAllText(Assert.Single(opened)));
+                        Assert.Equal("I0001", messages.Ids.Last());
                     }
                     JObject saved = property("DR0009009");
                     var files = saved["KANREN_FILE_LIST"].ToDictionary(f => (string)f["FILE_NAME"] + (string)f["DOC_KIND_KBN"], f => (string)f["MAIN_FILE_FLG"]);
@@ -463,6 +481,60 @@ namespace DrawingManagement.Tests
                     Ui.Pump(() => form.Get<DmsButton>("Btn_CheckOut").Visible);
                     Assert.True(form.Get<DmsButton>("Btn_CheckOut").Visible);
                     Assert.False(form.Get<DmsButton>("Btn_CheckIn").Visible);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheReadOnlyScreenOpensThePdfOfTheMainFile()
+        {
+            Ui.Run(() =>
+            {
+                using (var commands = new Commands())
+                using (var messages = new MessageWatch())
+                using (var main = openMain())
+                using (var form = openProperty(main, "DR0009001"))
+                {
+                    // right-click the main file > PDFを開く
+                    form.Get<DmsTabControl>("Tab_Property").SelectedTab = form.Get<TabPage>("Page_File");
+                    Application.DoEvents();
+                    click(form.Get<FpSpread>("Spd_FileMain"), 0, 0, MouseButtons.Right);
+                    var menu = form.Get<ContextMenuStrip>("context_mainFile");
+                    menu.Close();
+                    menu.Items[1].PerformClick();
+                    string[] opened = commands.Given("xdg-open");
+                    Assert.Equal(new[] { form.Get<string>("pdfPath") }, opened);
+                    Assert.StartsWith("%PDF", File.ReadAllText(opened[0]));
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheLinkCellOfAUrlItemOpensItsAddress()
+        {
+            Ui.Run(() =>
+            {
+                using (var commands = new Commands())
+                using (var messages = new MessageWatch())
+                using (var main = openMain())
+                {
+                    // the read-only property screen of a record nobody checked out, then the read-only dialog
+                    using (var form = openProperty(main, "DR0000003"))
+                    {
+                        Assert.Equal("https://example.com/customers/a-100", attributes(form, "G0002").Cells[2, 1].Text);
+                        click(form.Controls.Find("Spd_ZokuseiG0002", true).OfType<FpSpread>().Single(), 2, 1);
+                    }
+                    using (var dialog = new G0004_Dialog("DR0000003", "0"))
+                    {
+                        dialog.ShowForm(main, true);
+                        Ui.Pump(() => false, 300);
+                        Assert.Equal("https://example.com/customers/a-100", dialogValue(dialog, "G0002", 2));
+                        click(dialog.Controls.Find("Spd_ZokuseiG0002", true).OfType<FpSpread>().Single(), 2, 1);
+                    }
+                    Ui.Pump(() => commands.Given("xdg-open").Length == 2, 3000);
+                    Assert.Equal(new[] { "https://example.com/customers/a-100", "https://example.com/customers/a-100" }, commands.Given("xdg-open"));
+                    Assert.Empty(messages.Ids);
                 }
             });
         }

@@ -1581,13 +1581,13 @@ namespace DrawingManagement.Window
                     {
                         string link = ((HyperLinkCellType)sheet.Cells[e.Row, e.Column].CellType).Link;
                         Uri linkUri;
-                        // Only absolute http and https links are passed to Process.Start. Other
+                        // Only absolute http and https links are passed to DmsRecordFile.OpenPath. Other
                         // schemes, relative text and blank values are ignored.
                         if (!string.IsNullOrWhiteSpace(link) && tryGetWebLink(link, out linkUri))
                         {
                             try
                             {
-                                System.Diagnostics.Process.Start(linkUri.AbsoluteUri);
+                                DrawingManagementCommon.Files.DmsRecordFile.OpenPath(linkUri.AbsoluteUri);
                             }
                             catch (Exception ex)
                             {

@@ -558,7 +558,7 @@ namespace DrawingManagement.Window
         {
             if (File.Exists(filePath))
             {
-                Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
+                DmsRecordFile.OpenPath(filePath);
             }
             else
             {

@@ -359,7 +359,7 @@ namespace DrawingManagement.Window
                     {
                         try
                         {
-                            System.Diagnostics.Process.Start(@link);
+                            DrawingManagementCommon.Files.DmsRecordFile.OpenPath(@link);
                         }
                         catch (Exception ex)
                         {

@@ -573,7 +573,7 @@ namespace DrawingManagement.Window
             {
                 if (File.Exists(localPath))
                 {
-                    System.Diagnostics.Process.Start(localPath);
+                    DmsRecordFile.OpenPath(localPath);
                 }
                 else
                 {
