@@ -887,6 +887,10 @@ namespace DrawingManagement.Form
 
                 // ト右クリックされたTreeViewのノードを取得する
                 TreeNode node = Tree.GetNodeAt(new System.Drawing.Point(e.X, e.Y));
+                if (node == null)
+                {
+                    return;
+                }
 
                 // TreeViewの選択状態を右クリックされたノードに変更する
                 if (SelectedNode != node)
@@ -900,7 +904,7 @@ namespace DrawingManagement.Form
                     }
                 }
                 // GetNodeAt returns null when the pointer is over empty space below the last node,
-                // and node is dereferenced here without a check.
+                // and that case has already returned above.
                 if (node.ContextMenuStrip == null)
                 {
                     // コンテキストメニューが設定されていない場合は、生成を行う。
