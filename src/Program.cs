@@ -720,6 +720,7 @@ namespace DrawingManagement
 
                 queryProcess = from p in Process.GetProcessesByName(strBaseProcessName[0]).AsEnumerable()
                                where p.ProcessName.Equals(strBaseProcessName[0]) && p.ProcessName.IndexOf("vshost") == -1
+                                     && p.SessionId == thisProcess.SessionId
                                select p;
 
                 StecLogger.InfoFormat("starting process");
