@@ -773,6 +773,10 @@ namespace DrawingManagement.Window
                                     dmsWebRequest.SetParams("DelLinkFlg", "1");
                                     //IDリストは前回の処理に使用したものを再利用
                                     task = dmsWebRequest.DoPostAsync(true);
+                                    if (task.Result != true)
+                                    {
+                                        return;
+                                    }
                                     errorRecords = dmsWebRequest.DeserializeObject<List<DmsRecordFile>>("ErrorRecords");
                                     if (errorRecords.Count > 0)
                                     {
@@ -809,9 +813,7 @@ namespace DrawingManagement.Window
             catch (Exception ex)
             {
                 this.ShowException(ex);
-                // The exception is shown and then rethrown, so it also reaches the caller of this
-                // handler. The other menu handlers only show it.
-                throw;
+                // The exception is only shown, as in the other menu handlers.
             }
         }
 
@@ -937,21 +939,26 @@ namespace DrawingManagement.Window
                 // Distinct refreshes each folder type once, even if a caller lists it twice. The
                 // first tree whose refresh returns false stops the loop, and the remaining types
                 // are skipped. The re-search below still runs.
-                foreach (DmsCommonConstValue.FOLDER_TYPE folderType in folderTypes.Distinct())
+                try
                 {
-                    if (!refreshTree(folderType))
+                    foreach (DmsCommonConstValue.FOLDER_TYPE folderType in folderTypes.Distinct())
                     {
-                        break;
+                        if (!refreshTree(folderType))
+                        {
+                            break;
+                        }
                     }
+
+                    // The displayed folder is searched again with confirmYes set to true, even when a
+                    // tree refresh stopped the loop.
+                    refreshSystemSearch(true);
                 }
-
-                // The displayed folder is searched again with confirmYes set to true, even when a
-                // tree refresh stopped the loop.
-                refreshSystemSearch(true);
-
-                Cursor.Current = Cursors.Default;
-                Application.UseWaitCursor = false;
-                this.isRefresh = false;
+                finally
+                {
+                    Cursor.Current = Cursors.Default;
+                    Application.UseWaitCursor = false;
+                    this.isRefresh = false;
+                }
             }
       
         }
