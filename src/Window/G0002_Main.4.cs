@@ -105,12 +105,13 @@ namespace DrawingManagement.Window
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_REVISION_NOREVISION:
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_COMMON_TODO:
-                                // FOLDER_ID "0" empties the list and returns without calling the
+                                // FOLDER_ID "0" empties the list and skips the call to the
                                 // server.
                                 if (lastSearchFolder.FOLDER_ID == "0")
                                 {
                                     clearResultList(lastSearchFolder);
-                                    return;
+                                    isNeedSearch = false;
+                                    goto refreshTrees;
                                 }
                                 req.WebAPI = WebAPIDefine.H0152;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_TODOFolderName));
@@ -182,6 +183,7 @@ namespace DrawingManagement.Window
             // This path runs when there is no current folder or no search is needed, and it
             // refreshes the trees with false. The searching path refreshes them with true, and
             // only after a result that can continue.
+            refreshTrees:
             if(!isNeedSearch)
             {
                 foreach(DmsCommonConstValue.FOLDER_TYPE folderType in folderTypes.Distinct())
