@@ -85,7 +85,6 @@ namespace DrawingManagement.Window
                     case FOLDER_TYPE.FILTER:
                     case FOLDER_TYPE.TEMP_ITEM:
                     case FOLDER_TYPE.TODO:
-                    case FOLDER_TYPE.KESSAN:
                         clearResultList(node);
                         if (userSearchTreeList.Where(p => p.FOLDER_ID == node.FOLDER_ID).Count() > 0)
                         {
