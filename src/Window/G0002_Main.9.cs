@@ -546,10 +546,9 @@ namespace DrawingManagement.Window
                     {
                         request.SetParams(Request.MACHINE, System.Environment.MachineName);
                         request.WebAPI = WebAPIDefine.CLEAR_DICIDE;
-                        // Awaiting here makes the handler return to WinForms at this point. The
-                        // close then goes ahead without a cancel, and the work-folder removal and
-                        // event detaching below run after the form may already be closing.
-                        await request.DoPostAsync();
+                        // Wait() blocks until the clear request finishes, so the work-folder
+                        // removal and event detaching below run before the close goes ahead.
+                        request.DoPostAsync().Wait();
                     }
 
                     //[* START *] ワークフォルダ削除処理
