@@ -273,6 +273,10 @@ namespace DrawingManagement.Window
             sprResult.ActiveSheet.Columns.Count = 0;
             sprResult.ActiveSheet.Rows.Count = 0;
             sprResult.DataSource = null;
+            foreach (System.Windows.Forms.Control oldCtl in Pnl_Thumbnail.Controls.Cast<System.Windows.Forms.Control>().ToArray())
+            {
+                oldCtl.Dispose();
+            }
             Pnl_Thumbnail.Controls.Clear();
             // Setting the thumbnail time to the data time marks the now-empty thumbnail panel as
             // current for the latest data fetch.

@@ -164,10 +164,10 @@ namespace DrawingManagement.Window
                     // 一覧表示にイメージリスト追加
                     var enqTime = DateTime.Now;
                     prvtImageViewQueue.Enqueue(enqTime);
-                    // Each call waits here until it is the only entry in the queue, so two builds
-                    // never fill the list views at once. The queue holds one timestamp per pending
-                    // call.
-                    while (prvtImageViewQueue.Count > 1)
+                    // Each call waits here until its own entry is at the head of the queue, so two
+                    // builds never fill the list views at once. The queue holds one timestamp per
+                    // pending call.
+                    while (0 < prvtImageViewQueue.Count && 0 != (prvtImageViewQueue.Peek() - enqTime).Ticks)
                     {
                         await Task.Delay(100);
                     }
@@ -365,6 +365,10 @@ namespace DrawingManagement.Window
                 {
                     // This panel path never awaits, so it has no cancellation queue. It is rebuilt
                     // in one pass and always records the data time.
+                    foreach (System.Windows.Forms.Control oldCtl in Pnl_Thumbnail.Controls.Cast<System.Windows.Forms.Control>().ToArray())
+                    {
+                        oldCtl.Dispose();
+                    }
                     Pnl_Thumbnail.Controls.Clear();
                     Pnl_Thumbnail.Visible = true;
 
