@@ -214,7 +214,7 @@ namespace DrawingManagement.Window
                         // The count in S0011 is every row in propertiesListUpdate, including rows
                         // not marked with UPD_STATUS "1".
                         int cnt = this.propertiesListUpdate.Rows.Count;
-                        if (cnt > 0)
+                        if (cnt > 0 && string.IsNullOrWhiteSpace(wcRequest.ResMessageId))
                         {
                             this.ShowMessage("S0011", cnt.ToString());
                         }
