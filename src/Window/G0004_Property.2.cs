@@ -774,12 +774,11 @@ namespace DrawingManagement.Window
                 DmsRecordFile dmsFile = new DmsRecordFile();
 
                 dmsFile.RECORD_ID = recordIdDisp;
-                // The record id is inserted into the filter string as it stands. dr[revisionDisp]
-                // needs at least revisionDisp+1 matching history rows, or it throws
-                // IndexOutOfRangeException.
+                // The record id is inserted into the filter string as it stands. When fewer than
+                // revisionDisp+1 matching history rows exist, the latest revision number is used.
                 DataRow[] dr = rirekiKaiteiNoList.Select(string.Format("RECORD_ID='{0}'", recordIdDisp));
 
-                dmsFile.KAITEI_NO = Stec.Common.Utility.ConvertUtility.ToInt(dr[revisionDisp]["KAITEI_NO"].ToString(), 0);
+                dmsFile.KAITEI_NO = (dr.Length > revisionDisp) ? Stec.Common.Utility.ConvertUtility.ToInt(dr[revisionDisp]["KAITEI_NO"].ToString(), 0) : revisionLastest;
                 dmsFile.FILE_NAME = Stec.Common.Utility.ConvertUtility.ToString(propertiesDisp.Rows[0][TBW_RECORD.RECORD_NO.ToString()], "");
 
                 DataTable wkDt = fileListDisp.Clone();
