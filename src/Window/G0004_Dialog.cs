@@ -1159,7 +1159,10 @@ namespace DrawingManagement.Window
             {
                 if (".tif".Equals(Path.GetExtension(this.pdfPath).ToLower()))
                 {
-                    maxPage = Image.FromFile(this.pdfPath).GetFrameCount(FrameDimension.Page);
+                    using (Image tiffImage = Image.FromFile(this.pdfPath))
+                    {
+                        maxPage = tiffImage.GetFrameCount(FrameDimension.Page);
+                    }
                 }
                 else if (".pdf".Equals(Path.GetExtension(this.pdfPath).ToLower())
                     && !OptionSettings.IsUserAdobeControl())
@@ -1233,7 +1236,10 @@ namespace DrawingManagement.Window
             int maxPage = 0;
             if (".tif".Equals(Path.GetExtension(this.pdfPath).ToLower()))
             {
-                maxPage = Image.FromFile(this.pdfPath).GetFrameCount(FrameDimension.Page);
+                using (Image tiffImage = Image.FromFile(this.pdfPath))
+                {
+                    maxPage = tiffImage.GetFrameCount(FrameDimension.Page);
+                }
             }
             else if (".pdf".Equals(Path.GetExtension(this.pdfPath).ToLower())
                 && !OptionSettings.IsUserAdobeControl())

@@ -883,13 +883,16 @@ namespace DrawingManagement.Window
 
             if (Pic_Thumbnail.Visible && Pic_Thumbnail.Image != null)
             {
-                // Image.FromFile keeps the file open until the image is disposed. Here that image
-                // is never disposed.
+                // Image.FromFile keeps the file open until the image is disposed, so the image
+                // read for the page count is disposed at once.
                 if (".tif".Equals(Path.GetExtension(pdfPath).ToLower()))
                 {
                     // GetFrameCount(FrameDimension.Page) gives the TIFF page count, e.g. 3 for a
                     // three-page file. That value enables paging.
-                    maxPage = Image.FromFile(pdfPath).GetFrameCount(FrameDimension.Page);
+                    using (Image tiffImage = Image.FromFile(pdfPath))
+                    {
+                        maxPage = tiffImage.GetFrameCount(FrameDimension.Page);
+                    }
                 }
                 else if (".pdf".Equals(Path.GetExtension(pdfPath).ToLower()) && !OptionSettings.IsUserAdobeControl())
                 {

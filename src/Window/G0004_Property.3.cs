@@ -30,7 +30,10 @@ namespace DrawingManagement.Window
             if (".tif".Equals(Path.GetExtension(pdfPath).ToLower()))
             {
                 // The page-dimension frame count of the TIFF is its page count.
-                maxPage = Image.FromFile(pdfPath).GetFrameCount(System.Drawing.Imaging.FrameDimension.Page);
+                using (Image tiffImage = Image.FromFile(pdfPath))
+                {
+                    maxPage = tiffImage.GetFrameCount(System.Drawing.Imaging.FrameDimension.Page);
+                }
             }
             else if (".pdf".Equals(Path.GetExtension(pdfPath).ToLower()) && !OptionSettings.IsUserAdobeControl())
             {
