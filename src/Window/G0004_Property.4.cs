@@ -115,7 +115,10 @@ namespace DrawingManagement.Window
                                 if (isSelectExist)
                                 {
                                     DataRow[] find = list.Select(string.Format("SAIBAN_RULE_ID = '{0}'", checkId)); 
-                                    sheet.Cells[i, 1].Text = ConvertUtility.ToString(find[0]["SAIBAN_RULE_NAME"], "");
+                                    if (find.Length > 0)
+                                    {
+                                        sheet.Cells[i, 1].Text = ConvertUtility.ToString(find[0]["SAIBAN_RULE_NAME"], "");
+                                    }
                                 }
                             }
                         }
