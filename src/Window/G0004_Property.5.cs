@@ -138,6 +138,7 @@ namespace DrawingManagement.Window
                     isGetRirekiComp = false;
                     if (ind < Spd_Rireki.ActiveSheet.Rows.Count)
                     {
+                        ind = Spd_Rireki.ActiveSheet.GetModelRowFromViewRow(ind);
                         DataRow row = ((DataTable)Spd_Rireki.ActiveSheet.DataSource).Rows[ind];
                         if (row != null)
                         {
