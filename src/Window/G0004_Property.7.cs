@@ -77,10 +77,9 @@ namespace DrawingManagement.Window
                 if (dr[COLUMNS.UPD_STATUS.ToString()].ToString() == "1")
                 {
                     DataTable filesDataTable = getDataTable(dr, COLUMNS.KANREN_FILE_LIST.ToString());
-                    // Only related files whose KAKUSAKI_KBN is "1" and that have a FILE_PATH but
-                    // an empty hidden local path are picked up, so files already given a hidden
-                    // path are not uploaded again.
-                    DataRow[] drs = filesDataTable.Select(string.Format("{0} = '{1}' and {2} <> '' and {3} = ''", colKakuSakiKubun, "1", TBW_FILE.FILE_PATH.ToString(), colHiddenFilePath));
+                    // Only related files whose KAKUSAKI_KBN is "1" and that have both a FILE_PATH
+                    // and a local path are picked up, so that there is a local file to upload.
+                    DataRow[] drs = filesDataTable.Select(string.Format("{0} = '{1}' and {2} <> '' and {3} <> ''", colKakuSakiKubun, "1", TBW_FILE.FILE_PATH.ToString(), colHiddenFilePath));
 
                     foreach (var dr2 in drs)
                     {
