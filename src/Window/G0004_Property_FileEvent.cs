@@ -123,6 +123,7 @@ namespace DrawingManagement.Window
         private async void Spd_FileMain_DragEnter(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.None;
+            if (!(e.Data.GetData(DataFormats.FileDrop) is Array)) return;
 
             for (int i = 0; i < ((Array)e.Data.GetData(DataFormats.FileDrop)).Length; i++)
             {
@@ -294,6 +295,7 @@ namespace DrawingManagement.Window
             }
 
             e.Effect = DragDropEffects.None;
+            if (!(e.Data.GetData(DataFormats.FileDrop) is Array)) return;
 
             for (int i = 0; i < ((Array)e.Data.GetData(DataFormats.FileDrop)).Length; i++)
             {
