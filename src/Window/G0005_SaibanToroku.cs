@@ -683,7 +683,7 @@ namespace DrawingManagement.Window
                 ChangeFile(e.Row);
                 return;
             }
-            else if (e.Column == colIdxList[TBW_FILE.FILE_PFILE_ID.ToString()])
+            else if (e.Column == colIdxList[COLUMNS.BTN_SAIBAN.ToString()])
             {
                 ChangeFile(e.Row);
                 return;
