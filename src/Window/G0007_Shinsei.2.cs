@@ -93,10 +93,10 @@ namespace DrawingManagement.Window
         private bool isSelectCombobox(string controllName)
         {
             // Controls.Find returns an empty array for an unknown name, so indexing [0] throws
-            // when no control has that name. SelectedValue.ToString() also throws when nothing is
-            // selected and SelectedValue is null.
+            // when no control has that name. When nothing is selected, SelectedValue is null and
+            // the level counts as empty.
             DmsComboBox combobox = (DmsComboBox)Panel_ShoninList.Controls.Find(controllName, true)[0];
-            return !string.IsNullOrWhiteSpace(combobox.SelectedValue.ToString());
+            return !string.IsNullOrWhiteSpace(combobox.SelectedValue?.ToString());
         }
 
         private void moveSelectCombobox(string fromControllName, string toControllName)
@@ -143,7 +143,7 @@ namespace DrawingManagement.Window
                         RecordListData = recordListData,
                         Users = users
                     })
-                        .ConfigureAwait(false);
+                        .ConfigureAwait(true);
 
                 if (result == null)
                 {
@@ -261,7 +261,7 @@ namespace DrawingManagement.Window
                 // Approve and remand send the current user and the comment. Cancel sends only the
                 // records.
                 ShoninShinsei result = await new ApiService().ApproveShoninShinsei(new ApiParam { RecordListData = recordListData, UserId = UserInfo.GetInstance().UserId, Comment = Txt_ShoninComment.Text })
-                        .ConfigureAwait(false);
+                        .ConfigureAwait(true);
 
                 if (result == null)
                 {
@@ -329,7 +329,7 @@ namespace DrawingManagement.Window
                 ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 1;
 
                 ShoninShinsei result = await new ApiService().RemandShoninShinsei(new ApiParam { RecordListData = recordListData, UserId = UserInfo.GetInstance().UserId, Comment = Txt_ShoninComment.Text })
-                        .ConfigureAwait(false);
+                        .ConfigureAwait(true);
 
                 if (result == null)
                 {
@@ -397,7 +397,7 @@ namespace DrawingManagement.Window
                 ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 1;
 
                 ShoninShinsei result = await new ApiService().CancelShoninShinsei(new ApiParam { RecordListData = recordListData })
-                        .ConfigureAwait(false);
+                        .ConfigureAwait(true);
 
                 if (result == null)
                 {

@@ -48,8 +48,8 @@ namespace DrawingManagement.Window
             else
             {
                 // Levels 2–10 are only required once their kind or their user has input.
-                // SelectedValue must be non-null here, because ToString on null throws.
-                if (!string.IsNullOrWhiteSpace(cmbshkLv.SelectedValue.ToString()) ||
+                // A kind with no selection has a null SelectedValue and counts as no input.
+                if (!string.IsNullOrWhiteSpace(Convert.ToString(cmbshkLv.SelectedValue)) ||
                     !string.IsNullOrWhiteSpace(cmbshuLv.Text))
                 {
                     Validator.ValidateRequiredSelected(LANGUAGE.GetText(kbnLabelId), cmbshkLv);
