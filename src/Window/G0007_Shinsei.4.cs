@@ -166,13 +166,13 @@ namespace DrawingManagement.Window
                     var cmbUserName = "Cmb_ShoninUserLv" + kaiso;
                     var cmbKbn = (DmsComboBox)Panel_ShoninList.Controls.Find(cmbKbnName, true)[0];
                     var cmbUser = (DmsComboBox)Panel_ShoninList.Controls.Find(cmbUserName, true)[0];
-                    // A level with no selection has a null SelectedValue, and ToString throws here
-                    // before any request is sent.
-                    userIdList[kaiso] = cmbKbn.SelectedValue.ToString();
-                    // The user dictionary receives the category box's value and the category
-                    // dictionary receives the user box's value. Neither dictionary is read again
+                    // A level with no selection has a null SelectedValue and is stored as an empty
+                    // string.
+                    userIdList[kaiso] = Convert.ToString(cmbUser.SelectedValue);
+                    // The user dictionary receives the user box's value and the category
+                    // dictionary receives the category box's value. Neither dictionary is read again
                     // in this method.
-                    kbnList[kaiso] = cmbUser.SelectedValue.ToString();
+                    kbnList[kaiso] = Convert.ToString(cmbKbn.SelectedValue);
                 }
                 using (var request = new DmsWebRequest(this))
                 {
@@ -275,10 +275,9 @@ namespace DrawingManagement.Window
         {
             try
             {
-                // This also fires when the selection is cleared programmatically. In that case
-                // SelectedValue may be null and ToString throws, and the exception is reported
-                // like any other error.
-                string applicationRootId = ((DmsComboBox)Cmb_ShoninRoute).SelectedValue.ToString();
+                // This also fires when the selection is cleared programmatically. A null
+                // SelectedValue is then read as an empty string, meaning no route is chosen.
+                string applicationRootId = Convert.ToString(((DmsComboBox)Cmb_ShoninRoute).SelectedValue);
                 this.setShoninRoute(applicationRootId);
             }
             catch (System.Exception ex)
@@ -295,11 +294,10 @@ namespace DrawingManagement.Window
             {
                 //チェック状態
                 bool checkedFlg = Chk_RegisterShoninRoute.Checked;
-                // The value is read only for its side effect: a null selection throws here before
-                // the name box is touched.
-                string applicationRootId = ((DmsComboBox)Cmb_ShoninRoute).SelectedValue.ToString();
+                // A null selection is read as an empty string, meaning no route is chosen.
+                string applicationRootId = Convert.ToString(((DmsComboBox)Cmb_ShoninRoute).SelectedValue);
                 //指定承認ルートが未選択の場合
-                if (String.Equals("", ((DmsComboBox)Cmb_ShoninRoute).SelectedValue)) Txt_ShoninRouteName.Enabled = checkedFlg;
+                if (String.Equals("", applicationRootId)) Txt_ShoninRouteName.Enabled = checkedFlg;
 
 
             }
