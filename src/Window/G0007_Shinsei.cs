@@ -302,6 +302,8 @@ namespace DrawingManagement.Window
         /// <param name="e"></param>
         private async void G0007_Shinsei_Load(object sender, EventArgs e)
         {
+            // 呼び出し元から渡された枝番リスト（initControlで再構築される前の値）
+            string[] requestedIdList = recordIdList;
             initControl();
 
             // 申請可能な申請ルートが1つもない時
@@ -316,7 +318,7 @@ namespace DrawingManagement.Window
 
             // 対象申請が存在しない時
             if ((shinseiMode == MODE.UPDATE && (recordListData == null || recordListData.Rows.Count == 0)) ||
-                        (shinseiMode != MODE.UPDATE && recordIdList.Length != recordListData.Rows.Count))
+                        (shinseiMode != MODE.UPDATE && requestedIdList.Length != recordListData.Rows.Count))
             {
                 _ = ShowMessageBox("308");
                 this.Close();
