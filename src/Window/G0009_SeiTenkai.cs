@@ -728,7 +728,7 @@ namespace DrawingManagement.Window
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">イベント発生パラメタ</param>
-        protected void expandAllRecords(object sender, EventArgs e)
+        protected async void expandAllRecords(object sender, EventArgs e)
         {
             
             Lbl_Cancel.Visible = true;
@@ -766,7 +766,7 @@ namespace DrawingManagement.Window
                 if (expandType.Length == 0 || expandType.Equals("False"))
                 {
 
-                    expandAll(clickRow);
+                    await expandAll(clickRow);
                 }
             }
             
@@ -844,7 +844,7 @@ namespace DrawingManagement.Window
                                     wkSheet.RemoveRows(clickRow + 1, cnt);
                                 }
 
-                                await Task.Run(() =>
+                                await Task.Factory.StartNew(() =>
                                 {
                                     // The cursor starts at the clicked row, so the first child
                                     // goes to clickRow + 1.
@@ -856,9 +856,9 @@ namespace DrawingManagement.Window
                                     // expression, so they must not contain a quote character.
                                     var childs = AllChildData.Select(String.Format("PRECORD_ID = '{0}' and LV = {1}", selectRecordId, level + 1));
 
-                                    // Task.Run runs this on a thread-pool thread, so
-                                    // InvokeRequired is true here and the rows are inserted on the
-                                    // UI thread through the synchronous Invoke.
+                                    // This runs on the UI thread through the current
+                                    // synchronization context, so InvokeRequired is false here and
+                                    // the rows are inserted directly.
                                     if (Spr_Result.InvokeRequired)
                                     {
                                         Spr_Result.Invoke(new MethodInvoker(
@@ -924,7 +924,7 @@ namespace DrawingManagement.Window
                                             return 0;
                                         }
                                     }
-                                });
+                                }, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
                             }
                         }
                     }
@@ -2168,6 +2168,7 @@ namespace DrawingManagement.Window
             {
                 var activeRow = sheetView.ActiveRowIndex;
                 if (activeRow > -1) sheetView.AddSelection(activeRow, intRecordNameColumn, 1, 1);
+                cr = sheetView.GetSelections();
             }
             foreach (CellRange crange in cr)
             {
