@@ -1152,10 +1152,10 @@ namespace DrawingManagement.Window
                 // row stays where it was.
                 foreach (DataRow drow in ((DataTable)ss.DataSource).Rows)
                 {
-                    if (drow[TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID.ToString()].ToString().Equals(
-                           dKomokuRow[TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID.ToString()].ToString())
-                           && drow[TBM_ZOKUSEI_KOMOKU.ZOKUSEI_KOMOKU_ID.ToString()].ToString().
-                            Equals(dKomokuRow[TBM_ZOKUSEI_KOMOKU.ZOKUSEI_KOMOKU_ID.ToString()].ToString()))
+                    if (drow[TBW_DISP_CUSTOM.ATTR_GRP_ID.ToString()].ToString().Equals(
+                           dKomokuRow[TBW_DISP_CUSTOM.ATTR_GRP_ID.ToString()].ToString())
+                           && drow[TBW_DISP_CUSTOM.ATTR_ITEM_CODE.ToString()].ToString().
+                            Equals(dKomokuRow[TBW_DISP_CUSTOM.ATTR_ITEM_CODE.ToString()].ToString()))
                     {
                         isDouFlg = true;
                         break;
