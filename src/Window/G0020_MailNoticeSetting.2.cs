@@ -27,10 +27,16 @@ namespace DrawingManagement.Window
                 Btn_CreateCopy.Enabled = false;
 
                 var index = Cmb_MailNotice.SelectedIndex;
+                if (index < 0)
+                {
+                    selectedMailNoticeId = string.Empty;
+                    selectedUserId = string.Empty;
+                    return;
+                }
                 var dt = (DataTable)Cmb_MailNotice.DataSource;
                 // The combo's DataSource is a DataTable whose row order matches the list indexes,
-                // so SelectedIndex addresses the row directly; an index of -1 throws here and
-                // lands in the catch with both buttons left disabled.
+                // so SelectedIndex addresses the row directly; an index of -1 clears the
+                // selection above with both buttons left disabled.
                 selectedMailNoticeId = dt.Rows[index][DATA_MAILNOTICE.MAIL_NOTICE_ID.ToString()].ToString();
                 selectedUserId = dt.Rows[index][DATA_MAILNOTICE.OWNER_USER_ID.ToString()].ToString();
                 setEditCopyBtnControl();
