@@ -691,7 +691,7 @@ namespace DrawingManagement.Window
                                 // 承認ルートID
                                 req.SetReqParam(TBM_SHONIN_ROUTE.SHONIN_ROUTE_ID.ToString(), Spr_Result.ActiveSheet.GetValue(Spr_Result.ActiveSheet.ActiveRowIndex, TBM_SHONIN_ROUTE.SHONIN_ROUTE_ID.ToString()).ToString());
 
-                                if (UserInfo.GetInstance().DispName
+                                if (UserInfo.GetInstance().UserId
                                     != Spr_Result.ActiveSheet.GetValue(Spr_Result.ActiveSheet.ActiveRowIndex,
                                     TBM_SHONIN_ROUTE.SHONIN_USER_LV1.ToString()).ToString())
                                 {
@@ -727,7 +727,9 @@ namespace DrawingManagement.Window
                                 req.WebAPI = WebAPIDefine.HAITA_LIST;
                                 req.ProcId = ProcDefine.PROC_07;
                                 req.SetReqParam(REQ_PARAMS.ShoninRouteId.ToString(), 
-                                    _haitaShoninRouteId.ToString());
+                                    string.IsNullOrEmpty(_haitaShoninRouteId)
+                                        ? Spr_Result.ActiveSheet.GetValue(Spr_Result.ActiveSheet.ActiveRowIndex, TBM_SHONIN_ROUTE.SHONIN_ROUTE_ID.ToString()).ToString()
+                                        : _haitaShoninRouteId.ToString());
 
                                 // データ取得
                                 retVal1 = req.DoPostAsync(false, "").Result;
