@@ -455,7 +455,7 @@ namespace DrawingManagement.Window
                     user
                 );
             }
-            else if (!string.IsNullOrWhiteSpace(kbn.SelectedValue.ToString())
+            else if (!string.IsNullOrWhiteSpace(Convert.ToString(kbn.SelectedValue))
                      || !string.IsNullOrWhiteSpace(user.Text))
             {
                 Validator.ValidateRequiredSelected(
