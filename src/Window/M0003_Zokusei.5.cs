@@ -612,12 +612,12 @@ namespace DrawingManagement.Window
         /// <param name="groupName"></param>
         protected virtual void setErrorColorToGroupName(string groupName)
         {
-            // Compares against the language column but colours the name column of the same row,
+            // Compares against the name column and colours the name column of the same row,
             // and stops at the first match. Row i of the sheet is taken to show row i of the
             // DataTable.
             for (int i = 0; i < ((DataTable)Spr_GroupName.DataSource).Rows.Count; i++)
             {
-                if (groupName.Equals(((DataTable)Spr_GroupName.DataSource).Rows[i][this.idxZokuseiGroupNameLanguage].ToString()))
+                if (groupName.Equals(((DataTable)Spr_GroupName.DataSource).Rows[i][$"{TBM_ZOKUSEI_GROUP_NAME.GROUP_NAME}"].ToString()))
                 {
                     Spr_GroupName.ActiveSheet.SetActiveCell(i, idxZokuseiGroupName);
                     Spr_GroupName.ActiveSheet.Cells[i, idxZokuseiGroupName].BackColor = DmsConstColor.ERROR_BACK_COLOR;
