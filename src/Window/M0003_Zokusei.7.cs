@@ -340,8 +340,7 @@ namespace DrawingManagement.Window
                     setCommonWebRequestParameters(webRequest, requestId);
                     setCustomWebRequestParameters(webRequest, requestId, null, null);
                     var task = webRequest.DoPostAsync(false, "");
-                    // Unlike update and delete, a failed post here has no else branch, so
-                    // doRequestFailProc is not called.
+                    // As with update and delete, a failed post calls doRequestFailProc with -1.
                     if (task.Result)
                     {
                         if (checkRequestSuccess(webRequest, requestId, out errorId))
@@ -352,6 +351,10 @@ namespace DrawingManagement.Window
                         {
                             doRequestFailProc(webRequest, requestId, errorId);
                         }
+                    }
+                    else
+                    {
+                        doRequestFailProc(webRequest, requestId, -1);
                     }
                 }
             }
