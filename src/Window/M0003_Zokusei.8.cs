@@ -159,7 +159,7 @@ namespace DrawingManagement.Window
                 this.setCustomWebRequestParameters(request, procType);
                 var doPostResult = request.DoPostAsync(true, "");
 
-                if (doPostResult.Result)
+                if (await doPostResult)
                 {
                     if (this.checkRequestSuccess(request, procType, out int failType))
                     {
@@ -198,7 +198,7 @@ namespace DrawingManagement.Window
                 this.setCustomWebRequestParameters(request, procType);
                 var doPostResult = request.DoPostAsync(true, "");
 
-                if (doPostResult.Result)
+                if (await doPostResult)
                 {
                     if (this.checkRequestSuccess(request, procType, out int failType))
                     {
