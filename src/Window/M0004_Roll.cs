@@ -445,7 +445,7 @@ namespace DrawingManagement.Window
 
             int cnt = 0;
             //削除フラグが1のものは表示を非表示にする
-            DataTable dt = (DataTable)Spr_Roll.DataSource;
+            DataTable dt = (DataTable)Spr_Roll.ActiveSheet.DataSource;
             // cnt assumes grid rows follow DataTable row order. Sorting is turned off on this
             // grid.
             foreach (DataRow row in dt.Rows)
