@@ -202,12 +202,12 @@ namespace DrawingManagement.Window
 
                 {
                     #region ﾘｸｴｽﾄﾃﾞｰﾀ
-                    // The fields take the entered values before posting, so checkUpdated compares
-                    // against what was sent.
-                    this.recordAdminDelFlg = Chk_RecordDelAdminOnly.Checked ? "1" : "0";
-                    this.securityLevel = Txt_SecurityLevel.Text;
-                    this.searchLimit = Txt_SearchLimit.Text;
-                    this.thumbnailLimit = Txt_ThumbnailLimit.Text;
+                    // The entered values are held in locals, so the fields keep the stored values
+                    // and checkUpdated still sees unsaved edits if the save does not succeed.
+                    string recordAdminDelFlg = Chk_RecordDelAdminOnly.Checked ? "1" : "0";
+                    string securityLevel = Txt_SecurityLevel.Text;
+                    string searchLimit = Txt_SearchLimit.Text;
+                    string thumbnailLimit = Txt_ThumbnailLimit.Text;
 
                     using (var dmsWebRequest = new DmsWebRequest(this))
                     {
@@ -219,10 +219,10 @@ namespace DrawingManagement.Window
 
                         //JSONﾎﾃﾞｨにﾊﾟﾗﾒｰﾀを登録(ﾃﾞｰﾀは文字列で送る)
                         //登録ﾓｰﾄﾞ
-                        dmsWebRequest.SetParams("RecordAdminDelFlg", this.recordAdminDelFlg);
-                        dmsWebRequest.SetParams("SecurityLv", this.securityLevel);
-                        dmsWebRequest.SetParams("SearchLimit", this.searchLimit);
-                        dmsWebRequest.SetParams("ThumbnailLimit", this.thumbnailLimit);
+                        dmsWebRequest.SetParams("RecordAdminDelFlg", recordAdminDelFlg);
+                        dmsWebRequest.SetParams("SecurityLv", securityLevel);
+                        dmsWebRequest.SetParams("SearchLimit", searchLimit);
+                        dmsWebRequest.SetParams("ThumbnailLimit", thumbnailLimit);
                         #endregion
 
                         #region ﾚｽﾎﾟﾝｽ
