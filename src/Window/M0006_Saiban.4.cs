@@ -220,10 +220,13 @@ namespace DrawingManagement.Window
                             {
                                 DataTable saibanChangeDt = (DataTable)drChange[0]["SaibanChangeList"];
                                 DataTable ruleChangeDt = (DataTable)this._ruleList.Rows[i]["SaibanChangeList"];
+                                if (ruleChangeDt.Select(TBM_SAIBAN_CHANGE.AFTER_STR.ToString() + " <> ''").Length != saibanChangeDt.Rows.Count) return true;
                                 // Every stored change entry must have a row in the edited table
-                                // with the same PT_CHANGE, FIX_CHANGE_FROM and FIX_CHANGE_TO. Only
-                                // stored entries with no such row return true here. If no stored
-                                // entry exists for this block, nothing is compared.
+                                // with the same PT_CHANGE, FIX_CHANGE_FROM and FIX_CHANGE_TO. A
+                                // differing count of entries with a replacement (rows left blank in
+                                // the dialog are not stored), or stored entries with no such row,
+                                // return true here. If no stored entry exists for this block,
+                                // nothing is compared.
                                 foreach (DataRow drSaibanChange in saibanChangeDt.Rows)
                                 {
                                     DataRow[] drRuleChange = ruleChangeDt.Select(TBM_SAIBAN_CHANGE.BEFORE_STR.ToString() + " = '" + drSaibanChange[TBM_SAIBAN_CHANGE.BEFORE_STR.ToString()].ToString().Replace("'", "''") + "' and " +
