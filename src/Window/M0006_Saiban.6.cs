@@ -181,6 +181,7 @@ namespace DrawingManagement.Window
             }
             catch (Exception ex)
             {
+                _noEventFlg = false;
                 // 例外発生時エラー情報送信
                 await DmsSendException.doAsync(ex, UserInfo.GetInstance().UserId, this.Name);
             }
@@ -350,6 +351,7 @@ namespace DrawingManagement.Window
                 {
                     // 画面を閉じる
                     Close();
+                    return;
                 }
                 // エラーのカラー鹿をリセットする。
                 resetErroColor();
