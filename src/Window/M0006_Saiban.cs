@@ -236,6 +236,7 @@ namespace DrawingManagement.Window
                         req.ProcId = ProcDefine.CHECK;
 
                         Boolean success = await req.DoPostAsync(true);
+                        _noEventFlg = false;
                         if (success)
                         {
                             if (DmsMessage.IsCanContinu(req.ResMessageId))
@@ -351,7 +352,7 @@ namespace DrawingManagement.Window
                     newDt = resultRow.CopyToDataTable();
 
                     //ブロック別属性がブロック別を含む場合
-                    string blockFlg = newDt.Select(TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID + "='" + Cmb_UseZokuseiGroup.Text + "'").Count() > 0 ? "1" : "0";
+                    string blockFlg = newDt.Select(TBM_ZOKUSEI_GROUP.ZOKUSEI_GROUP_ID + "='" + Cmb_UseZokuseiGroup.SelectedValue.ToString() + "'").Count() > 0 ? "1" : "0";
 
                     if(blockFlg == "1")
                     {
