@@ -126,7 +126,11 @@ namespace DrawingManagement.Window
 			try
 			{
 				// 入力桁数自動選択
-				this.Cmb_Keta.SelectedValue = ((DrawingManagementCommon.FormControl.DmsTextBox)sender).Text.Length;
+				int maxLength = ((DrawingManagementCommon.FormControl.DmsTextBox)sender).Text.Length;
+				if (maxLength > 0)
+				{
+					this.Cmb_Keta.SelectedValue = maxLength;
+				}
 			}
 			catch (Exception ex)
 			{
