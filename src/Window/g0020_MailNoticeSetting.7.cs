@@ -778,7 +778,7 @@ namespace DrawingManagement.Window
                     }
 
                     Task<bool> result = request.DoPostAsync(true, "");
-                    if (result.Result)
+                    if (await result)
                     {
                         if (string.IsNullOrWhiteSpace(request.ResMessageId) || request.ResMessageId == "I0001")
                         {
@@ -816,7 +816,7 @@ namespace DrawingManagement.Window
                     if (DMSMessageBox.ShowMessage("Q0002", new string[] { Txt_MailNoticeName.Text, DmsLanguage.GetText(LabelId.Delete) }) == DialogResult.Yes)
                     {
                         Task<bool> result = request.DoPostAsync(true, "");
-                        if (result.Result)
+                        if (await result)
                         {
                             if (string.IsNullOrWhiteSpace(request.ResMessageId) || request.ResMessageId == "I0001")
                             {
