@@ -955,6 +955,30 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void ImagesOfTheLastOfSeveralQuickRefreshesAreShown()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                {
+                    thumbnailClient();
+                    click(main, "Tree_System", "S0002");
+                    showImages(main, "menuImageL_Click");
+                    // 最新に更新 three times in a row, while the first build still downloads its images
+                    for (int i = 0; i < 3; i++)
+                    {
+                        main.Call("menuRefresh_Click", null, EventArgs.Empty);
+                    }
+                    var queue = main.Get<Queue<DateTime>>("prvtImageViewQueue");
+                    Ui.Pump(() => queue.Count == 0);
+                    Assert.Empty(queue);
+                    Assert.Equal(list(main).Rows.Count, main.Get<ListView>("listViewL").Items.Count);
+                }
+            });
+        }
+
+        [Fact]
         public void GivesTheLinkUrlsOfARecord()
         {
             Ui.Run(() =>
@@ -1077,6 +1101,25 @@ namespace DrawingManagement.Tests
             });
         }
 
+        [Fact]
+        public void ClosingTheMainWindowEmptiesTheWorkFolderBeforeItHasClosed()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch(DialogResult.Yes))
+                {
+                    G0002_Main main = open("admin");
+                    string held = Path.Combine(SystemVariable.PrivateDataFileFolder, "work", "held.pdf");
+                    Directory.CreateDirectory(Path.GetDirectoryName(held));
+                    File.WriteAllText(held, "");
+                    main.Close();
+                    // the program ends as its main window closes: nothing is left to run later
+                    Assert.False(File.Exists(held));
+                    main.Dispose();
+                }
+            });
+        }
+
         /// <summary>The text of a node under one of the to-do tree's roots (null when there is none).</summary>
         private static string todo(G0002_Main main, DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE root, string folderId)
         {
@@ -1140,6 +1183,25 @@ namespace DrawingManagement.Tests
                     // 最新の情報に更新 on the work folder
                     main.Call("Tree_Temp_RefreshControl", parent, EventArgs.Empty);
                     Assert.Contains(name, node(main, "Tree_Temp", "T0001").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+            });
+        }
+
+        [Fact]
+        public void ARightClickBelowTheLastFolderOfATreeChangesNothing()
+        {
+            Ui.Run(() =>
+            {
+                using (var messages = new MessageWatch())
+                using (var main = open("user1"))
+                {
+                    var tree = main.Get<UcCommonTree>("Tree_System");
+                    tree.TreeControl.CollapseAll();
+                    TreeNode selected = tree.TreeControl.SelectedNode;
+                    var below = new System.Drawing.Point(5, tree.TreeControl.ClientSize.Height - 2);
+                    Assert.Null(tree.TreeControl.GetNodeAt(below));
+                    tree.Call("MouseClick", tree.TreeControl, new MouseEventArgs(MouseButtons.Right, 1, below.X, below.Y, 0));
+                    Assert.Same(selected, tree.TreeControl.SelectedNode);
                 }
             });
         }
