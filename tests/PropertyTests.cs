@@ -538,5 +538,27 @@ namespace DrawingManagement.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TextDraggedOverTheFileListsIsNotTakenForFiles()
+        {
+            Ui.Run(() =>
+            {
+                using (var errors = new ShownErrors())
+                using (var messages = new MessageWatch())
+                using (var main = openMain())
+                using (var form = openProperty(main, "DR0009002"))
+                {
+                    foreach (string list in new[] { "Spd_FileMain", "Spd_FileRelated" })
+                    {
+                        var drag = new DragEventArgs(new DataObject(DataFormats.Text, "bearing"), 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
+                        form.Call(list + "_DragEnter", form.Get<FpSpread>(list), drag);
+                        Ui.Pump(() => false, 300);
+                        Assert.Equal(DragDropEffects.None, drag.Effect);
+                    }
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
     }
 }
