@@ -645,6 +645,64 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void ApplicationFormFinishesItsStepsOnItsOwnThread()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                bool check = Control.CheckForIllegalCrossThreadCalls;
+                // a control touched from another thread throws, as on Windows under a debugger
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    using (var messages = new MessageWatch())
+                    {
+                        string id = applyThroughForm(messages, false);
+                        Assert.Equal(new[] { "I2002", "I2003" }, actThroughForm(messages, id, "Btn_Approval", "I2003"));
+                        Assert.Equal("承認済", statusOf(id));
+                    }
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = check;
+                }
+            });
+        }
+
+        [Fact]
+        public void ApplicationIsAppliedOnLevelsChosenByHandAfterTheRouteIsCleared()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                using (var messages = new MessageWatch())
+                {
+                    using (var form = openShinsei(new G0007_Shinsei(new[] { "DR0000002" })))
+                    {
+                        // a route copied, then the whole input cleared: the route choice is emptied without an error
+                        form.Get<ComboBox>("Cmb_ShoninRoute").SelectedValue = "R0002";
+                        form.Get<Button>("Btn_Copy").PerformClick();
+                        form.Get<Button>("Btn_Clear").PerformClick();
+                        pump(() => false, 1);
+                        Assert.Empty(messages.Ids);
+                        Assert.Equal("", form.Get<ComboBox>("Cmb_ShoninUserLv1").Text);
+
+                        // level 1 only; the levels below stay without a selection
+                        form.Get<ComboBox>("Cmb_ShoninKbnLv1").SelectedValue = "1";
+                        form.Get<ComboBox>("Cmb_ShoninUserLv1").SelectedValue = "admin";
+                        form.Get<Button>("Btn_Request").PerformClick();
+                        pump(() => messages.Ids.Contains("I0011") || messages.Ids.Contains("E2056"));
+                        Assert.Equal(new[] { "I0010", "I0011" }, messages.Ids);
+                    }
+                    messages.Ids.Clear();
+                    DataRow applied = statusList("REQUEST_USER_FLG", "1").Select("RECORD_NAME = 'ブラケット部品図'").Single();
+                    Assert.Equal("管理者", applied["SHONIN_USER_NAME"]);
+                    actThroughForm(messages, applied["REQUEST_ID"].ToString(), "Btn_CancelShinsei", "I0021");
+                }
+            });
+        }
+
+        [Fact]
         public void WorkflowStepsFollowTheRouteLevels()
         {
             Ui.Run(() =>
