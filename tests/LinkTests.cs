@@ -232,6 +232,53 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void ExpandAll_IsCancelledWhileItsRowsAreFetched()
+        {
+            withMain((main, messages) =>
+            {
+                using (G0009_SeiTenkai form = openExpansion(main, FRAME))
+                {
+                    SheetView s = sheet(form);
+                    s.SetActiveCell(0, 1, true);
+                    s.AddSelection(0, 1, 1, 1);
+                    form.Get<ContextMenuStrip>("context").Items[(int)G0009_SeiTenkai.SPR_CONTEXT_MENU.ZENTENKAI].PerformClick();
+                    // cancelled before the server's answer is taken in: the row stays collapsed
+                    form.Get<Button>("Btn_Cancel").PerformClick();
+                    pumpUntil(() => acquired(form, 0), 1500);
+                    Assert.Equal(new[] { FRAME + ":0" }, tree(form));
+                    Assert.False(acquired(form, 0));
+                    Assert.True(form.Get<FpSpread>("Spr_Result").Visible);
+                    Assert.False(form.Get<Button>("Btn_Cancel").Visible);
+                    Assert.Empty(messages.Ids);
+                }
+            });
+        }
+
+        [Fact]
+        public void Expansion_TakesTheActiveRowWhenNothingIsSelected()
+        {
+            withMain((main, messages) =>
+            {
+                using (G0009_SeiTenkai form = openExpansion(main, FRAME))
+                {
+                    menu(form, 0, G0009_SeiTenkai.SPR_CONTEXT_MENU.TENKAI);
+                    string[] shown = null;
+                    using (new FormWatch().On<G0004_Property>(p =>
+                    {
+                        shown = p.RecordIds;
+                        p.Close();
+                    }))
+                    {
+                        sheet(form).SetActiveCell(1, 1, true);
+                        form.Get<ContextMenuStrip>("context").Items[(int)G0009_SeiTenkai.SPR_CONTEXT_MENU.PROPERTIES].PerformClick();
+                        pumpUntil(() => shown != null, 3000);
+                    }
+                    Assert.Equal(new[] { BRACKET }, shown);
+                }
+            });
+        }
+
+        [Fact]
         public void Expansion_OpensTheLinksOfFoundRecordsOnceEach()
         {
             withMain((main, messages) =>
