@@ -471,6 +471,56 @@ namespace DrawingManagement.Tests
             });
         }
 
+        /// <summary>Opens the column settings of the search shown in the main window, as its menu does.</summary>
+        private static G0013_DispCustom columnSettings(G0002_Main main)
+        {
+            call(main, "menuSetDisp_Click", null, EventArgs.Empty);
+            return Application.OpenForms.OfType<G0013_DispCustom>().Single(f => !f.IsDisposed);
+        }
+
+        [Fact]
+        public void ColumnsAreAddedOneByOneToAnEmptiedLayoutOfASearch()
+        {
+            withMain((main, messages) =>
+            {
+                click(main, searchNode(main, "F0002"));
+                try
+                {
+                    // every column taken out and saved: the layout opens empty
+                    G0013_DispCustom custom = columnSettings(main);
+                    SheetView order = custom.Get<FpSpread>("Spr_Order").ActiveSheet;
+                    while (order.RowCount > 0)
+                    {
+                        order.SetActiveCell(0, 0);
+                        call(custom, "Btn_Del_Click", null, EventArgs.Empty);
+                    }
+                    call(custom, "Btn_Regist_Click", null, EventArgs.Empty);
+                    Ui.Pump(() => custom.IsDisposed);
+                    custom = columnSettings(main);
+                    order = custom.Get<FpSpread>("Spr_Order").ActiveSheet;
+                    Assert.Equal(0, order.RowCount);
+
+                    SheetView items = custom.Get<UcKomokuSelect>("ucKomokuSelect1").Get<FpSpread>("Spr_Komoku").ActiveSheet;
+                    foreach (int row in new[] { 1, 0 })
+                    {
+                        items.SetActiveCell(row, 0);
+                        call(custom, "Btn_Add_Click", null, EventArgs.Empty);
+                    }
+                    Assert.Equal(new[] { "K002", "K001" }, ((DataTable)order.DataSource).Rows.Cast<DataRow>().Select(r => r["ATTR_ITEM_CODE"].ToString()));
+                    Assert.Empty(messages.Ids);
+                    custom.Close();
+                }
+                finally
+                {
+                    // the user's own layout of the searches is dropped again
+                    post(CustomWebAPI.G0013_Customize, ProcDefine.PROC_UPDATE, new Dictionary<string, object>
+                    {
+                        { "ConfigId", "SEARCH_INIT" }, { "AdminFlg", "0" }, { "KeyId", "G0001" }, { "RegistList", new List<object>() },
+                    });
+                }
+            });
+        }
+
         [Fact]
         public void SavingUnderATakenNameIsRefusedWithTheNameField()
         {
