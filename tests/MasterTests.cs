@@ -990,6 +990,33 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void SystemSettingsTheServerRefusesAreKeptAsEditsOnClose()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                var before = (JObject)post(WebAPIDefine.M0005_SystemSetting, ProcDefine.PROC_INIT)["Data"]["SystemSettingData"];
+                using (var messages = new MessageWatch(DialogResult.Yes))
+                using (var form = new M0005_SystemSetting())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // an empty thumbnail limit passes the form and is refused by the server
+                    form.Get<DmsTextBox>("Txt_ThumbnailLimit").Text = "";
+                    form.Get<DmsButton>("Btn_Save").PerformClick();
+                    pump(() => false, 500);
+                    Assert.True(form.Visible);
+                    // closing still asks before the unsaved edit is dropped
+                    form.Close();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "Q0008" }, messages.Ids);
+                }
+                var after = (JObject)post(WebAPIDefine.M0005_SystemSetting, ProcDefine.PROC_INIT)["Data"]["SystemSettingData"];
+                Assert.Equal((string)before["ThumbnailLimit"], (string)after["ThumbnailLimit"]);
+            });
+        }
+
+        [Fact]
         public void SystemSettingsAreSavedByAdministratorsOnly()
         {
             Ui.Run(() =>
