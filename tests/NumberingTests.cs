@@ -279,6 +279,24 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void TheNumberButtonOfARowPicksTheRowsFile()
+        {
+            string[] paths = files("shaft-" + Guid.NewGuid().ToString("N") + ".dwg", "bolt-" + Guid.NewGuid().ToString("N") + ".dwg");
+            withSaiban("G0001", new[] { paths[0] }, null, (form, messages) =>
+            {
+                DmsSpread spread = form.Get<DmsSpread>("Spd_SaibanList");
+                int button = form.Get<Dictionary<string, int>>("colIdxList")["BTN_SAIBAN"];
+                using (new FormWatch().SaveAs(paths[1]))
+                {
+                    form.Call("Spd_SaibanList_ButtonClicked", spread, new EditorNotifyEventArgs(spread.GetRootWorkbook(), null, 0, button));
+                    pump();
+                }
+                Assert.Equal(Path.GetFileName(paths[1]), cell(form, 0, "DOCUMENT_URL"));
+                Assert.Equal(paths[1], cell(form, 0, "LOCAL_PATH"));
+            });
+        }
+
+        [Fact]
         public void NumbersCountOnPerAttributeValueAndStopAtTheRulesMaximum()
         {
             string[] paths = files("a1-" + Guid.NewGuid().ToString("N") + ".pdf", "a2-" + Guid.NewGuid().ToString("N") + ".pdf",
@@ -638,6 +656,76 @@ namespace DrawingManagement.Tests
                     Assert.Equal(new[] { "Q0008", "Q0008" }, messages.Ids);
                     Assert.Equal("社内図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
                     Assert.NotEqual(edited, serverRuleNames()["R0003"]);
+                }
+            });
+        }
+
+        [Fact]
+        public void DecliningToStartAnEditedRuleLeavesTheScreenWorking()
+        {
+            loggedIn(messages =>
+            {
+                using (var form = openRuleMaster())
+                {
+                    // a new rule is not in use
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "客先図番連番";
+                    form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0002";
+                    pump();
+                    form.Get<DmsComboBox>("Cmb_ZokuseiGroup").SelectedValue = "G0002";
+                    form.Get<DmsComboBox>("Cmb_ZokuseiKomoku").SelectedValue = "K001";
+                    form.Get<DmsComboBox>("Cmb_UseBlockNum").SelectedValue = "1";
+                    pump();
+                    using (blockDialogs("2,1,99,1,0"))
+                    {
+                        setBlock(form, 1, "3");
+                    }
+                    form.Get<DmsButton>("Btn_Insert").PerformClick();
+                    pump();
+
+                    // edited, and starting it is declined
+                    form.Get<DmsTextBox>("Txt_SaibanRuleName").Text = "客先図番連番 案";
+                    messages.Answer = DialogResult.No;
+                    form.Get<DmsButton>("Btn_StartStop").PerformClick();
+                    pump();
+                    Assert.Equal(new[] { "QS0008" }, messages.Ids);
+
+                    // another rule can still be picked: the edits are asked about, then dropped
+                    messages.Answer = DialogResult.Yes;
+                    form.Get<DmsComboBox>("Cmb_SaibanRule").SelectedValue = "R0001";
+                    pumpUntil(() => form.Get<DmsTextBox>("Txt_SaibanRuleName").Text == "社内図番");
+                    Assert.Equal(new[] { "QS0008", "Q0008" }, messages.Ids);
+                    Assert.Equal("社内図番", form.Get<DmsTextBox>("Txt_SaibanRuleName").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void AClearedSerialMaximumStillLetsTheBlockBeSet()
+        {
+            loggedIn(messages =>
+            {
+                using (var form = openRuleMaster())
+                {
+                    form.Get<DmsComboBox>("Cmb_UseZokuseiGroup").SelectedValue = "G0002";
+                    pump();
+                    using (new FormWatch().On<M0006_SaibanValue>(d =>
+                    {
+                        d.Get<DmsComboBox>("Cmb_Keta").SelectedValue = "3";
+                        d.Get<DmsTextBox>("Txt_InitValue").Text = "1";
+                        d.Get<DmsTextBox>("Txt_AddValue").Text = "1";
+                        DmsTextBox max = d.Get<DmsTextBox>("Txt_MaxValue");
+                        max.Text = "";
+                        d.Call("Txt_MaxValue_Leave", max, EventArgs.Empty);
+                        d.Get<DmsButton>("Btn_Ok").PerformClick();
+                        if (d.Visible)
+                        {
+                            d.Get<DmsButton>("Btn_Cancel").PerformClick();
+                        }
+                    }))
+                    {
+                        setBlock(form, 1, "3");
+                    }
+                    Assert.Equal("3桁", form.Get<DmsLabel>("Lbl_SetValue1").Text);
                 }
             });
         }
