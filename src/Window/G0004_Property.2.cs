@@ -774,12 +774,11 @@ namespace DrawingManagement.Window
                 DmsRecordFile dmsFile = new DmsRecordFile();
 
                 dmsFile.RECORD_ID = recordIdDisp;
-                // The record id is inserted into the filter string as it stands. dr[revisionDisp]
-                // needs at least revisionDisp+1 matching history rows, or it throws
-                // IndexOutOfRangeException.
+                // The record id is inserted into the filter string as it stands. When fewer than
+                // revisionDisp+1 matching history rows exist, the latest revision number is used.
                 DataRow[] dr = rirekiKaiteiNoList.Select(string.Format("RECORD_ID='{0}'", recordIdDisp));
 
-                dmsFile.KAITEI_NO = Stec.Common.Utility.ConvertUtility.ToInt(dr[revisionDisp]["KAITEI_NO"].ToString(), 0);
+                dmsFile.KAITEI_NO = (dr.Length > revisionDisp) ? Stec.Common.Utility.ConvertUtility.ToInt(dr[revisionDisp]["KAITEI_NO"].ToString(), 0) : revisionLastest;
                 dmsFile.FILE_NAME = Stec.Common.Utility.ConvertUtility.ToString(propertiesDisp.Rows[0][TBW_RECORD.RECORD_NO.ToString()], "");
 
                 DataTable wkDt = fileListDisp.Clone();
@@ -884,13 +883,16 @@ namespace DrawingManagement.Window
 
             if (Pic_Thumbnail.Visible && Pic_Thumbnail.Image != null)
             {
-                // Image.FromFile keeps the file open until the image is disposed. Here that image
-                // is never disposed.
+                // Image.FromFile keeps the file open until the image is disposed, so the image
+                // read for the page count is disposed at once.
                 if (".tif".Equals(Path.GetExtension(pdfPath).ToLower()))
                 {
                     // GetFrameCount(FrameDimension.Page) gives the TIFF page count, e.g. 3 for a
                     // three-page file. That value enables paging.
-                    maxPage = Image.FromFile(pdfPath).GetFrameCount(FrameDimension.Page);
+                    using (Image tiffImage = Image.FromFile(pdfPath))
+                    {
+                        maxPage = tiffImage.GetFrameCount(FrameDimension.Page);
+                    }
                 }
                 else if (".pdf".Equals(Path.GetExtension(pdfPath).ToLower()) && !OptionSettings.IsUserAdobeControl())
                 {
