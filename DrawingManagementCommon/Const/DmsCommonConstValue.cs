@@ -19,8 +19,7 @@ namespace DrawingManagementCommon.Const
         /// Folder / tree node kinds (type of DmsNodeItem.FOLDER_TYPE). Default numbering in
         /// list order; the int value goes on the wire as TBW_SEARCH_FOLDER.FOLDER_TYPE
         /// (-1 = all trees) and the name as "Folder_Type". The Japanese names after
-        /// 編集中 are the CommonDefine.FOLDER_TYPE names (G0002_Main.7.cs) that this list
-        /// lacked. Names the readers use for one kind of folder share its value; the name
+        /// 編集中 are the CommonDefine.FOLDER_TYPE names that G0002_Main.Transfer.cs uses. Names the readers use for one kind of folder share its value; the name
         /// written first is the one ToString() gives (UcCommonTree.setNodeRec builds the
         /// sub-folders of types whose name holds "FOLDER"): system folders NAIGAI_ZU, work
         /// folders WORK_FOLDER, shared folders COM_FOLDER, saved searches FILTER_ITEM.
@@ -282,7 +281,7 @@ namespace DrawingManagementCommon.Const
             状況確認,
             [Description("G0011")]
             連携設定,
-            // Not in the gap list: used by M0003_Zokusei.6.cs (through a mis-qualified name).
+            // Not in the gap list: used by M0003_Zokusei.Layout.cs (through a mis-qualified name).
             [Description("M0003")]
             M0003_Zokusei
         }

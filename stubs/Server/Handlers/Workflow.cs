@@ -340,7 +340,7 @@ public static class Workflow
             var kbn = Store.Cell(r, $"SHONIN_KBN_LV{n}");
             row[$"SHONIN_KBN_NAME_LV{n}"] = Store.Cell(kinds.FirstOrDefault(k => Store.Cell(k, "KUBUN_VALUE") == kbn), "KUBUN_NAME");
         }
-        // the levels again under the names a clicked row is read by (M0002_ShoninRouteMaster.2.cs setShoninLvList)
+        // the levels again under the names a clicked row is read by (M0002_ShoninRouteMaster.Levels.cs setShoninLvList)
         for (var n = 1; n <= LEVELS; n++)
         {
             row[$"SHONIN_ROUTE_KBN_LV{n}"] = Store.Cell(r, $"SHONIN_KBN_LV{n}");
