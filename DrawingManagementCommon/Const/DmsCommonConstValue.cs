@@ -281,7 +281,7 @@ namespace DrawingManagementCommon.Const
             状況確認,
             [Description("G0011")]
             連携設定,
-            // Not in the gap list: used by M0003_Zokusei.Layout.cs (through a mis-qualified name).
+            // Used by M0003_Zokusei.Layout.cs (through a mis-qualified name).
             [Description("M0003")]
             M0003_Zokusei
         }

@@ -97,7 +97,7 @@ namespace DrawingManagementCommon.Const
         public const string procId_PropertyInit = "procId_PropertyInit";
         public const string 図面更新通知設定参照 = "図面更新通知設定参照";
         public const string 編集中の図面に追加 = "編集中の図面に追加";
-        // Not in the gap list: used as Const.ProcDefine.X (G0019_MailNoticeList, G0020_MailNoticeSetting.Display.cs).
+        // Used as Const.ProcDefine.X (G0019_MailNoticeList, G0020_MailNoticeSetting.Display.cs).
         public const string G0020 = "G0020";
         public const string P0001 = "P0001";
     }

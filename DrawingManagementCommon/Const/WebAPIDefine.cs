@@ -86,7 +86,7 @@ namespace DrawingManagementCommon.Const
         public const string selectZokuseiList = "selectZokuseiList";
         public const string setNewMailNotice = "setNewMailNotice";
         public const string updateMailNotice = "updateMailNotice";
-        // Not in the gap list: used as Const.WebAPIDefine.X (G0019_MailNoticeList).
+        // Used as Const.WebAPIDefine.X (G0019_MailNoticeList).
         public const string MailNotice = "MailNotice";
     }
 }

@@ -837,7 +837,7 @@ namespace DrawingManagementCommon.Lang
         申請,
         続編_12,
         通知設定,
-        // Not in the gap list: built at run time for approval levels 2-10.
+        // Built at run time for approval levels 2-10.
         shoninKbnLV2,
         shoninUserLV2,
         shoninKbnLV3,
