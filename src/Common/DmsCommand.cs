@@ -1315,22 +1315,22 @@ namespace DrawingManagement.Common
                     if (string.IsNullOrWhiteSpace(req.ResMessageId))
                     {
                         // 対象外になっているレコードの情報リスト
-                        var list1 = req.DeserializeObject<List<DmsRecordFile>>("ErrorRecords");
+                        var errorRecords = req.DeserializeObject<List<DmsRecordFile>>("ErrorRecords");
 
                         // If any record was excluded, only the exclusion summary is shown and
                         // false is returned, even if other records were checked in.
-                        if (list1.Count > 0)
+                        if (errorRecords.Count > 0)
                         {
-                            DMSMessageBox.ShowProccessErrorBulk(req.ProcName, list1);
+                            DMSMessageBox.ShowProccessErrorBulk(req.ProcName, errorRecords);
                         }
                         else
                         {
                             // チェックインできたレコード情報リスト
-                            var list2 = req.DeserializeObject<List<DmsRecordFile>>("CheckinRecords");
+                            var checkinRecords = req.DeserializeObject<List<DmsRecordFile>>("CheckinRecords");
 
                             // An empty check-in list with no errors also returns false, with no
                             // message.
-                            if (list2.Count > 0)
+                            if (checkinRecords.Count > 0)
                             {
                                 DMSMessageBox.ShowMessage(MessageId.I0001, req.ProcName);
                                 return true;

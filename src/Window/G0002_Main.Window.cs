@@ -257,15 +257,15 @@ namespace DrawingManagement.Window
                     DMSMessageBox.ShowMessage("E0141", new string[] { DmsLanguage.GetText(LabelId.LabelId532) });
                     return;
                 }
-                DmsNodeItem tag = (DmsNodeItem)(object)Tree_Common.SelectedNode;
+                DmsNodeItem node = (DmsNodeItem)Tree_Common.SelectedNode;
 
-                if (tag == null)
+                if (node == null)
                 {
                     return;
                 }
 
                 //選択したものがフォルダ
-                if (tag.FOLDER_TYPE == DmsCommonConstValue.FOLDER_TYPE.FTF_GN_SERIAL)
+                if (node.FOLDER_TYPE == DmsCommonConstValue.FOLDER_TYPE.FTF_GN_SERIAL)
                 {
                     //フォルダ選択ダイアログを表示する
                     using (OpenFileDialog dialog = new OpenFileDialog())
@@ -288,7 +288,7 @@ namespace DrawingManagement.Window
                             string dstPath = Path.GetDirectoryName(dialog.FileName);
                             // The indicator window does the copy from the selected folder node
                             // into dstPath.
-                            P0005_Indicator indicator = new P0005_Indicator(tag, dstPath);
+                            P0005_Indicator indicator = new P0005_Indicator(node, dstPath);
                             indicator.ShowForm(this);
                         }
                     }   // 後始末を担保する
