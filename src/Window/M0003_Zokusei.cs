@@ -240,7 +240,7 @@ namespace DrawingManagement.Window
             {
                 //一時属性状態の場合は、新規追加ボタンを活性化させる
                 //一時属性状態の場合は、設定変更ボタンを活性化させる
-                isTemp = _status[1] == "1" && _status[4] == "00";
+                isTemp = _status[STATUS_IDX_AUTHORITY] == "1" && _status[STATUS_IDX_HAITA] == STATUS_HAITA_HELD;
 
                 //承認フラグを表示するかをチェック
                 DataTable kakuninGroup = CommonUtil.GetKenseinKakuninGroupInfo(null, "FLIE_TYPE", ShumokuGroupType.SHUMOKU_GROUP_TYPE_ATTR);

@@ -308,7 +308,7 @@ namespace DrawingManagement.Window
 
                 // Level 4 is the deepest allowed, so no groups can be added below it. The tree
                 // therefore has at most five levels (0 to 4).
-                if (this.Tree_Group.SelectedNode.Level == 4) { return; }
+                if (this.Tree_Group.SelectedNode.Level == MAX_GROUP_LEVEL) { return; }
 
                 // The counter only grows, so every group added in this session gets a distinct
                 // temporary ID.

@@ -29,7 +29,7 @@ namespace DrawingManagement.Window
                 var groupInfo = (IDictionary<string, string>)root_node.Tag;
                 // The root group always gets the fixed sort key 100000000 before resetSortKey
                 // renumbers the tree, so child keys are derived from this base on every save.
-                groupInfo[TBM_USER_GROUP.SORT_KEY.ToString()] = 100000000.ToString();
+                groupInfo[TBM_USER_GROUP.SORT_KEY.ToString()] = ROOT_SORT_KEY.ToString();
                 // This must run before the node loop below, because the changed-group check
                 // compares the recomputed SORT_KEY against the loaded value; a reordered node is
                 // therefore sent as changed.
