@@ -30,7 +30,7 @@ namespace DrawingManagement.Popup
             // The designer image stays unless a client image is set.
             if (SystemVariable.ClientImage != null)
             {
-                pictureBox1.Image = (Image)SystemVariable.ClientImage;
+                pictureBox1.Image = SystemVariable.ClientImage;
             }
 
             var asm = Assembly.GetExecutingAssembly();
@@ -60,7 +60,7 @@ namespace DrawingManagement.Popup
 
             if (SystemVariable.ClientImage != null)
             {
-                pictureBox1.Image = (Image)SystemVariable.ClientImage;
+                pictureBox1.Image = SystemVariable.ClientImage;
             }            
         }
 

@@ -175,8 +175,8 @@ namespace DrawingManagement.Window
                 // ID are replaced before the ticket is written and the dialog closes.
                 if (Req.DoPostAsync(true, "").Result)//マスタの読込のため初期処理
                 {
-                    SystemTables.Labels = (DataTable)JsonConvert.DeserializeObject<DataTable>(Req.ResJson["labels"].ToString());
-                    SystemTables.Messages = (DataTable)JsonConvert.DeserializeObject<DataTable>(Req.ResJson["messages"].ToString());
+                    SystemTables.Labels = JsonConvert.DeserializeObject<DataTable>(Req.ResJson["labels"].ToString());
+                    SystemTables.Messages = JsonConvert.DeserializeObject<DataTable>(Req.ResJson["messages"].ToString());
                     SystemVariable.ManualRecordId = Req.ResJson["manualrecordid"].ToString();
 
                 }

@@ -1121,7 +1121,7 @@ namespace DrawingManagement.Window
                                     // target gets its own list rather than the live selection
                                     // array.
                                     extractNodeKeys.AddRange(this.selectedIds);
-                                    ((Control)this.sprResult).DoDragDrop(extractNodeKeys, DragDropEffects.All);
+                                    this.sprResult.DoDragDrop(extractNodeKeys, DragDropEffects.All);
                                 }
                             }
                         }

@@ -497,7 +497,7 @@ namespace DrawingManagement.Window
                 StatusMessage = "";
                 DmsNodeItem node = (DmsNodeItem)e.Node;
                 if (node == null) return;
-                TreeView tree = ((TreeNode)node).TreeView;
+                TreeView tree = node.TreeView;
                 if (tree == null) return;
                 if (node.FOLDER_ID != "0")
                 {

@@ -105,8 +105,8 @@ namespace DrawingManagement.Window
                 for (int i = 0; i < spreadSheet1.RowCount; i++) {
                     // setSpread sets column 0 of every row to true or false, so this cast relies
                     // on that pass having filled every row first.
-                    if ((bool)spreadSheet1.Cells[i, (int)0].Value) {
-                        retval = retval + spreadSheet1.Cells[i, (int)1].Value.ToString() + ';'.ToString();
+                    if ((bool)spreadSheet1.Cells[i, 0].Value) {
+                        retval = retval + spreadSheet1.Cells[i, 1].Value.ToString() + ';'.ToString();
                     }
                 }
                 // Ticked "A" and "C" build "A;C;" and the trim leaves "A;C". TrimEnd removes every
@@ -223,7 +223,7 @@ namespace DrawingManagement.Window
             {
                 for (int ii = 0; ii < sheet.ColumnCount; ii++)
                 {
-                    if (ii == (int)0) // 0：チックボックス用
+                    if (ii == 0) // 0：チックボックス用
                     {
                         CheckBoxCellType checkBox1 = new CheckBoxCellType();
                         checkBox1.ThreeState = false;
@@ -254,7 +254,7 @@ namespace DrawingManagement.Window
                         }
                         sheet.Cells[rowIdx, ii].HorizontalAlignment = CellHorizontalAlignment.Center;
                     }
-                    else if (ii == (int)1) // １：属性値 
+                    else if (ii == 1) // １：属性値 
                     {
                         if (isZokuseiKomoku)
                         {

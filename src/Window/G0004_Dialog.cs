@@ -744,7 +744,7 @@ namespace DrawingManagement.Window
 
                 if (e.Button == MouseButtons.Right)
                 {
-                    SheetView spdSheet = ((FpSpread)Spd_FileMain).ActiveSheet;
+                    SheetView spdSheet = Spd_FileMain.ActiveSheet;
                     // The menu handlers read ActiveRowIndex, so the right-clicked row is made
                     // active before the menu opens.
                     spdSheet.ActiveRowIndex = e.Row;
@@ -765,7 +765,7 @@ namespace DrawingManagement.Window
         {
             try
             {
-                SheetView spdSheet = ((FpSpread)Spd_FileRelated).ActiveSheet;
+                SheetView spdSheet = Spd_FileRelated.ActiveSheet;
 
                 bool isHeader = e.ColumnHeader;
                 bool isRowHeader = e.RowHeader;
@@ -790,7 +790,7 @@ namespace DrawingManagement.Window
         {
             try
             {
-                SheetView spdSheet = ((FpSpread)Spd_FileMain).ActiveSheet;
+                SheetView spdSheet = Spd_FileMain.ActiveSheet;
                 System.Data.DataTable dtbl = (System.Data.DataTable)spdSheet.DataSource;
                 this.loadRealFile(dtbl, spdSheet.ActiveRowIndex);
             }
@@ -818,7 +818,7 @@ namespace DrawingManagement.Window
         {
             try
             {
-                SheetView spdSheet = ((FpSpread)Spd_FileRelated).ActiveSheet;
+                SheetView spdSheet = Spd_FileRelated.ActiveSheet;
                 System.Data.DataTable dtbl = (System.Data.DataTable)spdSheet.DataSource;
                 this.loadRealFile(dtbl, spdSheet.ActiveRowIndex);
             }

@@ -300,7 +300,7 @@ namespace DrawingManagement.Window
                     // Item 1 is enabled only when the screen is not editable, and the row is
                     // either not the current revision or its update status is not MOD.
                     context_mainFile.Items[1].Enabled = !this.isEditable && (!this.isCurrent || this.updStatus != UPDSTATUS.MOD);
-                    context_mainFile.Show((Control)this.Spd_FileMain, e.X, e.Y);
+                    context_mainFile.Show(this.Spd_FileMain, e.X, e.Y);
                 }
             }
             catch (Exception exc)
@@ -399,7 +399,7 @@ namespace DrawingManagement.Window
                 /* 付随ファイル欄の移動行へのイベント（行を下げる　→　行を上げる）*/
 
                 #region 選択行の取得
-                FpSpread spread = (FpSpread)this.Spd_FileRelated;
+                FpSpread spread = this.Spd_FileRelated;
                 SheetView sheet = spread.ActiveSheet;
                 DataTable dt_main = (DataTable)sheet.DataSource;
                 string startButton = e.EditingControl.Text;

@@ -369,7 +369,7 @@ namespace DrawingManagement.Window
 
             savePropertyDataInEdiMode();
 
-            propertiesListUpdate = (DataTable)getSelectResult(recordIdDisp, 1);
+            propertiesListUpdate = getSelectResult(recordIdDisp, 1);
 
             string message = DmsLanguage.GetText(LabelId._属性値の編集);
             //対象レコードIDリストを取得
@@ -399,7 +399,7 @@ namespace DrawingManagement.Window
             if (isHaitaEditable(0))
             {
                 recordId2 = updRecordIdList[0];
-                var result = DrawingManagement.Common.DmsCommand.GetInstance().BackupRecords((DmsBaseForm)this, new List<string>() { recordId2 }, HAITA.属性リスト変更, message);
+                var result = DrawingManagement.Common.DmsCommand.GetInstance().BackupRecords(this, new List<string>() { recordId2 }, HAITA.属性リスト変更, message);
                 if (result.CheckResult(recordId2))
                 {
                     success = true;

@@ -438,12 +438,12 @@ namespace DrawingManagement.Window
             if (owner is G0002_Main) return owner;
             // Walks up Owner, then OwnerForm, until it finds G0002_Main or runs out of owners.
             // Every owner on the chain must be a DmsBaseForm or the cast throws.
-            return getMainForm((DmsBaseForm)owner.Owner ?? (DmsBaseForm)owner.OwnerForm);
+            return getMainForm((DmsBaseForm)owner.Owner ?? owner.OwnerForm);
         }
 
         private void refreshMainForm()
         {
-            System.Windows.Forms.Form owner = Owner ?? (System.Windows.Forms.Form)OwnerForm;
+            System.Windows.Forms.Form owner = Owner ?? OwnerForm;
             DmsBaseForm main = getMainForm((DmsBaseForm)owner);
             if (main != null) ((G0002_Main)main).Refresh(DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE.BUNRUI);
             // Cleared so that one change refreshes the main list only once.

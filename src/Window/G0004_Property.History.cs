@@ -732,7 +732,7 @@ namespace DrawingManagement.Window
             {
                 retult = true;
                 recordPageCurrent = pageNo;
-                DataRow tempRow = (DataRow)(propertiesListUpdate.Rows[pageNo - 1]);
+                DataRow tempRow = propertiesListUpdate.Rows[pageNo - 1];
                 // Clone copies only the schema; ImportRow then adds a copy of the one row, so
                 // propertiesDisp always holds a single row.
                 propertiesDisp = this.propertiesListUpdate.Clone();
@@ -750,7 +750,7 @@ namespace DrawingManagement.Window
                 // server and are never edited here.
                 if (rirekiIndex == 0)
                 {
-                    DataRow tempRow = (DataRow)(propertiesListUpdate.Rows[pageNo - 1]);
+                    DataRow tempRow = propertiesListUpdate.Rows[pageNo - 1];
                     propertiesDisp = this.propertiesListUpdate.Clone();
                     propertiesDisp.ImportRow(tempRow);
                     dispData = true;
@@ -1148,10 +1148,10 @@ namespace DrawingManagement.Window
                     Spd_ZokuseiGroup.ActiveSheet.Cells[range.Row, 0].Value = false;
                     Spd_ZokuseiGroup.ActiveSheet.RemoveRows(rowIndex, 1);
 
-                    addZokuseiGroup((DataRow)row, (DataTable)propertiesDisp.Rows[0][COLUMNS.KOMOKU_LIST.ToString()], true);
+                    addZokuseiGroup(row, (DataTable)propertiesDisp.Rows[0][COLUMNS.KOMOKU_LIST.ToString()], true);
                     Spd_ZokuseiGroup.ActiveSheet.SetActiveCell(0, 0, UseFocusState.None, true);
 
-                    Traceability("加工:プロパティ画面", "Click", Thread.CurrentThread.CurrentCulture.TextInfo.ToTitleCase(((DataRow)row)[DrawingManagementCommon.Const.TBW_ZOKUSEI.ZOKUSEI_GROUP_NAME_DSP.ToString()].ToString()) + "追加");
+                    Traceability("加工:プロパティ画面", "Click", Thread.CurrentThread.CurrentCulture.TextInfo.ToTitleCase(row[DrawingManagementCommon.Const.TBW_ZOKUSEI.ZOKUSEI_GROUP_NAME_DSP.ToString()].ToString()) + "追加");
                 }
 
                 setZokuseiMoveEnable();
@@ -1187,7 +1187,7 @@ namespace DrawingManagement.Window
                 for (int cnt = rowCnt - 1; cnt >= 0; cnt--)
                 {
                     var row = Spd_ZokuseiGroup.ActiveSheet.GetDataSourceRowItemArray(cnt);
-                    addZokuseiGroup((DataRow)row, (DataTable)propertiesDisp.Rows[0][COLUMNS.KOMOKU_LIST.ToString()], false);
+                    addZokuseiGroup(row, (DataTable)propertiesDisp.Rows[0][COLUMNS.KOMOKU_LIST.ToString()], false);
                 }
                 Spd_ZokuseiGroup.ActiveSheet.RowCount = 0;
                 // Tab pages are rebuilt once for all groups, since addZokuseiGroup was called with

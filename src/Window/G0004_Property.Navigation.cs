@@ -255,10 +255,10 @@ namespace DrawingManagement.Window
                     // Tab_Property_MouseDown uses the same name test.
                     if (!page.Name.Contains("Common") && !page.Name.Contains("File") && !page.Name.Contains("Rireki"))
                     {
-                        e.Graphics.DrawImage((Image)img, tabTextArea.Right - img.Width, tabTextArea.Top + (tabTextArea.Height - img.Height) / 2);
+                        e.Graphics.DrawImage(img, tabTextArea.Right - img.Width, tabTextArea.Top + (tabTextArea.Height - img.Height) / 2);
                     }
                 }
-                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)e.Graphics, page.Text, page.Font, tabTextArea, page.ForeColor, TextFormatFlags.Default);
+                System.Windows.Forms.TextRenderer.DrawText(e.Graphics, page.Text, page.Font, tabTextArea, page.ForeColor, TextFormatFlags.Default);
             }
             catch (Exception ex)
             {
@@ -283,7 +283,7 @@ namespace DrawingManagement.Window
                         Rectangle closeButton = new Rectangle(tabTextArea.Right - img.Width, tabTextArea.Top + (tabTextArea.Height - img.Height) / 2, img.Width, img.Height);
                         if (closeButton.Contains(e.Location))
                         {
-                            var page = (TabPage)this.Tab_Property.TabPages[i];
+                            var page = this.Tab_Property.TabPages[i];
                             // The fixed Common, File and Rireki tabs, and every tab while not
                             // editable, have no drawn close button, so clicks there are ignored.
                             if (this.isEditable && (!page.Name.Contains("Common") && !page.Name.Contains("File") && !page.Name.Contains("Rireki")))

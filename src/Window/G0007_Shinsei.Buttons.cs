@@ -243,7 +243,7 @@ namespace DrawingManagement.Window
             try
             {
                 //クリックして、ドラッグするたびにドロップダウンの内容を表示する欄応答ようとしてる
-                string applicationRootId = ((DmsComboBox)Cmb_ShoninRoute).SelectedValue.ToString();
+                string applicationRootId = Cmb_ShoninRoute.SelectedValue.ToString();
                 //クリックしたら、ドロップダウン初期化する
                 Cmb_ShoninRoute.SelectedIndex = -1;
                 Cmb_ShoninRoute.ResetText();
@@ -254,7 +254,7 @@ namespace DrawingManagement.Window
                 //非活性に戻す
                 Btn_Copy.Enabled = false;
                 //ドロップダウンが空ではなかったら
-                if (!String.Equals("", ((DmsComboBox)Cmb_ShoninRoute).SelectedValue))
+                if (!String.Equals("", Cmb_ShoninRoute.SelectedValue))
                 {
                     //承認ルートをコピーしたら承認ルート名を入力可能にする
                     Txt_ShoninRouteName.Enabled = true;
@@ -277,7 +277,7 @@ namespace DrawingManagement.Window
             {
                 // This also fires when the selection is cleared programmatically. A null
                 // SelectedValue is then read as an empty string, meaning no route is chosen.
-                string applicationRootId = Convert.ToString(((DmsComboBox)Cmb_ShoninRoute).SelectedValue);
+                string applicationRootId = Convert.ToString(Cmb_ShoninRoute.SelectedValue);
                 this.setShoninRoute(applicationRootId);
             }
             catch (System.Exception ex)
@@ -295,7 +295,7 @@ namespace DrawingManagement.Window
                 //チェック状態
                 bool checkedFlg = Chk_RegisterShoninRoute.Checked;
                 // A null selection is read as an empty string, meaning no route is chosen.
-                string applicationRootId = Convert.ToString(((DmsComboBox)Cmb_ShoninRoute).SelectedValue);
+                string applicationRootId = Convert.ToString(Cmb_ShoninRoute.SelectedValue);
                 //指定承認ルートが未選択の場合
                 if (String.Equals("", applicationRootId)) Txt_ShoninRouteName.Enabled = checkedFlg;
 

@@ -132,7 +132,7 @@ namespace DrawingManagement.Window
                 }
 
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 1;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 1;
 
                 // The same user list is sent with the request and used again below to save the
                 // route. This keeps the saved route identical to the one submitted.
@@ -149,13 +149,13 @@ namespace DrawingManagement.Window
                 {
                     DmsLogging.Info(GetType().Name, GetType().Name + " - RegisterShinsei error. result is null.", new StackTrace());
                     DMSMessageBox.ShowMessage("E2056");
-                    ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                    Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                     return;
                 }
                 DmsLogging.Info(GetType().Name, GetType().Name + " - RegisterShinsei success.", new StackTrace());
 
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 80;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 80;
 
 
 
@@ -164,7 +164,7 @@ namespace DrawingManagement.Window
                 // submitted request.
                 if (shinseiMode.Equals(MODE.NEW))
                 {
-                    if (((CheckBox)Chk_RegisterShoninRoute).Checked)
+                    if (Chk_RegisterShoninRoute.Checked)
                     {
                         ShoninRouteMst shoninRouteMst = new ApiService().CreateShoninRouteMst(new ApiParam
                         {
@@ -175,7 +175,7 @@ namespace DrawingManagement.Window
                     }
                 }
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 90;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 90;
                 DMSMessageBox.ShowMessage("I0011");
 
                 // Mail is sent only after the success message has been shown and only on the
@@ -211,26 +211,26 @@ namespace DrawingManagement.Window
                             DocNo = $"（{DocNo}）";
                         }
                         DMSMessageBox.ShowMessage(databaseException, new string[] { databaseException.error.TARGET_ROW_NO.ToString(), DocNo });
-                        ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                        Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                         DmsLogging.Error(GetType().Name, GetType().Name + " - RegisterShinsei showStecError end.", stex);
                         return;
                     }
                 }
                 DMSMessageBox.ShowMessage(stex);
                 DmsLogging.Error(GetType().Name, GetType().Name + " - RegisterShinsei showStecError end.", stex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
             }
             catch (Exception ex)
             {
                 DmsLogging.Info(GetType().Name, GetType().Name + " - RegisterShinsei error. result is null.", new StackTrace());
                 DMSMessageBox.ShowMessage("E2056");
                 DmsLogging.Error(GetType().Name, GetType().Name + " - RegisterShinsei showStecError start.", ex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Error(GetType().Name, GetType().Name + " - RegisterShinsei showStecError end.", ex);
             }
             finally
             {
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Info(GetType().Name, GetType().Name + " - RegisterShinsei end.", new StackTrace());
             }
         }
@@ -255,7 +255,7 @@ namespace DrawingManagement.Window
                 }
 
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 1;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 1;
 
 
                 // Approve and remand send the current user and the comment. Cancel sends only the
@@ -267,17 +267,17 @@ namespace DrawingManagement.Window
                 {
                     DmsLogging.Info(GetType().Name, GetType().Name + " - ApproveShinsei error. result is null.", new StackTrace());
                     DMSMessageBox.ShowMessage("E2056");
-                    ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                    Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                     return;
                 }
 
                 DmsLogging.Info(GetType().Name, GetType().Name + " - ApproveShinsei success.", new StackTrace());
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 80;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 80;
 
                 DMSMessageBox.ShowMessage("I2003");
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 90;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 90;
 
                 new MailDao().SendMail(MailTemplate.ID.承認, MailTemplate.ID.申請);
 
@@ -290,19 +290,19 @@ namespace DrawingManagement.Window
                 DmsLogging.Info(GetType().Name, GetType().Name + " - ApproveShinsei error. result is null.", new StackTrace());
                 DMSMessageBox.ShowMessage(stex);
                 DmsLogging.Error(GetType().Name, GetType().Name + " - ApproveShinsei showStecError", stex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
             }
             catch (Exception ex)
             {
                 DmsLogging.Info(GetType().Name, GetType().Name + " - ApproveShinsei error. result is null.", new StackTrace());
                 DMSMessageBox.ShowMessage("E2056");
                 DmsLogging.Error(GetType().Name, GetType().Name + " - ApproveShinsei showStecError start.", ex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Error(GetType().Name, GetType().Name + " - ApproveShinsei showStecError end.", ex);
             }
             finally
             {
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Info(GetType().Name, GetType().Name + " - ApproveShinsei end.", new StackTrace());
             }
         }
@@ -326,7 +326,7 @@ namespace DrawingManagement.Window
                     return;
                 }
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 1;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 1;
 
                 ShoninShinsei result = await new ApiService().RemandShoninShinsei(new ApiParam { RecordListData = recordListData, UserId = UserInfo.GetInstance().UserId, Comment = Txt_ShoninComment.Text })
                         .ConfigureAwait(true);
@@ -335,17 +335,17 @@ namespace DrawingManagement.Window
                 {
                     DmsLogging.Info(GetType().Name, GetType().Name + " - RemandShinsei error. result is null.", new StackTrace());
                     DMSMessageBox.ShowMessage("E2056");
-                    ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                    Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                     return;
                 }
 
                 DmsLogging.Info(GetType().Name, GetType().Name + " - RemandShinsei success.", new StackTrace());
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 80;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 80;
 
                 DMSMessageBox.ShowMessage("I2007");
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 90;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 90;
 
                 new MailDao().SendMail(MailTemplate.ID.差戻, MailTemplate.ID.申請);
 
@@ -357,19 +357,19 @@ namespace DrawingManagement.Window
                 DmsLogging.Info(GetType().Name, GetType().Name + " - RemandShinsei error. result is null.", new StackTrace());
                 DMSMessageBox.ShowMessage(stex);
                 DmsLogging.Error(GetType().Name, GetType().Name + " - RemandShinsei showStecError", stex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
             }
             catch (Exception ex)
             {
                 DmsLogging.Info(GetType().Name, GetType().Name + " - RemandShinsei error. result is null.", new StackTrace());
                 DMSMessageBox.ShowMessage("E2056");
                 DmsLogging.Error(GetType().Name, GetType().Name + " - RemandShinsei showStecError start.", ex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Error(GetType().Name, GetType().Name + " - RemandShinsei showStecError end.", ex);
             }
             finally
             {
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Info(GetType().Name, GetType().Name + " - RemandShinsei end.", new StackTrace());
             }
         }
@@ -394,7 +394,7 @@ namespace DrawingManagement.Window
                 }
 
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 1;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 1;
 
                 ShoninShinsei result = await new ApiService().CancelShoninShinsei(new ApiParam { RecordListData = recordListData })
                         .ConfigureAwait(true);
@@ -403,12 +403,12 @@ namespace DrawingManagement.Window
                 {
                     DmsLogging.Info(GetType().Name, GetType().Name + " - CancelShinsei error. result is null.", new StackTrace());
                     DMSMessageBox.ShowMessage("E2056");
-                    ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                    Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                     return;
                 }
                 DmsLogging.Info(GetType().Name, GetType().Name + " - CancelShinsei success.", new StackTrace());
 
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 80;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 80;
                 DMSMessageBox.ShowMessage("I0021");
 
                 new MailDao().SendMail(MailTemplate.ID.取消, MailTemplate.ID.申請);
@@ -421,19 +421,19 @@ namespace DrawingManagement.Window
                 DmsLogging.Info(GetType().Name, GetType().Name + " - CancelShinsei error. result is null.", new StackTrace());
                 DMSMessageBox.ShowMessage(stex);
                 DmsLogging.Error(GetType().Name, GetType().Name + " - CancelShinsei showStecError", stex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
             }
             catch (Exception ex)
             {
                 DmsLogging.Info(GetType().Name, GetType().Name + " - CancelShinsei error. result is null.", new StackTrace());
                 DMSMessageBox.ShowMessage("E2056");
                 DmsLogging.Error(GetType().Name, GetType().Name + " - CancelShinsei showStecError start.", ex);
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Error(GetType().Name, GetType().Name + " - CancelShinsei showStecError end.", ex);
             }
             finally
             {
-                ((PerFormLoading)Get_LoadingIndicator()).Get_ProgressBaring().ProgressValue = 100;
+                Get_LoadingIndicator().Get_ProgressBaring().ProgressValue = 100;
                 DmsLogging.Info(GetType().Name, GetType().Name + " - CancelShinsei end.", new StackTrace());
             }
         }
@@ -516,7 +516,7 @@ namespace DrawingManagement.Window
 
         protected void setSpread(DataTable recordList)
         {
-            SheetView view = ((FpSpread)Spr_RecordList).ActiveSheet;
+            SheetView view = Spr_RecordList.ActiveSheet;
             // The data source is detached and the rows are removed before rebinding, so no rows
             // from a previous list remain. An empty or null list leaves the sheet with no rows but
             // still sets up its columns.

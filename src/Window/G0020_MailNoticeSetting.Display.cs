@@ -107,14 +107,14 @@ namespace DrawingManagement.Window
                     {
                         // IndexOf with a string argument is a culture-sensitive, case-sensitive
                         // search, so a search such as "abc" does not match "ABC".
-                        searchedRows = ((DataTable)withOrderList).AsEnumerable()
+                        searchedRows = withOrderList.AsEnumerable()
                            .Where(r => !idList.Any(s => s[0] == r[keyGroupId].ToString() && s[1] == r[keyKomokuId].ToString()))
                            .Where(r => r[checkName].ToString().IndexOf(wildCard) > -1)
                            .OrderBy(r => r[COL_SORT_KEY]).ToList();
                     }
                     else
                     {
-                        searchedRows = ((DataTable)withOrderList).AsEnumerable()
+                        searchedRows = withOrderList.AsEnumerable()
                            .Where(r => !idList.Any(s => s[0] == r[keyGroupId].ToString() && s[1] == r[keyKomokuId].ToString()))
                            .OrderBy(r => r[COL_SORT_KEY]).ToList();
                     }
@@ -133,14 +133,14 @@ namespace DrawingManagement.Window
                         // filter holds strings while r[checkId] is an object, so Contains compares
                         // by object equality; a row is excluded only when its ID cell is itself a
                         // string equal to a selected ID.
-                        searchedRows = ((DataTable)withOrderList).AsEnumerable()
+                        searchedRows = withOrderList.AsEnumerable()
                            .Where(r => !filter.Contains(r[checkId]))
                            .Where(r => r[checkName].ToString().IndexOf(wildCard) > -1)
                            .OrderBy(r => r[COL_SORT_KEY]).ToList();
                     }
                     else
                     {
-                        searchedRows = ((DataTable)withOrderList).AsEnumerable()
+                        searchedRows = withOrderList.AsEnumerable()
                           .Where(r => !filter.Contains(r[checkId]))
                           .OrderBy(r => r[COL_SORT_KEY]).ToList();
                     }

@@ -24,7 +24,7 @@ namespace DrawingManagement.Window
             this.StatusMessage = "";
             resetErrorColor();
 
-            SheetView spr = ((FpSpread)Spr_Result).ActiveSheet;
+            SheetView spr = Spr_Result.ActiveSheet;
 
             if (e.Button == MouseButtons.Right)
             {
@@ -38,7 +38,7 @@ namespace DrawingManagement.Window
                     if (this.isAccessReadOnly() == false)
                     {
                         // The context menu is shown only when the screen is not read-only.
-                        this.context.Show((Control)Spr_Result, e.X, e.Y);
+                        this.context.Show(Spr_Result, e.X, e.Y);
                     }
                 }
             }

@@ -215,32 +215,32 @@ namespace DrawingManagement.Window
                 // 各種条件設定
                 // Get関連を適用
                 chk_SelectId = SELECTED_ITEM;
-                ((CheckBox)Chk_Required).Checked = false;
+                Chk_Required.Checked = false;
                 Chk_Required.Enabled = false;
                 if (items.SubItems[Lst_Selectable.Columns[TBM_ZOKUSEI_KOMOKU.REQUIRED_KBN.ToString()].Index].Text.Equals(DmsFlg.ON))
                 {
-                    ((CheckBox)Chk_Required).Checked = true;
+                    Chk_Required.Checked = true;
                 }
 
                 Chk_SaibanDisp.Enabled = false;
-                ((CheckBox)Chk_SaibanDisp).Checked = false;
+                Chk_SaibanDisp.Checked = false;
                 if (items.SubItems[Lst_Selectable.Columns[TBM_ZOKUSEI_KOMOKU.SAIBAN_DISP_FLG.ToString()].Index].Text.Equals(DmsFlg.ON))
                 {
-                    ((CheckBox)Chk_SaibanDisp).Checked = true;
+                    Chk_SaibanDisp.Checked = true;
                 }
 
                 Chk_NotInput.Enabled = false;
-                ((CheckBox)Chk_NotInput).Checked = false;
+                Chk_NotInput.Checked = false;
                 if (items.SubItems[Lst_Selectable.Columns[TBM_ZOKUSEI_KOMOKU.NON_INPUT_FLG.ToString()].Index].Text.Equals(DmsFlg.ON))
                 {
-                    ((CheckBox)Chk_NotInput).Checked = true;
+                    Chk_NotInput.Checked = true;
                 }
 
                 Chk_OnlySelect.Enabled = false;
-                ((CheckBox)Chk_OnlySelect).Checked = false;
+                Chk_OnlySelect.Checked = false;
                 if (items.SubItems[Lst_Selectable.Columns[TBM_ZOKUSEI_KOMOKU.ONLY_SELECT_FLG.ToString()].Index].Text.Equals(DmsFlg.ON))
                 {
-                    ((CheckBox)Chk_OnlySelect).Checked = true;
+                    Chk_OnlySelect.Checked = true;
                 }
 
                 // Set関連を適用

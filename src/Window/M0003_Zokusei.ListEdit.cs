@@ -96,7 +96,7 @@ namespace DrawingManagement.Window
 										// Every sent row carries the same approval option, taken
 										// from the checkbox's state at send time rather than from
 										// each group's own setting.
-										dr[( TBM_ZOKUSEI_GROUP.ZOKUSEI_OPTION ).ToString()] = ( ( CheckBox )Chk_Shonin ).Checked ? "1" : "0";
+										dr[( TBM_ZOKUSEI_GROUP.ZOKUSEI_OPTION ).ToString()] = Chk_Shonin.Checked ? "1" : "0";
 										ret.Rows.Add( dr );
 								} else {
 										//何もしない
@@ -123,7 +123,7 @@ namespace DrawingManagement.Window
 						// The new group's order is the selected row's one-based position. This
 						// throws if no row in Lst_Group is selected.
 						dr[( TBM_ZOKUSEI_GROUP.ORDER ).ToString()] = ( Lst_Group.SelectedItems[0].Index + 1 );
-						dr[( TBM_ZOKUSEI_GROUP.ZOKUSEI_OPTION ).ToString()] = ( ( CheckBox )Chk_Shonin ).Checked ? "1" : "0";
+						dr[( TBM_ZOKUSEI_GROUP.ZOKUSEI_OPTION ).ToString()] = Chk_Shonin.Checked ? "1" : "0";
 						ret.Rows.Add( dr );
 
 						return ret;

@@ -278,7 +278,7 @@ namespace DrawingManagement.Window
 
                         }
                     }
-                    ((Button)this.Btn_Filter).PerformClick();
+                    this.Btn_Filter.PerformClick();
                 }
                 else
                 {
@@ -290,7 +290,7 @@ namespace DrawingManagement.Window
             {
                 // Any failure during the reload is reported to the server with the current user
                 // and form name; it is not shown to the user, and the form stays open.
-                await DmsSendException.doAsync(ex, UserInfo.GetInstance().UserId, ((Control)this).Name);
+                await DmsSendException.doAsync(ex, UserInfo.GetInstance().UserId, this.Name);
             }
         }
 

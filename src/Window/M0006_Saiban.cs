@@ -271,7 +271,7 @@ namespace DrawingManagement.Window
                                 _noChildEditFlg = true;
                                 // The dialog result is compared against a message ID, not a
                                 // DialogResult; only I0003 continues to the start.
-                                int ret = (int)DmsMessage.ShowMessage(_ruleList, this);
+                                int ret = DmsMessage.ShowMessage(_ruleList, this);
                                 _noChildEditFlg = false;
 
                                 //継続ならば開始処理
