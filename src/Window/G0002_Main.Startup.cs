@@ -226,10 +226,6 @@ namespace DrawingManagement.Window
                     //画面初期ロードファイルの削除処理
                     DmsRecordFile saibanFile = new DmsRecordFile();
                     saibanFile.DeleteWorkFiles();
-
-                    location = default(Point);
-                    preSize = default(Size);
-                    saibanFile = null;
                 }
                 else
                 {
@@ -239,7 +235,7 @@ namespace DrawingManagement.Window
 
                 stopwatch.Stop();
                 TimeSpan ts = stopwatch.Elapsed;
-                StecLogger.Info(string.Format($"画面初期ロード_総所要時間 : {ts.Minutes}分 { ts.Seconds}秒 { ts.Milliseconds}ミリ秒"));
+                StecLogger.Info($"画面初期ロード_総所要時間 : {ts.Minutes}分 { ts.Seconds}秒 { ts.Milliseconds}ミリ秒");
             }
             catch (Exception e)
             {
@@ -522,7 +518,6 @@ namespace DrawingManagement.Window
                                 Settings.Default.LastSize = this.Size;
                             }
                         }
-                        defaultSettingSize = default(Size);
                     }
                     Stec.Common.Log.StecLogger.Info(String.Format("user.config LastWindowState={0}", Settings.Default.LastWindowState));
                     Stec.Common.Log.StecLogger.Info(String.Format("user.config LastSize={0}", Settings.Default.LastSize));

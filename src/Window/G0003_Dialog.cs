@@ -106,7 +106,7 @@ namespace DrawingManagement.Window
                     // setSpread sets column 0 of every row to true or false, so this cast relies
                     // on that pass having filled every row first.
                     if ((bool)spreadSheet1.Cells[i, 0].Value) {
-                        retval = retval + spreadSheet1.Cells[i, 1].Value.ToString() + ';'.ToString();
+                        retval = retval + spreadSheet1.Cells[i, 1].Value.ToString() + ";";
                     }
                 }
                 // Ticked "A" and "C" build "A;C;" and the trim leaves "A;C". TrimEnd removes every

@@ -1076,8 +1076,6 @@ namespace DrawingManagement.Window
         /// <param name="rowUpdate"></param>
         private void setFileUpdateFlag(DataRow rowOrigin, DataRow rowUpdate)
         {
-            string fileId = rowUpdate[TBW_FILE.FILE_ID.ToString()].ToString();
-            string somoMinpo = rowUpdate[TBW_FILE.SO_MO_MINPO_KBN.ToString()].ToString();
             string updFlg = rowUpdate[DrawingManagementCommon.Const.COMMON.DEL_FLG.ToString()].ToString();
             string yokoPos = rowUpdate[TBW_FILE.IMAGE_YOKO_POSITION.ToString()].ToString();
             string localpath = rowUpdate[COLUMNS.LOCAL_PATH.ToString()].ToString();

@@ -189,8 +189,6 @@ namespace DrawingManagement.Window
                         var cmbUserLv = $"Cmb_ShoninUserLv{level}";
                         var kbnLv = $"SHONIN_KBN_LV{level}";
                         var userLv = $"SHONIN_USER_ID_LV{level}";
-                        var commentLv = $"SHONIN_COMMENT_LV{level}";
-                        var statusLv = $"STATUS_LV{level}";
 
                         var cmbKbn = (DmsComboBox)Panel_ShoninList.Controls.Find(cmbKbnLv, true)[0];
                         var cmbUser = (DmsComboBox)Panel_ShoninList.Controls.Find(cmbUserLv, true)[0];

@@ -47,8 +47,6 @@ namespace DrawingManagement.Window
                 {
                     // 件名
                     // 入力パターン
-                    string lblTextTemp = Lbl_Subject.Text;
-                    string Text = Spr_Subject.ActiveSheet.Cells[rowIndex, 0].Text;
                     cell.BackColor = DmsConstColor.ERROR_BACK_COLOR;
                     throw new LogicException("E0001", DmsLanguage.GetText(LabelId._292));
                 }
@@ -71,8 +69,6 @@ namespace DrawingManagement.Window
                 {
                     // 文章
                     // 入力パターン
-                    string lblTextTemp = Lbl_Sentence.Text;
-                    string Text = Spr_Sentence.ActiveSheet.Cells[rowIndex, 0].Text;
                     cell.BackColor = DmsConstColor.ERROR_BACK_COLOR;
                     throw new LogicException("E0001", DmsLanguage.GetText(LabelId._754));
                 }
@@ -184,7 +180,7 @@ namespace DrawingManagement.Window
             req.SetParams(REQ_PARAMS_CAHNGE.NoticeUserGroupList.ToString(), noticeUserGroupList);
             // ユーザ
             var noticeUserList = Lst_SelectedUserNoticeTo.Items.Cast<ListViewItem>().Select(e => e.SubItems[0].Text).ToList();
-            req.SetParams(REQ_PARAMS_CAHNGE.NoticeUserList.ToString().ToString(), noticeUserList);
+            req.SetParams(REQ_PARAMS_CAHNGE.NoticeUserList.ToString(), noticeUserList);
 
             //属性項目
             var zokuseiKmkID = Lst_SelectedZokuseiKomokuTo.Items.Cast<ListViewItem>().Select(e => e.SubItems[0].Text).ToList();

@@ -51,7 +51,6 @@ namespace DrawingManagement.Window
 
                 var row = shoninRouteList.Rows[e.Row];
                 var owner_id = row["SHONIN_ROUTE_USER_ID"].ToString();
-                var user_id = UserInfo.GetInstance().UserId;
 
                 // A route with an empty or whitespace owner ID is treated as public; any other
                 // owner marks it private.

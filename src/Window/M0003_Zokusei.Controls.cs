@@ -1220,7 +1220,6 @@ namespace DrawingManagement.Window
             // off, except for the two group controls tied to the option.
             base.SetEnabled(true, false);
 
-            string NONE_CAPTION = DrawingManagementCommon.Lang.DmsLanguage.GetText(LabelId.None.ToString());
             // システム設定と属性グループ数を元に完全無効化
             if (OptionSettings.IsDisableGroupConfig())
             {

@@ -395,7 +395,7 @@ namespace DrawingManagement.Window
                     break;
 
                 case PROC_TYPE_SEARCH_KOMOKU_DETAIL:
-                    req.SetParams(TBM_ZOKUSEI_SET.ZOKUSEI_ID.ToString().ToString(), getGroup_GroupId());
+                    req.SetParams(TBM_ZOKUSEI_SET.ZOKUSEI_ID.ToString(), getGroup_GroupId());
                     req.SetParams(TBM_ZOKUSEI_SET.KOMOKU_ID.ToString(), getSelected_KomokuId());
                     break;
 
