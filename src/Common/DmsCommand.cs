@@ -151,7 +151,7 @@ namespace DrawingManagement.Common
             if (frm == null) return null;
 
             // Ownerがnullの場合もあるので、OwnerFormの参照値でチェック
-            return (DmsBaseForm)frm.Owner ?? (DmsBaseForm)frm.OwnerForm;
+            return (DmsBaseForm)frm.Owner ?? frm.OwnerForm;
         }
 
         /// <summary>

@@ -757,7 +757,7 @@ namespace DrawingManagement.Form
 
         private void dmsTreeView1_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
-            DmsTreeNode node = (DmsTreeNode)(object)e.Node;
+            DmsTreeNode node = (DmsTreeNode)e.Node;
             afterSelect(node);
         }
 
@@ -793,7 +793,7 @@ namespace DrawingManagement.Form
             ToolStripMenuItem tsItem = (ToolStripMenuItem)sender;
             String name = tsItem.Text;
 
-            DmsTreeNode selectedNode = (DmsTreeNode)(object)Tree.SelectedNode;
+            DmsTreeNode selectedNode = (DmsTreeNode)Tree.SelectedNode;
             selectMenu(selectedNode, name);
         }
 
