@@ -273,11 +273,7 @@ namespace DrawingManagement.Window
             sprResult.ActiveSheet.Columns.Count = 0;
             sprResult.ActiveSheet.Rows.Count = 0;
             sprResult.DataSource = null;
-            foreach (System.Windows.Forms.Control oldCtl in Pnl_Thumbnail.Controls.Cast<System.Windows.Forms.Control>().ToArray())
-            {
-                oldCtl.Dispose();
-            }
-            Pnl_Thumbnail.Controls.Clear();
+            clearThumbnails();
             // Setting the thumbnail time to the data time marks the now-empty thumbnail panel as
             // current for the latest data fetch.
             thumbnailDataTime = dataGetTime;

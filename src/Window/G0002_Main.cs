@@ -151,6 +151,18 @@ namespace DrawingManagement.Window
         }
 
         /// <summary>
+        /// サムネイル一覧のコントロールを破棄して空にする
+        /// </summary>
+        private void clearThumbnails()
+        {
+            foreach (System.Windows.Forms.Control oldCtl in Pnl_Thumbnail.Controls.Cast<System.Windows.Forms.Control>().ToArray())
+            {
+                oldCtl.Dispose();
+            }
+            Pnl_Thumbnail.Controls.Clear();
+        }
+
+        /// <summary>
         /// サムネイル作成
         /// </summary>
         private async void createThumbnail()
@@ -365,11 +377,7 @@ namespace DrawingManagement.Window
                 {
                     // This panel path never awaits, so it has no cancellation queue. It is rebuilt
                     // in one pass and always records the data time.
-                    foreach (System.Windows.Forms.Control oldCtl in Pnl_Thumbnail.Controls.Cast<System.Windows.Forms.Control>().ToArray())
-                    {
-                        oldCtl.Dispose();
-                    }
-                    Pnl_Thumbnail.Controls.Clear();
+                    clearThumbnails();
                     Pnl_Thumbnail.Visible = true;
 
                     string id = "";
