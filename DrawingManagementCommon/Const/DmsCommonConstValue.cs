@@ -19,7 +19,8 @@ namespace DrawingManagementCommon.Const
         /// Folder / tree node kinds (type of DmsNodeItem.FOLDER_TYPE). Default numbering in
         /// list order; the int value goes on the wire as TBW_SEARCH_FOLDER.FOLDER_TYPE
         /// (-1 = all trees) and the name as "Folder_Type". The Japanese names after
-        /// 編集中 are the CommonDefine.FOLDER_TYPE names that G0002_Main.Transfer.cs uses. Names the readers use for one kind of folder share its value; the name
+        /// 編集中 are the CommonDefine.FOLDER_TYPE names that G0002_Main.Transfer.cs uses.
+        /// Names the readers use for one kind of folder share its value; the name
         /// written first is the one ToString() gives (UcCommonTree.setNodeRec builds the
         /// sub-folders of types whose name holds "FOLDER"): system folders NAIGAI_ZU, work
         /// folders WORK_FOLDER, shared folders COM_FOLDER, saved searches FILTER_ITEM.
