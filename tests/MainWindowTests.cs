@@ -1188,6 +1188,35 @@ namespace DrawingManagement.Tests
         }
 
         [Fact]
+        public void ASystemFoldersSubFolderIsShownAfterASiblingWithoutSubFolders()
+        {
+            Ui.Run(() =>
+            {
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+                Start.Login("admin");
+                Func<string, string, string> add = (parent, name) =>
+                {
+                    using (var req = new DmsWebRequest(UserInfo.GetInstance(), "Program"))
+                    {
+                        req.WebAPI = CustomWebAPI.AddFolder;
+                        req.SetParams("Folder", new DmsNodeItem { FOLDER_ID = "", PFOLDER_ID = parent, FOLDER_NAME = name,
+                            FOLDER_TYPE = DrawingManagementCommon.Const.DmsCommonConstValue.FOLDER_TYPE.SYSTEM_SUB_FOLDER }.getData());
+                        Assert.True(req.DoPostAsync(false, "").Result);
+                        return req.DeserializeObject<string>("NewFolder_Id");
+                    }
+                };
+                // under 文書 (S0004): a folder without sub-folders, then one with a sub-folder
+                add("S0004", "空" + tag);
+                add(add("S0004", "親" + tag), "子" + tag);
+                using (var messages = new MessageWatch())
+                using (var main = open("admin"))
+                {
+                    Assert.Contains("子" + tag, names(main, "Tree_System"));
+                }
+            });
+        }
+
+        [Fact]
         public void ARightClickBelowTheLastFolderOfATreeChangesNothing()
         {
             Ui.Run(() =>

@@ -450,10 +450,9 @@ namespace DrawingManagement.Form
                 || root.FOLDER_TYPE == DmsCommonConstValue.FOLDER_TYPE.SYSTEM_FOLDER)
             {
                 // finalParent holds the PFOLDER_ID of the last leaf found. A system folder sharing
-                // that parent, and not at Level 1, is skipped without searching for children.
-                // Changing the order in which siblings are visited changes which folders get
-                // skipped.
-                if (finalParent.Equals(root.PFOLDER_ID) && root.Level != 1)
+                // that parent, not at Level 1 and without children of its own, is skipped.
+                if (finalParent.Equals(root.PFOLDER_ID) && root.Level != 1
+                    && !nodes.Exists(m => m.PFOLDER_ID.Equals(root.FOLDER_ID)))
                 {
                     return;
                 }
