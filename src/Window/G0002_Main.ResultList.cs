@@ -83,6 +83,7 @@ namespace DrawingManagement.Window
                                 break;
                             case DmsCommonConstValue.FOLDER_TYPE.TYPE_FILTER:
                             case DmsCommonConstValue.FOLDER_TYPE.FILTER_ITEM:
+                            case DmsCommonConstValue.FOLDER_TYPE.TYPE_TEMP_AGGRE_FOLDER:
                                 req.WebAPI = WebAPIDefine.H0103;
                                 req.SetParams("RootFolderName", DmsLanguage.GetText(LabelId.Lbl_Filter_Hierarchy));
                                 req.SetParams("FilterCommon", DmsLanguage.GetText(LabelId.Lbl_Common));
