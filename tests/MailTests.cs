@@ -216,6 +216,43 @@ namespace DrawingManagement.Tests
             });
         }
 
+        [Fact]
+        public void SmtpChangesDiscardedOnCloseReleaseTheLock()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                // another user's try at the screen's lock: "" when it is free (it is then theirs)
+                Func<string, string> asUser1 = webApi =>
+                {
+                    using (var req = new DmsWebRequest(UserInfo.GetInstance(), "MailTests"))
+                    {
+                        req.UserId = "user1";
+                        req.WebAPI = webApi;
+                        req.SetParams("HAITA_KBN", "KAKUNIN");
+                        req.SetParams("KEYS", new[] { "M0007" });
+                        Assert.True(req.DoPostAsync().Result);
+                        return req.ResMessageId;
+                    }
+                };
+                string whileClosing = null;
+                using (var messages = new MessageWatch(DialogResult.Yes))
+                using (var form = new M0007_MailSmtp())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    form.Get<TextBox>("Txt_SmtpPortNo").Text = "2599";
+                    // asked once the screen's own closing handler has run and the close goes ahead
+                    form.FormClosing += (s, e) => whileClosing = asUser1("HaitaLock");
+                    form.Close();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "Q0008" }, messages.Ids);
+                }
+                asUser1("HaitaRelease");
+                Assert.Equal("", whileClosing);
+            });
+        }
+
         // ------------------------------------------------------------------ mail-notice list (G0019)
 
         /// <summary>Stores a notice through the setting screen's own API; its id.</summary>

@@ -363,11 +363,11 @@ namespace DrawingManagement.Window
                         {
                             //閉じるをキャンセルする
                             e.Cancel = true;
-                        }
 
-                        // This returns whichever answer is given. The release below runs only when
-                        // nothing changed or a save has just succeeded.
-                        return;
+                            // Only a cancelled close returns here and keeps the lock; a close that
+                            // goes ahead (changes discarded) falls through to the release below.
+                            return;
+                        }
                     }
                 }
 
