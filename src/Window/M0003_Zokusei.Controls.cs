@@ -695,12 +695,14 @@ namespace DrawingManagement.Window
                     else
                     {
                         doRequestFailProc(request, PROC_TYPE, resultMessageKbn);
+                        return;
                     }
                 }
                 else
                 {
                     //エラー処理
                     doRequestFailProc(request, PROC_TYPE, -1);
+                    return;
                 }
             }
 
