@@ -323,11 +323,11 @@ namespace DrawingManagement.Window
                 foreach (DataRow row in shisakuds.Tables[0].Rows)
                 {
                     ListViewItem item = new ListViewItem();
-                    // The item's own text is empty. The values go into added subitems, which come
-                    // after the item's built-in first subitem.
-                    item.Text = "";
+                    // The item's own text holds the first column's value and the other columns'
+                    // values go into added subitems, so each value sits at its column's index.
+                    item.Text = row[Lst_SelectValue.Columns[0].Name].ToString();
 
-                    for (int i = 0; i < Lst_SelectValue.Columns.Count; i++)
+                    for (int i = 1; i < Lst_SelectValue.Columns.Count; i++)
                     {
                         // Values are looked up by the ListView column names, so the response must
                         // contain a column named after each column in Lst_SelectValue, or the
