@@ -1065,8 +1065,8 @@ namespace DrawingManagement.Window
 
             ColumnHeader Col2_TBM_ZOKUSEI_SELECT = new ColumnHeader();
             Col2_TBM_ZOKUSEI_SELECT.Name = TBM_ZOKUSEI_SELECT.SELECT_VALUE.ToString();
-            // The display name column is the only visible one. KOMOKU_NO and CANDIDATE_VALUE
-            // travel alongside it hidden.
+            // The display name column is the only visible one. SELECT_ID and SORT_KEY travel
+            // alongside it hidden.
             Col2_TBM_ZOKUSEI_SELECT.Width = Lst_SelectValue.ClientSize.Width - new VScrollBar().Width;
 
             ColumnHeader Col3_TBM_ZOKUSEI_SELECT = new ColumnHeader();
