@@ -940,6 +940,36 @@ namespace DrawingManagement.Tests
             });
         }
 
+        // ---- M0002: approval routes ----
+
+        [Fact]
+        public void RouteMasterSearchFiltersByRouteNameAndApprover()
+        {
+            Ui.Run(() =>
+            {
+                login();
+                using (var form = new M0002_ShoninRouteMaster())
+                {
+                    form.Show();
+                    pump(() => false, 1000);
+                    SheetView sheet = form.Get<DmsSpread>("Spr_Result").ActiveSheet;
+                    Func<string[]> shown = () => Enumerable.Range(0, sheet.RowCount).Select(r => Convert.ToString(sheet.Cells[r, 0].Value)).ToArray();
+
+                    form.Get<DmsTextBox>("Txt_RouteName").Text = "管理者";
+                    form.Get<DmsButton>("Btn_Search").PerformClick();
+                    pump(() => sheet.RowCount > 0);
+                    Assert.Equal(new[] { "R0002" }, shown());
+
+                    form.Get<DmsTextBox>("Txt_RouteName").Text = "";
+                    form.Get<DmsTextBox>("Txt_ShoninUser").Text = "太郎";
+                    form.Get<DmsButton>("Btn_Search").PerformClick();
+                    pump(() => shown().Contains("R0001"));
+                    Assert.Contains("R0001", shown());
+                    Assert.DoesNotContain("R0002", shown());
+                }
+            });
+        }
+
         // ---- M0005: system settings ----
 
         [Fact]

@@ -347,6 +347,7 @@ namespace DrawingManagement.Window
                 req.WebAPI = WebAPIDefine.M0002_SHONIN_ROUTE_MASTER;
                 req.ProcId = ProcDefine.PROC_02;
                 req.Language = SystemVariable.ApplicationLanguage;
+                setSearchParameters(req);
                 // データ取得
                 bool retVal = await req.DoPostAsync(false, "");
 

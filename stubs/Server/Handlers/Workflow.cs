@@ -389,8 +389,16 @@ public static class Workflow
                 return Response.Ok(new JsonObject { ["ShoninKbnList"] = KindTable(store), ["UserList"] = UserTable(store) });
             case "PROC_02":
             {
+                // the search fields, sent under their control names when filled (route name, an approver's name)
+                var routeName = req.Param("Txt_RouteName") ?? "";
+                var approver = req.Param("Txt_ShoninUser") ?? "";
                 var list = new JsonArray();
-                foreach (var r in VisibleRoutes(store, req.UserId).OrderBy(r => Store.Cell(r, "SHONIN_ROUTE_ID"))) list.Add(MasterRow(store, r));
+                foreach (var r in VisibleRoutes(store, req.UserId).OrderBy(r => Store.Cell(r, "SHONIN_ROUTE_ID")))
+                {
+                    if (routeName != "" && !Store.Cell(r, "SHONIN_ROUTE_NAME").Contains(routeName)) continue;
+                    if (approver != "" && !Enumerable.Range(1, LEVELS).Any(n => Store.Cell(r, $"SHONIN_USER_ID_LV{n}") is var u && u != "" && UserName(store, u).Contains(approver))) continue;
+                    list.Add(MasterRow(store, r));
+                }
                 return Response.Ok(new JsonObject { ["ShoninRouteList"] = list });
             }
             case "PROC_03":
