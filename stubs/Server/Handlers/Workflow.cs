@@ -167,6 +167,10 @@ public static class Workflow
         REQ_IN_APPROVAL => "承認中", REQ_APPROVED => "承認済", REQ_REMANDED => "差戻し", REQ_CANCELED => "取消し", _ => "",
     };
 
+    /// <summary>Whether the name of a level's approver (of a request or a route) holds the given text.</summary>
+    static bool AnApproverIsNamed(Store store, JsonObject r, string part) =>
+        Enumerable.Range(1, LEVELS).Any(n => Store.Cell(r, $"SHONIN_USER_ID_LV{n}") is var u && u != "" && UserName(store, u).Contains(part));
+
     /// <summary>The approver of a request's current level (the last one when it is finished).</summary>
     static string CurrentApprover(JsonObject r)
     {
@@ -205,7 +209,7 @@ public static class Workflow
             if (req.Param("SHONIN_USER_FLG") == "1"
                 && !Enumerable.Range(1, LEVELS).Any(n => Store.Cell(r, $"SHONIN_USER_ID_LV{n}") == req.UserId)) return false;
             if (irai != "" && !UserName(store, Store.Cell(r, "REQUEST_USER")).Contains(irai)) return false;
-            if (tanto != "" && !Enumerable.Range(1, LEVELS).Any(n => Store.Cell(r, $"SHONIN_USER_ID_LV{n}") is var u && u != "" && UserName(store, u).Contains(tanto))) return false;
+            if (tanto != "" && !AnApproverIsNamed(store, r, tanto)) return false;
             return InDateRange(Store.Cell(r, "REQUEST_DATE"), req.Param("SHONIN_IRAI_DT_FROM"), req.Param("SHONIN_IRAI_DT_TO"))
                 && InDateRange(LastShoninDate(r), req.Param("SHONIN_DT_FROM"), req.Param("SHONIN_DT_TO"));
         }).OrderBy(r => Store.Cell(r, "REQUEST_ID")).ToList();
@@ -396,7 +400,7 @@ public static class Workflow
                 foreach (var r in VisibleRoutes(store, req.UserId).OrderBy(r => Store.Cell(r, "SHONIN_ROUTE_ID")))
                 {
                     if (routeName != "" && !Store.Cell(r, "SHONIN_ROUTE_NAME").Contains(routeName)) continue;
-                    if (approver != "" && !Enumerable.Range(1, LEVELS).Any(n => Store.Cell(r, $"SHONIN_USER_ID_LV{n}") is var u && u != "" && UserName(store, u).Contains(approver))) continue;
+                    if (approver != "" && !AnApproverIsNamed(store, r, approver)) continue;
                     list.Add(MasterRow(store, r));
                 }
                 return Response.Ok(new JsonObject { ["ShoninRouteList"] = list });
